@@ -15,6 +15,23 @@ namespace melnonia
         {
         }
         /// <summary>
+        /// Codes of the systems whose data the views wait for. SystemRead[code] is set once a reply
+        /// of that system has been read (DataGameFx), and Already tells whether it has.
+        /// </summary>
+        public static int SystemCodeHunshi = 0;
+        public static int SystemCodeKuafuzhengba = 1;
+        public static bool[] SystemRead = new bool[2];
+        public static bool Already(int code) { return SystemRead[code]; }
+
+        /// <summary>
+        /// Whether each ranking view is drawn when its data is shown.
+        /// </summary>
+        public static class FaceShow
+        {
+            public static bool RankBangzhanLuoyang = true, RankBangzhanXiangyang = true, RankMizhen = true, RankPlayerLevel = true, RankPlayerShenwang = true, RankPlayerTopList = true, RankPlayerVip = true;
+            public static bool RankPlayerXianhua = true, RankPlayerZhanxia = true, RankZhanliAll = true, RankZhanliBeast = true, RankZhanliKungfu = true, RankZhanliXialv = true, Shenbing = true;
+        }
+        /// <summary>
         /// Holds the settings and bookkeeping for the automated routines. Each nested class is a
         /// separate type and initializes on its own at first use. Touching AutoTask.Set.Escort, for
         /// example, does not run the static constructor of AutoTask.Set.BangHui or of any outer
@@ -22,6 +39,11 @@ namespace melnonia
         /// </summary>
         public static class AutoTask
         {
+            /// <summary>
+            /// Log tag of each auto-task type, by type number.
+            /// </summary>
+            public static string[] autotaskdataTypeList = global::System.Linq.Enumerable.ToArray(global::System.Linq.Enumerable.Repeat("自动任务", 51));
+
             public static class FastSet
             {
                 public static bool action;
@@ -887,6 +909,10 @@ namespace melnonia
             public static string jingjie;
             public static string jingu;
             public static string level;
+            /// <summary>
+            /// level as a number; text that does not parse gives 0.
+            /// </summary>
+            public static int lv { get { int n; int.TryParse(level, out n); return n; } }
             public static string mingzhong;
             public static string neifang;
             public static string neigong_max;

@@ -54,6 +54,10 @@ namespace melnonia
             public static bool exited = false;
             public static int FaceClearNum = 0;
             public static bool FBBatAction = false;
+            /// <summary>
+            /// Level at which the house plots open (the tree task needs the same).
+            /// </summary>
+            public static int GameLevel_House = 34;
             public static bool GameTimeShowWeb = false;
             public static string gameurl = "";
             public static int getHouseFriendTime = 0;
@@ -169,6 +173,18 @@ namespace melnonia
             public static string TitleTxt = "";
             public static int TitleType = -1;
             public static bool ZhanxiaBatAction = false;
+
+            public static class AutoTask
+            {
+                /// <summary>
+                /// Time of day after which the rune collection stops filtering and takes the best score.
+                /// </summary>
+                public static string ChangeFiftyTime = "23:50:00";
+            }
+        }
+        public static class Msg
+        {
+            public static string Label_Status_Init = "未进入游戏";
         }
         public static class Debug_Player
         {

@@ -280,6 +280,10 @@ namespace melnonia
         public static class Tianguan
         {
             public static string[] Room;
+            /// <summary>
+            /// room_id sent for each room of Room, by the same index.
+            /// </summary>
+            public static string[] Roomo = { "1", "2", "3", "4", "5", "6", "7", "8", "9" };
             static Tianguan()
             {
                 // Order matters: callers read rooms by position, from the lowest tier at index 0

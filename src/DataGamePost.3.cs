@@ -8,7 +8,7 @@ namespace melnonia
 	/// They read DataGameUser.Base.uid and sid on every call, so the session must be filled in
 	/// before any of them is used.
 	/// </summary>
-	internal class DataGamePost
+	internal partial class DataGamePost
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static MemoryStream getHunshiBaoTunbingTip(string old_row, string old_rank, string target_row, string target_rank)

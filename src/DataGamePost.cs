@@ -26,7 +26,7 @@ namespace melnonia
             String str = "";
             // The timestamp is read once per call, so every request gets the current value rather
             // than a cached one.
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             // Each field is written as key=value followed by the key's own name, so a timestamp of
             // 12345 becomes "timestamp=12345timestamp". The next field starts right after that.
             str += "timestamp=" + i.ToString() + "timestamp";
@@ -45,7 +45,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             // Because player_prop_id follows, sid now gets its trailing key name.
@@ -66,7 +66,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -84,7 +84,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -101,7 +101,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -119,7 +119,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -134,7 +134,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -158,7 +158,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -175,7 +175,7 @@ namespace melnonia
         {
             String url = DataGame.ServerUrl + DataGamePage.PageCommon;
             String str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -192,7 +192,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -208,7 +208,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -224,7 +224,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -239,7 +239,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -251,7 +251,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             // sid gets its trailing key name because type follows.
@@ -278,7 +278,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -293,7 +293,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -308,7 +308,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -323,7 +323,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -338,7 +338,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid + "sid";
@@ -354,7 +354,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -366,7 +366,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid+"sid";
@@ -383,7 +383,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -398,7 +398,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid+"sid";
@@ -414,7 +414,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -429,7 +429,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -445,7 +445,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid+"sid";
@@ -461,7 +461,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid+"sid";
@@ -477,7 +477,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid+"sid";
@@ -493,7 +493,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;
@@ -508,7 +508,7 @@ namespace melnonia
         {
             string url = DataGame.ServerUrl + DataGamePage.PageCommon;
             string str = "";
-            Int32 i = Util.getTimeStamp();
+            Int32 i = (Int32)Util.getTimeStamp();
             str += "timestamp=" + i.ToString() + "timestamp";
             str += "uid=" + DataGameUser.Base.uid + "uid";
             str += "sid=" + DataGameUser.Base.sid;

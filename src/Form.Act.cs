@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
-using DataCommon;
-using DataGame;
+using static melnonia.DataCommon;
+using static melnonia.DataGame;
 using System.Runtime.CompilerServices;
 using melnonia.Properties;
 
@@ -230,7 +230,7 @@ namespace melnonia
             if (Common.SetQueryWindowClose)
             {
                 // Any answer other than Yes cancels the close.
-                if (MessageBox.Show(resources.q_FormMainClose, resources.q_FormMainCloseTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+                if (MessageBox.Show(Resources.q_FormMainClose, Resources.q_FormMainCloseTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                 {
                     e.Cancel = true; // 取消关闭
                 }

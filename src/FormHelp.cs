@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using DataCommon;
+using static melnonia.DataCommon;
 
 namespace melnonia
 {

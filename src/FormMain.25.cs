@@ -1,6 +1,6 @@
 namespace melnonia
 {
-   using DataGameFx;
+   using static DataGameFx;
    using GameData;
    using System;
    using System.Drawing;

@@ -1,6 +1,6 @@
 namespace melnonia
 {
-    using melnonia.DataCommon;
+    using static melnonia.DataCommon;
     using AxSHDocVw;
     using System;
     using System.CodeDom;

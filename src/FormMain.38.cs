@@ -18,7 +18,6 @@ namespace melnonia
 		private System.Windows.Forms.Label labGetBagInfo2;
 		private System.Windows.Forms.Label labGetBangHuiInfo;
 		private System.Windows.Forms.Label labGetBangHuiInfo2;
-        private ListView lvBagList = null;
         private ListViewNF lvBangHuiTaskList = null;
 
         /*

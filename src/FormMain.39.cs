@@ -1,7 +1,5 @@
 using AxSHDocVw;
-using DataCommon;
-using dx;
-using dx.game;
+using static melnonia.DataCommon;
 using System;
 using System.Drawing;
 using System.Net.Sockets;

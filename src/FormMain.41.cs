@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using AxSHDocVw;
 using System.Collections.Generic;
 using System.Net.Sockets;
-using DataCommon;
+using static melnonia.DataCommon;
 using MSXML2;
 using System.Web;
 

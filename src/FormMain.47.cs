@@ -216,8 +216,8 @@ namespace melnonia
             this.DateUpdate_AutoTask_List_GetData("酿神工坊");
             // These two next-run times are zeroed on every successful refresh, after 酿神工坊 and
             // before 棋院取灵 are parsed.
-            this.DataGameUser.AutoTask.Set.Xialv.Zhaomu.time1next = 0;
-            this.DataGameUser.AutoTask.Set.Xialv.Duanwei.ganwu_nexttime = 0;
+            DataGameUser.AutoTask.Set.Xialv.Zhaomu.time1next = 0;
+            DataGameUser.AutoTask.Set.Xialv.Duanwei.ganwu_nexttime = 0;
             this.pp_AutoTaskLogAdd("准备解析棋院取灵", "棋院取灵", Color.Blue);
             this.DateUpdate_AutoTask_List_GetData("棋院取灵");
             this.pp_AutoTaskLogAdd("准备解析绣帕传缘", "绣帕传缘", Color.Blue);

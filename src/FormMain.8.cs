@@ -197,7 +197,7 @@ namespace melnonia
                                 // then throws, the next attempt still waits 999 servertime units.
                                 DataCommon.Common.getVipNextTime = (int)servertime + 999;
                                 this.formvip.init();
-                                if (!this.vip.checkvip())
+                                if (!VipManager.checkvip())
                                 {
                                     if ((DataGame.VIP.ReName != "") && (DataGame.VIP.VipExpiretime > 0L))
                                     {
@@ -406,6 +406,7 @@ namespace melnonia
 			{
 				this.Weburl.Text = str;
 			}
+			this.actionGameEnter(str);
 		}
 
 		/// <summary>

@@ -1,15 +1,4 @@
 using System;
-using melnonia.BasicSQLServerLib.BLL;
-using melnonia.BasicSQLServerLib.DAL;
-using melnonia.BasicSQLServerLib.Model;
-using melnonia.BasicWinFormLib;
-using melnonia.BasicWinFormLib.BLL;
-using melnonia.BasicWinFormLib.DAL;
-using melnonia.BasicWinFormLib.Model;
-using melnonia.Commons.Helpers;
-using melnonia.Commons.Model.BLL;
-using melnonia.Commons.Model.DAL;
-using melnonia.Commons.Model.Entity;
 using System.Web;
 using System.Windows.Forms;
 using System.Drawing;

@@ -266,7 +266,7 @@ namespace melnonia
             }
         // action 80
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void actionXialvLogAdd(string txt, string nclass, string nclass2, string nclass3, string nclass4){
+        private void actionXialvLogAdd(string txt, string nclass, string nclass2, string nclass3 = "", string nclass4 = ""){
             if(nclass==""){
                 nclass="c-out";}
             pp_LogAdd(tXialvLog, txt, nclass, nclass2, nclass3, nclass4);}

@@ -21,6 +21,14 @@ namespace melnonia
             set { _col = value; }
             get { return _col; }
         }
+        /// <summary>
+        /// The name FormMain's column-click handlers use for SortColumn.
+        /// </summary>
+        public int col
+        {
+            set { SortColumn = value; }
+            get { return SortColumn; }
+        }
         //排序
 
         private bool _sort_Asc;

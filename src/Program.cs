@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using DataCommon;
+using static melnonia.DataCommon;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.CompilerServices;

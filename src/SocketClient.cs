@@ -8,9 +8,6 @@ using System.IO;
 using System.Windows.Forms;
 namespace melnonia
 {
-    public delegate void ReceiveMsg(string msg);
-    public delegate void ReceiveBuffer(byte[] receive);
-    public delegate void SendBuffer(byte[] send);
     class SocketClient
     {
         public bool stoped;

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace melnonia
 {
-	internal class TestFx
+	internal partial class TestFx
 	{
 		/// <summary>
 		/// Walks the blessing-status reply field by field. smode 0 returns the trace. smode 1

@@ -9,7 +9,7 @@ namespace melnonia
 	/// key-length byte, an optional key, a type byte and a payload. Records are numbered in the
 	/// order they are read.
 	/// </summary>
-	internal class TestFx
+	internal partial class TestFx
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_house_jidao_jiangli(MemoryStream ret, int smode)

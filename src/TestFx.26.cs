@@ -4,9 +4,6 @@ using System.Runtime.CompilerServices;//MethodImplAttribute
 using System.Windows.Forms;//Form相关类
 using System.Drawing;//Size类放在这下面
 
-using gemu.Core.Http;
-using melnonia.Script;
-using melnonia.extra.DataGame_Huayuan_Instance;
 
 namespace melnonia
 {

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace melnonia
 {
-	internal class TestFx
+	internal partial class TestFx
 	{
 		/// <summary>
 		/// Parses the guild boss reply. With smode 0 it returns a readable dump; with smode 1 it

@@ -7,10 +7,6 @@ using System.Windows.Forms;
 
  
 
-using melnonia.Cmd;
-using melnonia.Logic;
-using melnonia.Logic.Base;
-using melnonia.Packet;
 using melnonia.Properties;
 
 namespace melnonia

@@ -8,7 +8,7 @@ namespace melnonia
 	/// Walks server replies field by field. Each method either returns a text dump of every field
 	/// or stores selected fields in the shared game state, depending on smode.
 	/// </summary>
-	internal class TestFx
+	internal partial class TestFx
 	{
 		/// <summary>
 		/// Parses a duel reply. With smode 0 it returns the field dump. With smode 1 it sets

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace melnonia
 {
-	class TestFx
+	partial class TestFx
 	{
 		/// <summary>
 		/// Parses one page of a ranking reply. With smode 0 it returns a trace of every field read.

@@ -12,7 +12,7 @@ namespace melnonia
     /// tagged fields until the stream ends. With smode 0 it returns an HTML trace of every field.
     /// With smode 1 it writes parsed values to DataGameUser.Shop or returns one picked value.
     /// </summary>
-    class TestFx
+    partial class TestFx
     {
         #region 发包解析
         #region 积唤气云

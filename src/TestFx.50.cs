@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace melnonia
 {
-	internal class TestFx
+	internal partial class TestFx
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_zhanxia_ing(MemoryStream ret, int smode)

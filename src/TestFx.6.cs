@@ -4,7 +4,7 @@ using System.IO;
 
 namespace melnonia
 {
-	internal class TestFx
+	internal partial class TestFx
 	{
 		public TestFx()
 		{

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Web;
-using C = SetTextForms.SetTextForms;
 using System.Runtime.CompilerServices;
 
 namespace melnonia
@@ -12,7 +11,7 @@ namespace melnonia
     /// Walks a reply made of records, each a length code, a type code and a value, where a list
     /// value holds entries of fields that are stored by ordinal into the bag or storage tables.
     /// </summary>
-    class TestFx
+    partial class TestFx
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]

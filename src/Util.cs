@@ -354,6 +354,15 @@ namespace melnonia
         }
 
         /// <summary>
+        /// The local time now, as text.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string getLocalTime()
+        {
+            return DateTime.Now.ToString();
+        }
+
+        /// <summary>
         /// Current Unix seconds, rounded to the nearest whole second by Convert.ToInt64.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

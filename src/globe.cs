@@ -7,7 +7,7 @@ using System.IO;
 using System.Threading;
 using MSXML2;
 using System.Web;
-using DataCommon;
+using static melnonia.DataCommon;
 
 namespace melnonia
 {
@@ -458,7 +458,7 @@ namespace melnonia
                 return false;
             }
             //判断文件是否真确创建
-            return PD_CreateFile(DataCommon.Common.SaveIniDire, DataCommon.Common.SaveIniUserFile());
+            return PD_CreateFile(Path.Combine(DataCommon.Common.SaveIniDire, "Users"), DataCommon.Common.SaveIniUserFile());
 
         }
 

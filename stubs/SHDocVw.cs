@@ -1,0 +1,16 @@
+// Stand-in for the SHDocVw (Microsoft Internet Controls) and mshtml (Microsoft HTML Object
+// Library) COM interop namespaces. The files only import them (`using SHDocVw;` in Program.2.cs,
+// TestFx.9.cs, TestFx.34.cs, FormMain.5.cs, FormMain.29.cs, FormMain_action_huayuan.cs;
+// `using mshtml;` in Program.2.cs, FormMain.26.cs) and call none of their members, so each
+// namespace holds one empty interface.
+namespace SHDocVw
+{
+    // The browser's automation interface; AxSHDocVw.AxWebBrowser implements it.
+    public interface IWebBrowser2 { }
+}
+
+namespace mshtml
+{
+    // A loaded page's document interface; the stand-in web view loads no document.
+    public interface IHTMLDocument2 { }
+}
