@@ -55,15 +55,26 @@ namespace melnonia.Tests
             DataGameUser.Base.sid = GameServerHost.Sid;
         }
 
-        /// <summary>Runs body on an STA thread with a new FormMain, as Program.Main creates it.</summary>
+        /// <summary>Texts of the message boxes the program showed in the last WithForm; each was answered No.</summary>
+        public static readonly System.Collections.Generic.List<string> Prompts = new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// Runs body on an STA thread with a new FormMain, as Program.Main creates it. A modal dialog
+        /// the program opens meanwhile is recorded in Prompts and answered No.
+        /// </summary>
         public static void WithForm(Action<FormMain> body)
         {
             Exception error = null;
+            Prompts.Clear();
             var t = new Thread(() =>
             {
                 try
                 {
+                    var closer = new System.Windows.Forms.Timer { Interval = 300 };
+                    closer.Tick += (s, e) => CloseDialogs();
+                    closer.Start();
                     using (var form = new FormMain()) { body(form); }
+                    closer.Stop();
                 }
                 catch (Exception e) { error = e; }
             });
@@ -71,6 +82,17 @@ namespace melnonia.Tests
             t.Start();
             Assert.True(t.Join(TimeSpan.FromMinutes(2)), "the window job did not finish");
             if (error != null) throw new Exception("window job failed", error);
+        }
+
+        static void CloseDialogs()
+        {
+            foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+            {
+                if (!f.Modal) continue;
+                var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                Prompts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                f.DialogResult = System.Windows.Forms.DialogResult.No;
+            }
         }
 
         /// <summary>Calls a FormMain member the way its control's event would.</summary>
