@@ -21,69 +21,6 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)] public static void GameBaseAll(MemoryStream ms) { TestFx.code_fx_player_me_update(ms, 1); }
         [MethodImpl(MethodImplOptions.NoInlining)] public static void SocketChatIp(string ret) { TestFx.code_fx_sockchatip(ret); }
 
-        /// <summary>
-        /// Walks the top-level fields after the 6-byte header and hands each value to put(position,
-        /// row, sub-field, value); row and sub-field are -1 outside a list. The elements of a list
-        /// (type 5) end where a sub-field with key 0 starts the next one, and every later element
-        /// has as many sub-fields as the first. A byte other than 1 or 2 after a top-level field
-        /// starts a new block, whose 6-byte header is skipped.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static void Walk(MemoryStream ms, Action<int, int, int, string> put)
-        {
-            int type;
-            if (ms.Length < 7) return;
-            ms.Seek(6, SeekOrigin.Begin);
-            for (int pos = 0; ms.Position < ms.Length; pos++)
-            {
-                string v = Field(ms, out type);
-                if (type != 5) put(pos, -1, -1, v);
-                int count = type == 5 ? int.Parse(v) : 0, subs = 0;
-                for (int row = 0; row < count; row++)
-                    for (int sub = 0; ms.Position < ms.Length; sub++)
-                    {
-                        if (sub > 0 && (row > 0 ? sub == subs : NextKey(ms) == 0)) break;
-                        put(pos, row, sub, Field(ms, out type));
-                        if (row == 0) subs = sub + 1;
-                    }
-                if (ms.Position < ms.Length && NextKey(ms) < 0 && ms.Position + 6 < ms.Length) ms.Seek(6, SeekOrigin.Current);
-            }
-        }
-
-        /// <summary>
-        /// One field: key width (1 or 2), key, type (1 byte, 2 int16, 3 int32, 4 int16 length and
-        /// string, 5 list with a count byte) and value, as text.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static string Field(MemoryStream ms, out int type)
-        {
-            int width = Util.ReadByte(ms);
-            ms.Seek(width == 1 || width == 2 ? width : 0, SeekOrigin.Current);
-            type = Util.ReadByte(ms);
-            switch (type)
-            {
-                case 1: case 5: return Util.ReadByte(ms).ToString();
-                case 2: return Util.ReadInt16(ms).ToString();
-                case 3: return Util.ReadInt32(ms).ToString();
-                case 4: return Util.ReadString(ms, Util.ReadInt16(ms));
-            }
-            return "";
-        }
-
-        /// <summary>
-        /// The key of the field at the current position, or -1 when no key width byte stands
-        /// there; the position is left unchanged.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static int NextKey(MemoryStream ms)
-        {
-            long at = ms.Position;
-            int width = Util.ReadByte(ms);
-            int key = width == 1 ? Util.ReadByte(ms) : width == 2 ? Util.ReadInt16(ms) : -1;
-            ms.Position = at;
-            return key;
-        }
-
         public static class Common
         {
             /// <summary>
@@ -249,7 +186,8 @@ namespace melnonia
             }
         }
 
-        // Reading a soul-stone or cross-server reply marks that system's data as arrived (DataGameUser.Already).
+        // Reading a soul-stone or cross-server reply marks that system's data as arrived (DataGameUser.Already);
+        // the beast board and the activity reward panel wait on the soul-stone code too.
         public static class Hunshi
         {
             [MethodImpl(MethodImplOptions.NoInlining)] public static string Bao(MemoryStream ms) { DataGameUser.SystemRead[DataGameUser.SystemCodeHunshi] = true; return TestFx.code_fx_hunshi_bao(ms, 1); }
@@ -260,12 +198,12 @@ namespace melnonia
 
         public static class HuoyaoReward
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] public static string Info(MemoryStream ms) { return TestFx.code_fx_huoyaoreward(ms, 1); }
+            [MethodImpl(MethodImplOptions.NoInlining)] public static string Info(MemoryStream ms) { DataGameUser.SystemRead[DataGameUser.SystemCodeHunshi] = true; return TestFx.code_fx_huoyaoreward(ms, 1); }
         }
 
         public static class KillBeast
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] public static string List(MemoryStream ms) { return TestFx.code_fx_killbeast(ms, 1); }
+            [MethodImpl(MethodImplOptions.NoInlining)] public static string List(MemoryStream ms) { DataGameUser.SystemRead[DataGameUser.SystemCodeHunshi] = true; return TestFx.code_fx_killbeast(ms, 1); }
             [MethodImpl(MethodImplOptions.NoInlining)] public static string ShuiPianHeChen(MemoryStream ms) { return TestFx.code_fx_killbeast_ShuipianHechen(ms, 1); }
         }
 
@@ -337,65 +275,14 @@ namespace melnonia
             [MethodImpl(MethodImplOptions.NoInlining)] public static string Duanwei_Peiyang(MemoryStream ms) { return TestFx.code_fx_xialv_duanwei_peiyang(ms, 1); }
             [MethodImpl(MethodImplOptions.NoInlining)] public static string Hotel(MemoryStream ms) { return TestFx.code_fx_xialv_hotel(ms, 1); }
             [MethodImpl(MethodImplOptions.NoInlining)] public static string List(MemoryStream ms) { return TestFx.code_fx_xialv(ms, 1); }
-
-            /// <summary>
-            /// The recruited companion, one field per value at the positions an inn list entry
-            /// has them (0 id, 1 name, 2 quality, 5 type, 11 skill, 15 power), into Hotel.Get.
-            /// </summary>
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            public static string Hotel_Get(MemoryStream ms)
-            {
-                Walk(ms, (pos, row, sub, v) =>
-                {
-                    int n;
-                    int.TryParse(v, out n);
-                    if (row < 0) switch (pos)
-                    {
-                        case 0: DataGameUser.Xialv.Hotel.Get.id = v; break;
-                        case 1: DataGameUser.Xialv.Hotel.Get.name = v; break;
-                        case 2: DataGameUser.Xialv.Hotel.Get.pingzhi = n; break;
-                        case 5: DataGameUser.Xialv.Hotel.Get.type = n; break;
-                        case 11: DataGameUser.Xialv.Hotel.Get.skill = v; break;
-                        case 15: DataGameUser.Xialv.Hotel.Get.zhanli = v; break;
-                    }
-                });
-                return "";
-            }
+            [MethodImpl(MethodImplOptions.NoInlining)] public static string Hotel_Get(MemoryStream ms) { return TestFx.code_fx_xialv_hotel_get(ms, 1); }
         }
 
         public static class Zhanxia
         {
             [MethodImpl(MethodImplOptions.NoInlining)] public static string Ing(MemoryStream ms) { return TestFx.code_fx_zhanxia_ing(ms, 1); }
             [MethodImpl(MethodImplOptions.NoInlining)] public static string Num(MemoryStream ms) { return TestFx.code_fx_zhanxia_num(ms, 1); }
-
-            /// <summary>
-            /// One page of the challenge list. The head fields are those Num reads; the list that
-            /// follows fills 10 rows of Zhanxia.List per page (page 0 rows 0-9), one sub-field each
-            /// in the order id, dire_id, name, status, xing, zhanli, desc, reward.
-            /// </summary>
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            public static string List(MemoryStream ms, int page)
-            {
-                string ret = TestFx.code_fx_zhanxia_num(ms, 1);
-                Walk(ms, (pos, row, sub, v) =>
-                {
-                    int i = page * 10 + row, n;
-                    if (row < 0 || row >= 10 || i >= DataGameUser.Zhanxia.List.id.Length) return;
-                    int.TryParse(v, out n);
-                    switch (sub)
-                    {
-                        case 0: DataGameUser.Zhanxia.List.id[i] = v; break;
-                        case 1: DataGameUser.Zhanxia.List.dire_id[i] = n; break;
-                        case 2: DataGameUser.Zhanxia.List.name[i] = v; break;
-                        case 3: DataGameUser.Zhanxia.List.status[i] = n; break;
-                        case 4: DataGameUser.Zhanxia.List.xing[i] = n; break;
-                        case 5: DataGameUser.Zhanxia.List.zhanli[i] = n; break;
-                        case 6: DataGameUser.Zhanxia.List.desc[i] = v; break;
-                        case 7: DataGameUser.Zhanxia.List.reward[i] = v; break;
-                    }
-                });
-                return ret;
-            }
+            [MethodImpl(MethodImplOptions.NoInlining)] public static string List(MemoryStream ms, int page) { return TestFx.code_fx_zhanxia(ms, 1, page); }
         }
     }
 }

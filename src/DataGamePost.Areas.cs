@@ -8,6 +8,8 @@ namespace melnonia
     /// house servants and thief reward, mail lists, rankings) send and no other DataGamePost file
     /// holds. They take the shape of DataGamePost.4.cs: the PageCommon page, "ac=" plus the
     /// lower-case name without "get", stamp, device_id, uid and sid, then the arguments as given.
+    /// The two house requests take the shape of their house neighbours in DataGamePost.2.cs
+    /// ("c=info&amp;a=" plus the method name).
     /// </summary>
     internal partial class DataGamePost
     {
@@ -80,13 +82,13 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static MemoryStream getHouseJidaoJiangli()
         {
-            return globe.gameRequest(DataGame.ServerUrl + DataGamePage.PageCommon, "", "ac=housejidaojiangli&stamp=" + Util.getTimeStamp().ToString() + "&device_id=1&uid=" + DataGameUser.Base.uid + "&sid=" + DataGameUser.Base.sid);
+            return globe.gameRequest(DataGame.ServerUrl + DataGamePage.PageCommon, "", "c=info&a=getHouseJidaoJiangli&systime=" + Util.getTimeStamp().ToString() + "&uid=" + DataGameUser.Base.uid + "&sid=" + DataGameUser.Base.sid);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static MemoryStream getHouseJiepu()
         {
-            return globe.gameRequest(DataGame.ServerUrl + DataGamePage.PageCommon, "", "ac=housejiepu&stamp=" + Util.getTimeStamp().ToString() + "&device_id=1&uid=" + DataGameUser.Base.uid + "&sid=" + DataGameUser.Base.sid);
+            return globe.gameRequest(DataGame.ServerUrl + DataGamePage.PageCommon, "", "c=info&a=getHouseJiepu&systime=" + Util.getTimeStamp().ToString() + "&uid=" + DataGameUser.Base.uid + "&sid=" + DataGameUser.Base.sid);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -323,7 +323,7 @@ namespace melnonia
             {
                 if (DataGameUser.BangHui.Jubaopen.duobao_pos[1] == "1")
                 {
-                    if (DataGameUser.BangHui.Jubaopen.duobao_pos[0] == "2")
+                    if (DataGameUser.BangHui.Jubaopen.duobao_pos[0] == "1")
                     {
                         this.labBangHuiJubaopenVS2.Text = DataGameUser.BangHui.Jubaopen.duobao_name[1];
                     }
@@ -332,7 +332,7 @@ namespace melnonia
                         this.labBangHuiJubaopenVS1.Text = DataGameUser.BangHui.Jubaopen.duobao_name[1];
                     }
                 }
-                else if (DataGameUser.BangHui.Jubaopen.duobao_pos[0] == "1")
+                else if (DataGameUser.BangHui.Jubaopen.duobao_pos[0] == "2")
                 {
                     this.labBangHuiJubaopenVS1.Text = DataGameUser.BangHui.Jubaopen.duobao_name[1];
                 }

@@ -279,9 +279,10 @@ namespace melnonia
                 // Entries with an empty id keep their current check value.
                 if (id != "")
                 {
-                    s = ini.IniReadValue("AutoTask", "Check_" + id);
-                    // Only "yes", in any case, counts as checked. A missing key gives false.
-                    DataGameUser.AutoTask.List.check[i] = s.ToLower() == "yes";
+                    s = ini.IniReadValue("任务记录", "CHK_" + id);
+                    // Only "true", in any case (what pp_SaveIniUserAutoTask_Check writes), counts
+                    // as checked. A missing key gives false.
+                    DataGameUser.AutoTask.List.check[i] = s.ToLower() == "true";
                 }
             }
 

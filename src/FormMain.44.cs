@@ -308,17 +308,17 @@ namespace melnonia
                 if (globe.PD_CreateIniConfig())
                 {
                     INIClass ini = new INIClass(DataCommon.Common.SaveIniConfig);
-                    ini.IniWriteValue("程序运行设置", "网址链接", this.Weburl.Text.Trim());
+                    ini.IniWriteValue("website", "url", this.Weburl.Text.Trim());
                     // Size, position and state are skipped while minimized so the saved geometry
                     // is never a minimized one. The stored state is therefore never "Minimized".
                     // The web address is saved either way.
                     if (this.WindowState != FormWindowState.Minimized)
                     {
-                        ini.IniWriteValue("程序运行设置", "窗体宽", Width.ToString());
-                        ini.IniWriteValue("程序运行设置", "窗体高", Height.ToString());
-                        ini.IniWriteValue("程序运行设置", "窗体顶", Top.ToString());
-                        ini.IniWriteValue("程序运行设置", "窗体左", Left.ToString());
-                        ini.IniWriteValue("程序运行设置", "窗体状态", WindowState.ToString());
+                        ini.IniWriteValue("Size", "width", Width.ToString());
+                        ini.IniWriteValue("Size", "height", Height.ToString());
+                        ini.IniWriteValue("Size", "top", Top.ToString());
+                        ini.IniWriteValue("Size", "left", Left.ToString());
+                        ini.IniWriteValue("Size", "WindowState", WindowState == FormWindowState.Maximized ? "1" : "0");
                     }
                     ini = null;
                 }

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -43,6 +45,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string actionBangHui_PlayerList()
         {
+            DataInit_BangHui_List(typeof(DataGameUser.BangHui.PlayerList));
             MemoryStream ms = DataGamePost.getBangHuiPlayerList();
             string errorcode = DataGameFx.Common.Systeminfo(ms);
             if (errorcode == "")
@@ -115,6 +118,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string actionBangHui_Jubaopen()
         {
+            DataInit_BangHui_List(typeof(DataGameUser.BangHui.Jubaopen));
             MemoryStream ms = DataGamePost.getBangHuiJubaopen();
             string errorcode = DataGameFx.Common.Systeminfo(ms);
             if (errorcode == "")
@@ -155,6 +159,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string actionBangHui_Task()
         {
+            DataInit_BangHui_List(typeof(DataGameUser.BangHui.Task.List));
             MemoryStream ms = DataGamePost.getBangHuiTask();
             string errorcode = DataGameFx.Common.Systeminfo(ms);
             if (errorcode == "")
@@ -216,6 +221,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string actionBangHui_Task_ScoreTopList()
         {
+            DataInit_BangHui_List(typeof(DataGameUser.BangHui.Task.ScoreTopList));
             MemoryStream ms = DataGamePost.getBangHuiTaskScoreTopList();
             string errorcode = DataGameFx.Common.Systeminfo(ms);
             if (errorcode == "")
@@ -293,6 +299,26 @@ namespace melnonia
         private string actionBangHui_Boss_ClearCd()
         {
             return actionDone(DataGamePost.getBangHuiBossClearCd());
+        }
+
+        //【清除：帮会列表】the rows a guild read fills: texts "", numbers 0, so that the views stop
+        // at the first unfilled row and no row of an earlier read stays behind.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DataInit_BangHui_List(Type list)
+        {
+            foreach (FieldInfo f in list.GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                Array a = f.GetValue(null) as Array;
+                if (a != null)
+                {
+                    Array.Clear(a, 0, a.Length);
+                    string[] s = a as string[];
+                    for (int i = 0; s != null && i < s.Length; i++)
+                    {
+                        s[i] = "";
+                    }
+                }
+            }
         }
 
         //【日志函数：帮会】

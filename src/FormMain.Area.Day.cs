@@ -88,9 +88,10 @@ namespace melnonia
                 return errorcode;
             }
             TestFx.code_fx_task_dire(ms, 1, 0);
-            // dire_id entries are "id:index".
+            // dire_id entries are "id:index". The list reader takes the page count only as page 0
+            // and stores a page's tasks by its number from 1, so the first page is read as both.
             string dire_id = DataConfig.Task_Dire.dire_id[DataGameUser.Task.Dire.dire_index].Split(':')[0];
-            return actionReadPages(p => DataGamePost.getTask_List(dire_id, p.ToString()), (m, i) => TestFx.code_fx_task_list(m, 1, i), () => DataGameUser.Task.List.pagemax, false);
+            return actionReadPages(p => DataGamePost.getTask_List(dire_id, p.ToString()), (m, i) => { if (i == 0) TestFx.code_fx_task_list(m, 1, 0); TestFx.code_fx_task_list(m, 1, i + 1); }, () => DataGameUser.Task.List.pagemax, false);
         }
 
         //【获取：V卡】

@@ -6,12 +6,12 @@ namespace melnonia
 {
     public partial class FormMain : Form
     {
-        //【获取：邮件-玩家私信列表】five mails a page.
+        //【获取：邮件-玩家私信列表】five mails a page; with its "first page" box ticked only page 1.
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string actionMailListPlayer()
         {
             DataInit_Mail_List_Player();
-            return actionReadPages(p => DataGamePost.getMailListPlayer(p.ToString()), (ms, i) => TestFx.code_fx_mail_player(ms, 1, i), () => DataGameUser.Mail.List_Player.pagemax, false);
+            return actionReadPages(p => DataGamePost.getMailListPlayer(p.ToString()), (ms, i) => TestFx.code_fx_mail_player(ms, 1, i), () => DataGameUser.Mail.List_Player.pagemax, chkMailListPlayer_Get1.Checked);
         }
 
         //【获取：邮件-系统信息列表】
@@ -19,7 +19,7 @@ namespace melnonia
         private string actionMailListSystem()
         {
             DataInit_Mail_List_System();
-            return actionReadPages(p => DataGamePost.getMailListSystem(p.ToString()), (ms, i) => TestFx.code_fx_mail_system(ms, 1, i), () => DataGameUser.Mail.List_System.pagemax, false);
+            return actionReadPages(p => DataGamePost.getMailListSystem(p.ToString()), (ms, i) => TestFx.code_fx_mail_system(ms, 1, i), () => DataGameUser.Mail.List_System.pagemax, chkMailListSystem_Get1.Checked);
         }
 
         //【获取：邮件-私信内容】returns the mail body.

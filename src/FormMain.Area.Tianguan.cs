@@ -41,15 +41,18 @@ namespace melnonia
             return errorcode;
         }
 
-        //【操作动作：天关-进入房间】step is the current floor.
+        //【操作动作：天关-进入房间】step is the current floor. Returns the server message, else
+        // what the room gave (GoReturn, which the reader fills and returns nothing of).
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string actionTianguanReward(string room_id, string step)
         {
+            DataGameUser.Tianguan.GoReturn = "";
             MemoryStream ms = DataGamePost.getTianguanReward(room_id, step);
             string errorcode = DataGameFx.Common.Systeminfo(ms);
             if (errorcode == "")
             {
-                errorcode = TestFx.code_fx_tianguango(ms, 1);
+                TestFx.code_fx_tianguango(ms, 1);
+                errorcode = DataGameUser.Tianguan.GoReturn;
             }
             return errorcode;
         }

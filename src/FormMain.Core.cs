@@ -49,6 +49,14 @@ namespace melnonia
             this.DataInit();
             this.FaceInit_Start();
             this.pp_LoadIni();
+            // 设置窗体: made once with its listeners, then it loads the saved settings (LoadIni
+            // already raises IconShowChanged); the menus reuse this instance.
+            this.formset = new FormSet(this);
+            this.formset.TitleChanged += new FormSet.TitleChangedEventHandler(this.FormTitleChanged);
+            this.formset.IconChanged += new FormSet.IconChangedEventHandler(this.FormIconChanged);
+            this.formset.IconShowChanged += new FormSet.IconShowChangedEventHandler(this.FormIconShowChanged);
+            this.formset.GameTimeShowChanged += new FormSet.GameTimeShowChangedEventHandler(this.FormGameTimeShowChanged);
+            this.formset.init();
             this.FaceShow_AutoTask_List();
             this.FaceShow_AutoTask_Set();
             // actipnVipcheckvip calls formvip.init() on every check, so the form exists from the

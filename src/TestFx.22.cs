@@ -173,11 +173,11 @@ namespace melnonia
 								{
 									if (num5 == 4 && num7 == 0 && num8 == 0)
 									{
-										result = result + text + "";
+										result2 = result2 + text + "";
 									}
 									else if (num5 == 4 && num7 == 1 && num8 == 0)
 									{
-										result += text;
+										result2 += text;
 									}
 								}
 								num7++;

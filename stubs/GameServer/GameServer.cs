@@ -8,7 +8,8 @@
 // HTTP on http://127.0.0.1:port/ (any path):
 // - POST: the common page (DataGamePage.PageCommon; every DataGamePost request posts there).
 //   The action is the value of `ac=`, else of `a=`, else the first `#id` placeholder token
-//   (hidden strings read as "#"+id), looked for in the query and the body. A placeholder is
+//   (hidden strings read as "#"+id), else the name of the first field (`timestamp` for the
+//   requests whose body is only timestamp, uid and sid), looked for in the query and the body. A placeholder is
 //   followed straight by a value (mostly the timestamp), so its digits run on: the longest
 //   leading part of that digit run that names a reply file is used. The reply comes from
 //   replyDir:
@@ -21,6 +22,7 @@
 //     e.g. shenbing.bin (ac=shenbing), getHouseTree.txt (c=info&a=getHouseTree), 364054.txt
 //     (a body that starts with hidden string 364054).
 //   With no file (or no action) the reply is a plain message: one text field, key 1.
+//   Each POST (query and body) is also kept in GameServerHost.Requests.
 //   Reply format, as the decoders walk it: header = Int16 total length (little-endian, header
 //   included) + 4 zero bytes; then per field: 1 + key byte (or 2 + Int16 key), a type byte,
 //   and the value (1 byte, 2 Int16, 3 Int32, 4 Int16 length + text; all little-endian).
@@ -57,6 +59,9 @@ namespace GameServer
         public static int Port { get; private set; }
         public static int ChatPort { get; private set; }
         public static string ReplyDir { get; private set; }
+
+        /// <summary>Every common-page request (query and body) in arrival order, so a test can see what reached the server.</summary>
+        public static readonly List<string> Requests = new List<string>();
 
         private static HttpListener http;
         private static TcpListener chat;
@@ -126,6 +131,7 @@ namespace GameServer
                 string type = "text/html; charset=utf-8";
                 if (req.HttpMethod == "POST")
                 {
+                    lock (Requests) Requests.Add(req.Url.Query.TrimStart('?') + "&" + body);
                     reply = CommonReply(Action(req.Url.Query.TrimStart('?') + "&" + body));
                     type = "application/octet-stream";
                 }
@@ -161,12 +167,13 @@ namespace GameServer
                 + "</head><body>\n<div id=\"chat\">#336562#336580127.0.0.1#336592#336598" + ChatPort + "#336614</div>\n</body></html>\n";
         }
 
-        /// <summary>The action of a common-page request: the ac= or a= value, else "#" and the digits after the first "#"; "" when none.</summary>
+        /// <summary>The action of a common-page request: the ac= or a= value, else "#" and the digits after the first "#", else the first field's name; "" when none.</summary>
         public static string Action(string request)
         {
             Match m = Regex.Match(request, @"(?:^|&)ac=([\w-]+)");
             if (!m.Success) m = Regex.Match(request, @"(?:^|&)a=([\w-]+)");
             if (!m.Success) m = Regex.Match(request, @"(#\d+)");
+            if (!m.Success) m = Regex.Match(request, @"(?:^|&)(\w+)=");
             return m.Success ? m.Groups[1].Value : "";
         }
 

@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace melnonia.Tests
+{
+    /// <summary>The auto task runner: its list, its settings and the fast set.</summary>
+    public class AutoTaskTests
+    {
+        private static void Load(FormMain form)
+        {
+            TestEnv.Call(form, "FormMain_Load", form, EventArgs.Empty);
+        }
+
+        private static string Log(FormMain form)
+        {
+            return TestEnv.Field<TextBox>(form, "tAutoTaskLog").Text;
+        }
+
+        private static int Now()
+        {
+            return (int)Util.getTimeStamp();
+        }
+
+        // Start with a task ticked: the runner starts and logs it; its timer then stops it, as the
+        // membership check has not passed (the licence-server stand-in refuses).
+        [Fact]
+        public void StartRunsTheTimerThatStopsWithoutMembership()
+        {
+            TestEnv.Session();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                var list = TestEnv.Field<ListView>(form, "lvAutoTaskList");
+                list.Items[19].Checked = true;
+                Assert.True(DataGameUser.AutoTask.List.check[19]);
+
+                TestEnv.Click(form, "btnAutoTaskStart");
+                Assert.True(TestEnv.Field<Timer>(form, "timerTask").Enabled);
+                Assert.False(TestEnv.Field<Button>(form, "btnAutoTaskStart").Enabled);
+                Assert.Contains("自动化任务程序开始运行", Log(form));
+
+                TestEnv.Call(form, "timerTask_Tick", form, EventArgs.Empty);
+                Assert.False(TestEnv.Field<Timer>(form, "timerTask").Enabled);
+                Assert.True(TestEnv.Field<Button>(form, "btnAutoTaskStart").Enabled);
+                Assert.True(DataCommon.Common.AutoTaskStop);
+                Assert.Contains("VIP已过期", Log(form));
+            });
+        }
+
+        // What the runner does for a task that is due: its routine posts to the server, the reply
+        // goes to the log, and its next time is planned again.
+        [Fact]
+        public void TaskStepRunsItsRoutineAndLogsTheReply()
+        {
+            TestEnv.Session();
+            TestEnv.Reply("367902", "0=system.ping", "1=签到成功");
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                DataGameUser.AutoTask.Set.LoginReward.qiandao = true;
+                DataGameUser.AutoTask.Set.LoginReward.onlinereward = false;
+                TestEnv.Call(form, "actionAutoTask_do", 1);
+                Assert.Contains("签到：system.ping:签到成功", Log(form));
+                Assert.Contains("执行完毕", Log(form));
+                Assert.NotEqual(0, DataGameUser.AutoTask.List.actionTime[1]);
+            });
+        }
+
+        // The next-time rules: not run yet -> after DelayTime; run -> after its interval; no runs
+        // left -> the next day; guild tasks without a guild -> the next day; out of game nothing
+        // is planned.
+        [Fact]
+        public void ListPlansNextTimes()
+        {
+            TestEnv.Session();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                DataGameUser.BangHui.id = "";
+                DataGameUser.AutoTask.Set.Bag.actiontime = 300;
+                TestEnv.Call(form, "DataUpdate_AutoTask_List", 0);
+                int now = Now();
+                Assert.InRange(DataGameUser.AutoTask.List.nextTime[19] - now, DataCommon.Common.DelayTime - 2, DataCommon.Common.DelayTime);
+                Assert.Equal("", DataGameUser.AutoTask.List.actionResult[19]);
+                int nextDay = (int)Util.getNextDayTS() + DataCommon.Common.DelayTime_NextDay;
+                Assert.Equal(nextDay, DataGameUser.AutoTask.List.nextTime[33]);
+                Assert.Equal("未加入帮会！", DataGameUser.AutoTask.List.actionResult[33]);
+
+                TestEnv.Call(form, "DataUpdate_AutoTask_List", now);
+                Assert.Equal(nextDay, DataGameUser.AutoTask.List.nextTime[19]);
+                Assert.Equal("已过最大可执行次数！", DataGameUser.AutoTask.List.actionResult[19]);
+                Assert.Equal(300, DataGameUser.AutoTask.List.waitTime[23]);
+
+                DataGame.ingame = false;
+                DataGameUser.AutoTask.List.nextTime[23] = 7;
+                TestEnv.Call(form, "DataUpdate_AutoTask_List", now);
+                Assert.Equal(7, DataGameUser.AutoTask.List.nextTime[23]);
+            });
+        }
+
+        // Out of game the start button refuses and says why; the runner stays off.
+        [Fact]
+        public void StartRefusesOutOfGame()
+        {
+            TestEnv.Session();
+            DataGame.ingame = false;
+            DataCommon.Common.AutoTaskStop = true;
+            TestEnv.WithForm(form =>
+            {
+                TestEnv.Click(form, "btnAutoTaskStart");
+                Assert.Equal(DataCommon.Common.ActionErrorNoEnterGame, TestEnv.Field<Label>(form, "labAutoTaskTxt").Text);
+                Assert.False(TestEnv.Field<Timer>(form, "timerTask").Enabled);
+                Assert.True(DataCommon.Common.AutoTaskStop);
+            });
+        }
+
+        // Settings saved to the player's ini come back through the load button.
+        [Fact]
+        public void SettingsRoundTripThroughTheUserIni()
+        {
+            TestEnv.Session();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                DataGameUser.Base.username = "autotask";
+                // The program makes Data\Users under the working folder and writes the file under
+                // its own folder: in the test host these differ, so the latter is made here.
+                Directory.CreateDirectory(Path.GetDirectoryName(DataCommon.Common.SaveIniUserFile()));
+                var shenren = TestEnv.Field<CheckBox>(form, "chkAutoTaskSetWulinShenghuiShenren");
+                var bagTime = TestEnv.Field<NumericUpDown>(form, "tAutoTaskSetBagTime");
+                bool want = !shenren.Checked;
+                shenren.Checked = want;
+                bagTime.Value = 123;
+                DataGameUser.AutoTask.List.check[1] = true;
+                Assert.True((bool)TestEnv.Call(form, "pp_SaveIniUser"));
+                Assert.True(File.Exists(DataCommon.Common.SaveIniUserFile()));
+
+                shenren.Checked = !want;
+                bagTime.Value = 300;
+                TestEnv.Click(form, "btnAutoTaskSetLoad");
+                Assert.Equal(want, DataGameUser.AutoTask.Set.WulinShenghui.shenren);
+                Assert.Equal(123, DataGameUser.AutoTask.Set.Bag.actiontime);
+                Assert.Equal(want, shenren.Checked);
+                Assert.Equal(123m, bagTime.Value);
+                // The ticked tasks come back through the user ini too.
+                DataGameUser.AutoTask.List.check[1] = false;
+                Assert.True((bool)TestEnv.Call(form, "pp_LoadIniUser"));
+                Assert.True(DataGameUser.AutoTask.List.check[1]);
+            });
+        }
+
+        // Fast set: the button asks first (answered No: nothing changes); what it runs after a Yes
+        // reads the massage data for the stamina and fills the settings from it.
+        [Fact]
+        public void FastSetPicksRunsFromTheStamina()
+        {
+            TestEnv.Session();
+            TestEnv.Reply("getHouseAnmo", "0=3");
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                var more = TestEnv.Field<ComboBox>(form, "cbAutoTaskSetTaskDayMoreNum");
+                more.SelectedIndex = 0;
+                TestEnv.Click(form, "btnAutoTaskFastSetStart");
+                Assert.Contains(GameData.GameText.Get(35996), TestEnv.Prompts);
+                Assert.Equal(0, more.SelectedIndex);
+
+                TestEnv.Call(form, "actionAutoTaskFastSet_GetData");
+                Assert.Equal(160, DataGameUser.AutoTask.FastSet.maxtili);
+                TestEnv.Call(form, "actionAutoTaskFastSet");
+                Assert.Equal(7, more.SelectedIndex);
+                Assert.True(TestEnv.Field<RadioButton>(form, "rAutoTaskSetGhookOfflineMode1").Checked);
+                Assert.False(DataGameUser.AutoTask.FastSet.action);
+            });
+        }
+    }
+
+    /// <summary>Hang-up rooms: the online hang-up and the offline rooms.</summary>
+    public class GhookTests
+    {
+        // Writes <action>.bin: fields keyed 0, 1, 2... (int: type 3, string: type 4, object[][]: a
+        // list whose rows hold their own fields keyed 0, 1, 2...).
+        private static void Bin(string action, params object[] values)
+        {
+            var w = new List<byte>(new byte[6]);
+            Fields(w, values);
+            w[0] = (byte)w.Count;
+            w[1] = (byte)(w.Count >> 8);
+            File.WriteAllBytes(Path.Combine(TestEnv.Replies, action + ".bin"), w.ToArray());
+        }
+
+        private static void Fields(List<byte> w, object[] values)
+        {
+            for (int k = 0; k < values.Length; k++)
+            {
+                w.Add(1);
+                w.Add((byte)k);
+                var rows = values[k] as object[][];
+                var text = values[k] as string;
+                if (rows != null)
+                {
+                    w.Add(5);
+                    w.Add((byte)rows.Length);
+                    foreach (var r in rows) Fields(w, r);
+                }
+                else if (text != null)
+                {
+                    byte[] t = Encoding.UTF8.GetBytes(text);
+                    w.Add(4);
+                    w.AddRange(BitConverter.GetBytes((short)t.Length));
+                    w.AddRange(t);
+                }
+                else
+                {
+                    w.Add(3);
+                    w.AddRange(BitConverter.GetBytes((int)values[k]));
+                }
+            }
+        }
+
+        private static string Text(FormMain form, string control)
+        {
+            return TestEnv.Field<Control>(form, control).Text;
+        }
+
+        // Online hang-up: the stop button shows the gain the reply carried; the start reply's
+        // exp, ganwu and time left are stored.
+        [Fact]
+        public void OnlineHangUpStartsAndEnds()
+        {
+            TestEnv.Session();
+            TestEnv.Reply("getGhookOnlineStart", "0=500", "1=30", "2=3600");
+            TestEnv.Reply("getGhookOnlineStop", "0=1200(M)", "1=40");
+            TestEnv.WithForm(form =>
+            {
+                TestEnv.Click(form, "btnGhookOnlineStop");
+                Assert.Equal("1200(M)經驗獲得40感悟獲得", Text(form, "labGetDayInfo2"));
+
+                DataGameFx.Ghoook.OnlineStart(DataGamePost.getGhookOnlineStart());
+                Assert.Equal(500, DataGameUser.GHookOnline.exp);
+                Assert.Equal(30, DataGameUser.GHookOnline.ganwu);
+                Assert.Equal(3600, DataGameUser.GHookOnline.lasttime);
+                Assert.True(DataGameUser.GHookOnline.action);
+                DataGameFx.Ghoook.OnlineStop(DataGamePost.getGhookOnlineStop());
+                Assert.Equal(1200, DataGameUser.GHookOnline.exp);
+                Assert.False(DataGameUser.GHookOnline.action);
+            });
+        }
+
+        // Offline rooms: the list shows the rooms of the reply; a new room is created; join wants
+        // a room first, then takes a seat in the room entered.
+        [Fact]
+        public void OfflineRoomsListCreateAndJoin()
+        {
+            TestEnv.Session();
+            Bin("getGhookOfflineRoomList",
+                new[] { new object[] { "77", "挂机房", 10, 60, 3600, 0, 0, 6, 2, 0, "10001" } }, 0, 1);
+            TestEnv.Reply("getGhookOfflineRoomCreate", "0=system.ping", "1=创建成功");
+            Bin("getGhookOfflineRoom", "77", "挂机房", 0, "房主", 0, 10, 60, "", 0, 0, 0, 0, 0,
+                new[] { new object[] { "20002", "甲", 0, 50, "2", 0, "", 0 } }, 6);
+            TestEnv.Reply("getGhookOfflineRoomJoin", "0=system.ping", "1=入座成功");
+            TestEnv.WithForm(form =>
+            {
+                TestEnv.Call(form, "FormMain_Load", form, EventArgs.Empty);
+                TestEnv.Click(form, "labGhookOfflineRoomListRefresh");
+                var rooms = TestEnv.Field<ListView>(form, "lvGhookOfflineRoomList");
+                Assert.Single(rooms.Items);
+                Assert.Equal("挂机房", rooms.Items[0].SubItems[1].Text);
+                Assert.Equal("2 / 6", rooms.Items[0].SubItems[4].Text);
+
+                TestEnv.Click(form, "btnGhookOfflineRoomCreate");
+                Assert.Contains("system.ping:创建成功", Text(form, "tGhookLog"));
+
+                TestEnv.Click(form, "btnGhookOfflineRoomJoin");
+                Assert.Equal(GameData.GameText.GetString(48678), Text(form, "labGetGhookInfo2"));
+
+                TestEnv.Field<TextBox>(form, "tGhookOfflineEnterRoomId").Text = "77";
+                TestEnv.Click(form, "btnGhookOfflineRoomEnter");
+                Assert.Equal("挂机房", Text(form, "labGhookOfflineRoomName"));
+                TestEnv.Click(form, "btnGhookOfflineRoomJoin");
+                Assert.Contains("2" + GameData.GameText.GetString(48774) + "system.ping:入座成功", Text(form, "tGhookLog"));
+            });
+        }
+    }
+}

@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using GameServer;
+using Xunit;
+
+namespace melnonia.Tests
+{
+    /// <summary>The chat and rest-room socket against the stand-in's chat socket.</summary>
+    public class SocketTests
+    {
+        private static void Load(FormMain form)
+        {
+            TestEnv.Call(form, "FormMain_Load", form, EventArgs.Empty);
+        }
+
+        private static string Text(FormMain form, string control)
+        {
+            return TestEnv.Field<Control>(form, control).Text;
+        }
+
+        // Pumps the window's messages (the socket hands packets over by BeginInvoke) until done.
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done(), "timed out");
+        }
+
+        // A second player on the chat socket; what reaches it lands in got.
+        private static SocketClient Other(List<byte[]> got)
+        {
+            var c = new SocketClient();
+            c.ReceiveMsg += m => { };
+            c.SendBuffer += b => { };
+            c.ReceiveBuffer += b => { lock (got) got.Add(b); };
+            Assert.True(c.Start());
+            return c;
+        }
+
+        private static void Put(byte[] p, int at, string s)
+        {
+            byte[] b = Encoding.UTF8.GetBytes(s);
+            Array.Copy(b, 0, p, at, b.Length);
+        }
+
+        // A chat line as the chat reader (SocketFx.Chat) reads it: channel at 5, uid 6..35, name
+        // 36..53, fname 57..86, time 87, text length (Int16) 91, text 93.
+        private static byte[] ChatPacket(int channel, string name, string text)
+        {
+            byte[] t = Encoding.UTF8.GetBytes(text);
+            var p = new byte[93 + t.Length];
+            p[3] = (byte)p.Length;
+            p[5] = (byte)channel;
+            Put(p, 6, "20002");
+            Put(p, 36, name);
+            p[91] = (byte)t.Length;
+            Array.Copy(t, 0, p, 93, t.Length);
+            return p;
+        }
+
+        // The chat tab: ticking it asks the chat page for the address and connects; a line another
+        // player sends shows in the list, and the send button's line reaches the other player.
+        [Fact]
+        public void ChatTabShowsAndSendsLines()
+        {
+            TestEnv.Session();
+            var got = new List<byte[]>();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                DataGame.login_token = "token";
+                DataGame.Socket_Chat_Ip = "";
+                TestEnv.Field<CheckBox>(form, "chkChatSocket").Checked = true;
+                Assert.Equal("127.0.0.1", DataGame.Socket_Chat_Ip);
+                Assert.Equal(GameServerHost.ChatPort.ToString(), DataGame.Socket_Chat_Port);
+                Assert.Equal("开始监听...", Text(form, "labChatSocketStatus"));
+
+                var other = Other(got);
+                other.SendBufBase(ChatPacket(48, "Jack", "大家好"));
+                WaitFor(() => Text(form, "tChatList").Contains("[地区]Jack：大家好"));
+
+                TestEnv.Field<ComboBox>(form, "cbChatSendTxt").Text = "你好";
+                TestEnv.Click(form, "btnChatSend");
+                WaitFor(() => { lock (got) return got.Exists(b => Encoding.UTF8.GetString(b).Contains("你好")); });
+                byte[] line = got.Find(b => Encoding.UTF8.GetString(b).Contains("你好"));
+                Assert.Equal(2, line[4]);
+                Assert.Equal(64, line[5]);
+                other.Stop();
+            });
+        }
+
+        // The rest-room tab: ticking it connects, and a seat packet another client sends updates
+        // the seat's time and the room view.
+        [Fact]
+        public void RoomTabTakesSeatPackets()
+        {
+            TestEnv.Session();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                DataGame.login_token = "token";
+                DataGameUser.Bed.room_id = 5;
+                DataGameUser.Bed.Room.pos[2] = "3";
+                DataGameUser.AutoTask.Set.Bed.kongzhushijoin = false;
+                ClassBed.SocketBedStatus = true;
+                TestEnv.Field<CheckBox>(form, "chkBedSocket").Checked = true;
+                Assert.Equal("开始监听...", Text(form, "labBedSocketStatus"));
+
+                var other = Other(new List<byte[]>());
+                var seat = new byte[26];
+                seat[0] = 26;
+                seat[5] = 0x05;
+                seat[12] = 0x41;
+                seat[13] = 0x05;
+                seat[17] = 3;
+                seat[21] = 9;
+                other.SendBufBase(seat);
+                WaitFor(() => DataGameUser.Bed.Room.zhushi[2] == 9);
+                Assert.Equal(Util.getTimeFromSec(9), Text(form, "labBedZhushiLasttime"));
+                other.Stop();
+            });
+        }
+
+        // The rules the socket rests on: nothing goes out before a connection; a closed port fails
+        // the start; seat packets are ignored while bed listening is off or without a room.
+        [Fact]
+        public void SocketGuards()
+        {
+            TestEnv.Session();
+            var msgs = new List<string>();
+            var sent = new List<byte[]>();
+            var c = new SocketClient();
+            c.ReceiveMsg += m => msgs.Add(m);
+            c.SendBuffer += b => sent.Add(b);
+            c.SendBufBase(new byte[] { 0, 0, 0, 4 });
+            Assert.Empty(sent);
+
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int closed = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            DataGame.Socket_Chat_Ip = "127.0.0.1";
+            DataGame.Socket_Chat_Port = closed.ToString();
+            Assert.False(c.Start());
+            Assert.Contains("Socket无法连接到目标！", msgs);
+
+            var fx = new SocketFx();
+            int changed = 0;
+            fx.BedChanged += () => changed++;
+            var seat = new byte[26];
+            seat[0] = 26; seat[5] = 0x05; seat[12] = 0x41; seat[13] = 0x05; seat[17] = 4; seat[21] = 7;
+            DataGameUser.Bed.Room.pos[3] = "4";
+            DataGameUser.Bed.room_id = 5;
+            ClassBed.SocketBedStatus = false;
+            fx.HandleBedPacket(seat);
+            DataGameUser.Bed.room_id = 0;
+            ClassBed.SocketBedStatus = true;
+            fx.HandleBedPacket(seat);
+            Assert.Equal(0, changed);
+            DataGameUser.Bed.room_id = 5;
+            fx.HandleBedPacket(seat);
+            Assert.Equal(1, changed);
+        }
+    }
+}
