@@ -125,6 +125,21 @@ namespace melnonia
             return index < list.Count ? list[index] : "";
         }
 
+        /// <summary>
+        /// The readers whose reply is one message: field 0 is the text, which smode 1 returns.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string code_fx_text(MemoryStream ret, int smode)
+        {
+            List<string> values = new List<string>();
+            string log = code_fx_fields(ret, 0, values, new List<List<string>>());
+            if (smode == 1)
+            {
+                return code_fx_at(values, 0);
+            }
+            return smode == 0 ? log : "";
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string code_fx_banghui_task_scorereward(MemoryStream ret)
         {
@@ -137,13 +152,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string code_fx_banghui_task_scorereward(MemoryStream ret, int smode)
         {
-            List<string> values = new List<string>();
-            string log = code_fx_fields(ret, 0, values, new List<List<string>>());
-            if (smode == 1)
-            {
-                return code_fx_at(values, 0);
-            }
-            return smode == 0 ? log : "";
+            return code_fx_text(ret, smode);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -217,13 +226,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string code_fx_banghui_zhuxiangtai_shangxiang(MemoryStream ret, int smode)
         {
-            List<string> values = new List<string>();
-            string log = code_fx_fields(ret, 0, values, new List<List<string>>());
-            if (smode == 1)
-            {
-                return code_fx_at(values, 0);
-            }
-            return smode == 0 ? log : "";
+            return code_fx_text(ret, smode);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -292,13 +295,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string code_fx_hunshi_bao_tunbing_all_tip(MemoryStream ret, int smode)
         {
-            List<string> values = new List<string>();
-            string log = code_fx_fields(ret, 0, values, new List<List<string>>());
-            if (smode == 1)
-            {
-                return code_fx_at(values, 0);
-            }
-            return smode == 0 ? log : "";
+            return code_fx_text(ret, smode);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -313,13 +310,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string code_fx_hunshi_bao_tunbing_tip(MemoryStream ret, int smode)
         {
-            List<string> values = new List<string>();
-            string log = code_fx_fields(ret, 0, values, new List<List<string>>());
-            if (smode == 1)
-            {
-                return code_fx_at(values, 0);
-            }
-            return smode == 0 ? log : "";
+            return code_fx_text(ret, smode);
         }
     }
 }
