@@ -4,17 +4,13 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
     /// <summary>The auto task runner: its list, its settings and the fast set.</summary>
     public class AutoTaskTests
     {
-        private static void Load(FormMain form)
-        {
-            TestEnv.Call(form, "FormMain_Load", form, EventArgs.Empty);
-        }
-
         private static string Log(FormMain form)
         {
             return TestEnv.Field<TextBox>(form, "tAutoTaskLog").Text;
@@ -182,51 +178,6 @@ namespace melnonia.Tests
     /// <summary>Hang-up rooms: the online hang-up and the offline rooms.</summary>
     public class GhookTests
     {
-        // Writes <action>.bin: fields keyed 0, 1, 2... (int: type 3, string: type 4, object[][]: a
-        // list whose rows hold their own fields keyed 0, 1, 2...).
-        private static void Bin(string action, params object[] values)
-        {
-            var w = new List<byte>(new byte[6]);
-            Fields(w, values);
-            w[0] = (byte)w.Count;
-            w[1] = (byte)(w.Count >> 8);
-            File.WriteAllBytes(Path.Combine(TestEnv.Replies, action + ".bin"), w.ToArray());
-        }
-
-        private static void Fields(List<byte> w, object[] values)
-        {
-            for (int k = 0; k < values.Length; k++)
-            {
-                w.Add(1);
-                w.Add((byte)k);
-                var rows = values[k] as object[][];
-                var text = values[k] as string;
-                if (rows != null)
-                {
-                    w.Add(5);
-                    w.Add((byte)rows.Length);
-                    foreach (var r in rows) Fields(w, r);
-                }
-                else if (text != null)
-                {
-                    byte[] t = Encoding.UTF8.GetBytes(text);
-                    w.Add(4);
-                    w.AddRange(BitConverter.GetBytes((short)t.Length));
-                    w.AddRange(t);
-                }
-                else
-                {
-                    w.Add(3);
-                    w.AddRange(BitConverter.GetBytes((int)values[k]));
-                }
-            }
-        }
-
-        private static string Text(FormMain form, string control)
-        {
-            return TestEnv.Field<Control>(form, control).Text;
-        }
-
         // Online hang-up: the stop button shows the gain the reply carried; the start reply's
         // exp, ganwu and time left are stored.
         [Fact]

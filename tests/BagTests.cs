@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GameServer;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
@@ -80,7 +81,7 @@ namespace melnonia.Tests
             {
                 // The use of one sends the hidden amount 230816, which names the request. Its reply:
                 // the second field is a list whose first entry's child 0 is the reason.
-                ReplyBin("230816", Fields(new[] { "1=0" }).Concat(List(2, new[] { new[] { "0=已达今日使用上限" } })));
+                ReplyBin("230816", Fields("1=0"), ListField(2, new[] { "0=已达今日使用上限" }));
                 TestEnv.Click(form, "popMenuBag_使用");
                 Assert.Contains("已达今日使用上限", TestEnv.Field<Label>(form, "labGetBagInfo2").Text);
                 Assert.Contains("已达今日使用上限", TestEnv.Field<TextBox>(form, "tBagLog").Text);
@@ -204,7 +205,7 @@ namespace melnonia.Tests
             {
                 TestEnv.Click(form, "labStorageRefresh");
                 var lv = TestEnv.Field<ListView>(form, "lvStorageList");
-                Select(lv);
+                Select(lv.Items[0]);
                 TestEnv.Click(form, "popMenuStorage_取出");
                 Assert.Contains("已取出到背包", TestEnv.Field<Label>(form, "labGetBagInfo2").Text);
                 Assert.Empty(lv.Items);
@@ -242,7 +243,7 @@ namespace melnonia.Tests
                 Assert.Equal(5, lv.Items.Count);
                 Assert.Equal("501", lv.Items[0].SubItems[0].Text);
                 Assert.Equal("声望礼包", lv.Items[0].SubItems[1].Text);
-                Select(lv);
+                Select(lv.Items[0]);
                 TestEnv.Click(form, "popMenuShopRongyu_购买");
                 Assert.Equal("购买【声望礼包】：system.ping:声望不足", TestEnv.Field<Label>(form, "labGetTopListInfo2").Text);
             });
@@ -265,28 +266,7 @@ namespace melnonia.Tests
         // keyed 1, 2, ..., closed by a child keyed endKey (the reader's end marker).
         private static void ReplyList(string action, int endKey, params string[][] entries)
         {
-            ReplyBin(action, List(1, entries.Select(e => e.Select((v, k) => (k + 1) + "=" + v).Concat(new[] { endKey + "=0" }).ToArray()).ToArray()));
-        }
-
-        // A list field: key, type 5, the entry count, then each entry's fields (key=value lines).
-        private static IEnumerable<byte> List(int key, string[][] entries)
-        {
-            return new byte[] { 1, (byte)key, 5, (byte)entries.Length }.Concat(entries.SelectMany(Fields));
-        }
-
-        private static IEnumerable<byte> Fields(string[] lines)
-        {
-            return GameServerHost.Encode(lines).Skip(6);
-        }
-
-        // Writes <action>.bin: the 6-byte header (Int16 total length) and the fields.
-        private static void ReplyBin(string action, IEnumerable<byte> fields)
-        {
-            var bytes = new byte[6].Concat(fields).ToArray();
-            bytes[0] = (byte)bytes.Length;
-            bytes[1] = (byte)(bytes.Length >> 8);
-            File.Delete(Path.Combine(TestEnv.Replies, action + ".txt"));
-            File.WriteAllBytes(Path.Combine(TestEnv.Replies, action + ".bin"), bytes);
+            ReplyBin(action, ListField(1, entries.Select(e => e.Select((v, k) => (k + 1) + "=" + v).Concat(new[] { endKey + "=0" }).ToArray()).ToArray()));
         }
 
         // A form whose bag holds one selected row (金疮药, 5 of them), read by the bag button.
@@ -298,17 +278,9 @@ namespace melnonia.Tests
             {
                 TestEnv.Click(form, "btnGetBag");
                 TestEnv.ClearReplies();
-                Select(TestEnv.Field<ListView>(form, "lvBagList"));
+                Select(TestEnv.Field<ListView>(form, "lvBagList").Items[0]);
                 body(form);
             });
-        }
-
-        // Selects the first row as a click would; Mono's ListView keeps a selection only once its
-        // window exists.
-        private static void Select(ListView lv)
-        {
-            lv.Handle.ToString();
-            lv.Items[0].Selected = true;
         }
 
         private static void AssertRemoved(FormMain form, string text)

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 using static melnonia.Tests.SoulStoneTests;
 
 namespace melnonia.Tests
@@ -12,13 +13,13 @@ namespace melnonia.Tests
         // Companion list: record 0, one companion per row by key (0 id, 1 name, 2 level, 3 quality, 7 power; key 48 ends one).
         static void Companions()
         {
-            ReplyBin("xialv_list", L(1, new[] { "0=x1", "1=小龙女", "2=50", "3=3", "7=8800", "48=0" }));
+            ReplyBin("xialv_list", ListField(1, new[] { "0=x1", "1=小龙女", "2=50", "3=3", "7=8800", "48=0" }));
         }
 
         // Hotel: 0 silver, 2 time left, 5 candidates (id, name, quality, .., type at 5, city, .., status at 9, seat, skill, .., desc, power; key 15 ends one), 6 souls, 7 city text.
         static void Hotel(params string[][] candidates)
         {
-            ReplyBin("378480", F("0=5000", "1=0", "2=60", "3=0", "4=0"), L(5, candidates), F("6=7", "7=<b>洛阳客栈</b>"));
+            ReplyBin("378480", Fields("0=5000", "1=0", "2=60", "3=0", "4=0"), ListField(5, candidates), Fields("6=7", "7=<b>洛阳客栈</b>"));
         }
 
         static string[] Candidate(string id, string name, int pingzhi, int seat)
@@ -124,7 +125,7 @@ namespace melnonia.Tests
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnGetXialv");
-                Select(TestEnv.Field<ListView>(form, "lvXialvList"));
+                Select(TestEnv.Field<ListView>(form, "lvXialvList").Items[0]);
                 TestEnv.Call(form, "popMenuXialv_培养段位_Click", form, EventArgs.Empty);
                 Assert.Equal("小龙女", Text(form, "labXialvDuanweiXialvName"));
                 Assert.Equal("120", Text(form, "labXialvDuanweiShuxing_mingzhong"));
@@ -167,8 +168,8 @@ namespace melnonia.Tests
         {
             TestEnv.Session();
             // 0 sect, 1 count, 2 max, 3 rank, 4 score, 8 the list (id, name, stars, desc, .., power at 6, status, reward; key 8 ends one).
-            ReplyBin("zhanxia", F("0=2", "1=3", "2=10", "3=15", "4=420", "5=0", "6=0", "7=0"),
-                L(9, Row(0, 8, "0", "z1", "1", "独孤求败", "2", "0", "3", "剑魔", "6", "7000", "7", "0", "8", "秘籍")));
+            ReplyBin("zhanxia", Fields("0=2", "1=3", "2=10", "3=15", "4=420", "5=0", "6=0", "7=0"),
+                ListField(9, Row(0, 8, "0", "z1", "1", "独孤求败", "2", "0", "3", "剑魔", "6", "7000", "7", "0", "8", "秘籍")));
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnGetZhanxia");
@@ -189,7 +190,7 @@ namespace melnonia.Tests
             TestEnv.Session();
             DataGameUser.Base.username = "player";
             // Leader list: top, id, name, power, title, bonus, last week's fame, .., level, server (key 9 ends one).
-            ReplyBin("377318", L(1, Row(0, 9, "0", "3", "1", "p1", "2", "player", "3", "5000", "4", "天王", "8", "60", "9", "一服")));
+            ReplyBin("377318", ListField(1, Row(0, 9, "0", "3", "1", "p1", "2", "player", "3", "5000", "4", "天王", "8", "60", "9", "一服")));
             // Each role: 2 fame, 3 silver, 4 action 1 done, 5 exp, 6 silver, 7 action 2 done, 8 rewards, 9 reward taken.
             TestEnv.Reply("377138", "0=0", "1=0", "2=120", "3=0", "4=1", "5=300", "6=0", "7=0", "8=2", "9=0");
             // Action reply: field 4 is the text shown.

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
-using static melnonia.Tests.GuildTests;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {

@@ -4,90 +4,19 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
-    /// <summary>
-    /// Replies with lists (type 5), which the stand-in's .txt files can't carry: writes
-    /// &lt;action&gt;.bin. Values are keyed 0, 1, 2... in order: int as type 3, string as type 4,
-    /// object[][] as a list whose rows hold their own values keyed 0, 1, 2..., byte[] as raw bytes
-    /// (the gaps some readers skip).
-    /// </summary>
-    internal static class AreaReply
-    {
-        public static void Bin(string action, params object[] values)
-        {
-            var w = new List<byte>(new byte[6]);
-            Fields(w, values);
-            w[0] = (byte)w.Count;
-            w[1] = (byte)(w.Count >> 8);
-            File.WriteAllBytes(Path.Combine(TestEnv.Replies, action + ".bin"), w.ToArray());
-        }
-
-        /// <summary>A row of n values keyed 0..n-1: the given ones at their keys, 0 elsewhere.</summary>
-        public static object[] Row(int n, params object[] keyValue)
-        {
-            var row = new object[n];
-            for (int i = 0; i < n; i++) row[i] = 0;
-            for (int i = 0; i < keyValue.Length; i += 2) row[(int)keyValue[i]] = keyValue[i + 1];
-            return row;
-        }
-
-        /// <summary>Selects a row as a click would; Mono's ListView keeps a selection only once it has a handle.</summary>
-        public static void Select(ListView lv, int row)
-        {
-            lv.Handle.ToString();
-            lv.Items[row].Selected = true;
-        }
-
-        static void Fields(List<byte> w, object[] values)
-        {
-            for (int k = 0; k < values.Length; k++)
-            {
-                if (values[k] is byte[])
-                {
-                    w.AddRange((byte[])values[k]);
-                    continue;
-                }
-                w.Add(1);
-                w.Add((byte)k);
-                var rows = values[k] as object[][];
-                if (rows != null)
-                {
-                    w.Add(5);
-                    w.Add((byte)rows.Length);
-                    foreach (var r in rows) Fields(w, r);
-                }
-                else if (values[k] is int)
-                {
-                    w.Add(3);
-                    w.AddRange(BitConverter.GetBytes((int)values[k]));
-                }
-                else
-                {
-                    var t = Encoding.UTF8.GetBytes((string)values[k]);
-                    w.Add(4);
-                    w.AddRange(BitConverter.GetBytes((short)t.Length));
-                    w.AddRange(t);
-                }
-            }
-        }
-    }
-
     /// <summary>Escort (镖局) and trial (试炼) pages.</summary>
     public class EscortTests
     {
-        static string Text(FormMain form, string control)
-        {
-            return TestEnv.Field<Control>(form, control).Text;
-        }
-
         // Two pages (pagemax, field 2), each with one rob target in list 3: id, cart (11), name
         // (13), silver (16, a fifth is shown); 5/6 are the rob count and maximum.
         static void EscortPages()
         {
-            AreaReply.Bin("getEscort", 0, 0, 2,
-                new[] { AreaReply.Row(24, 0, "20001", 11, "镖车甲", 13, "对手", 16, 1234) }, 0, 2, 5);
+            Bin("getEscort", 0, 0, 2,
+                new[] { BinRow(24, 0, "20001", 11, "镖车甲", 13, "对手", 16, 1234) }, 0, 2, 5);
         }
 
         [Fact]
@@ -108,7 +37,7 @@ namespace melnonia.Tests
                 Assert.StartsWith("2", Text(form, "labEscortNumJiebiao"));
                 Assert.EndsWith("5", Text(form, "labEscortNumJiebiao"));
 
-                AreaReply.Select(lv, 0);
+                Select(lv.Items[0]);
                 TestEnv.Call(form, "popMenuEscortJiebiaoObject_劫镖_Click", form, EventArgs.Empty);
                 Assert.Equal("动作完成1，我赢了：：", Text(form, "labGetEscortInfo2"));
                 Assert.Contains("对手", Text(form, "tEscortLog"));
@@ -121,8 +50,8 @@ namespace melnonia.Tests
             TestEnv.Session();
             TestEnv.Reply("getEscortYunbiaoStart", "0=system.ping", "1=镖车已出发");
             TestEnv.Reply("getEscortYunbiaoJiasu", "0=system.ping", "1=已加速");
-            AreaReply.Bin("getEscortYunbiaoReward", 0, 0, 0, new[] { new object[] { "银两100", "x" } });
-            AreaReply.Bin("getEscortUpdateLevel", 0, 0, 0, 0, new[] { new object[] { "<b>镖师升级</b>", "x" } });
+            Bin("getEscortYunbiaoReward", 0, 0, 0, new[] { new object[] { "银两100", "x" } });
+            Bin("getEscortUpdateLevel", 0, 0, 0, 0, new[] { new object[] { "<b>镖师升级</b>", "x" } });
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnEscortYunbiaoStart");
@@ -168,9 +97,9 @@ namespace melnonia.Tests
             DataCommon.Common.FBBatAction = false;
             // Record 0 "4" is the direction and lets record 4 carry the trial count; list 3 holds
             // one dungeon: id, cid, name (2), status (4), description (12).
-            AreaReply.Bin("getFBlist", "4", 0, 0,
-                new[] { AreaReply.Row(13, 0, "301", 1, "31", 2, "山洞", 4, "enter", 12, "洞里") }, 3);
-            AreaReply.Bin("getFBreward", 0, 0, 0, 0, new[] { new object[] { "宝箱", "x" } });
+            Bin("getFBlist", "4", 0, 0,
+                new[] { BinRow(13, 0, "301", 1, "31", 2, "山洞", 4, "enter", 12, "洞里") }, 3);
+            Bin("getFBreward", 0, 0, 0, 0, new[] { new object[] { "宝箱", "x" } });
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnGetFB");

@@ -4,68 +4,13 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
     /// <summary>The guild page: info, members, task, boss, jubaopen, ganwuchi, zhuxiangtai, join.</summary>
     public class GuildTests
     {
-        /// <summary>
-        /// Writes a reply in the game's format as a .bin file; field k gets key k. An int goes out
-        /// as type 3, a string as type 4, an object[][] as a type-5 list whose rows carry sub-keys 0, 1, ...
-        /// </summary>
-        internal static void Bin(string action, params object[] fields)
-        {
-            var b = new List<byte> { 0, 0, 0, 0, 0, 0 };
-            for (int k = 0; k < fields.Length; k++) Put(b, k, fields[k]);
-            b[0] = (byte)b.Count;
-            b[1] = (byte)(b.Count >> 8);
-            File.WriteAllBytes(Path.Combine(TestEnv.Replies, action + ".bin"), b.ToArray());
-        }
-
-        /// <summary>A type-5 list field for Bin.</summary>
-        internal static object Rows(params object[][] rows)
-        {
-            return rows;
-        }
-
-        static void Put(List<byte> b, int key, object v)
-        {
-            b.Add(1);
-            b.Add((byte)key);
-            var rows = v as object[][];
-            if (rows != null)
-            {
-                b.Add(5);
-                b.Add((byte)rows.Length);
-                foreach (var r in rows) for (int j = 0; j < r.Length; j++) Put(b, j, r[j]);
-            }
-            else if (v is int)
-            {
-                b.Add(3);
-                b.AddRange(BitConverter.GetBytes((int)v));
-            }
-            else
-            {
-                var t = Encoding.UTF8.GetBytes((string)v);
-                b.Add(4);
-                b.AddRange(BitConverter.GetBytes((short)t.Length));
-                b.AddRange(t);
-            }
-        }
-
-        /// <summary>Selects a row as a click would (the list needs its window for SelectedItems).</summary>
-        internal static void Select(ListViewItem item)
-        {
-            item.ListView.Handle.ToString();
-            item.Selected = true;
-        }
-
-        internal static string Text(FormMain form, string control)
-        {
-            return TestEnv.Field<Control>(form, control).Text;
-        }
-
         // The guild requests of the first commit carry only timestamp, uid and sid: the stand-in
         // answers all of them from "timestamp".
         [Fact]

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
     /// <summary>House (家园) and garden (花园) pages.</summary>
     public class HouseTests
     {
-        static string Text(FormMain form, string control)
-        {
-            return TestEnv.Field<Control>(form, control).Text;
-        }
-
         static string G(int id)
         {
             return GameData.GameText.GetString(id);
@@ -23,10 +19,10 @@ namespace melnonia.Tests
         // 17/18, houses with a thief 20, butterflies left 23.
         static void HouseBase(int housenum, string thief)
         {
-            var v = AreaReply.Row(27);
-            if (thief != "") v[10] = new[] { AreaReply.Row(15, 0, thief) };
+            var v = BinRow(27);
+            if (thief != "") v[10] = new[] { BinRow(15, 0, thief) };
             v[15] = 1; v[16] = 3; v[18] = 2; v[20] = housenum; v[23] = 4;
-            AreaReply.Bin("getHouseBase", v);
+            Bin("getHouseBase", v);
         }
 
         [Fact]
@@ -48,11 +44,11 @@ namespace melnonia.Tests
         public void HouseFishFeedRewardAndFishing()
         {
             TestEnv.Session();
-            AreaReply.Bin("getHouseFishFeed", 0, 0, 0, new byte[19], 0, new[] { new object[] { "喂好了", "x" } });
-            AreaReply.Bin("getHouseFishFeedReward", new byte[2], 0, new byte[6], 0, 0, new byte[6], 0,
+            Bin("getHouseFishFeed", 0, 0, 0, new byte[19], 0, new[] { new object[] { "喂好了", "x" } });
+            Bin("getHouseFishFeedReward", new byte[2], 0, new byte[6], 0, 0, new byte[6], 0,
                 new[] { new object[] { "鱼苗", "x" }, new object[] { "金币", "x" } });
             // Pond: 6 bytes after field 5; feeds 2 of 10 (6, 7), level 4 (9).
-            AreaReply.Bin("getHouseFish", 0, 0, 0, 0, 0, 0, new byte[6], 2, 10, 0, 4, 0, 0, 0);
+            Bin("getHouseFish", 0, 0, 0, 0, 0, 0, new byte[6], 2, 10, 0, 4, 0, 0, 0);
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnHouseFishFeed");
@@ -73,15 +69,15 @@ namespace melnonia.Tests
         {
             TestEnv.Session();
             // 1 of 3 trees; list 2: listid, type, name (2), lasttime (6), level (8); ends at key 10.
-            AreaReply.Bin("getHouseTree", 1, 3, new[] { AreaReply.Row(11, 0, 7, 2, "桃树", 6, 100, 8, 2) });
-            AreaReply.Bin("getHouseTreeGet", 0, new byte[6], 0, new byte[6], 0, new[] { new object[] { "桃子", "x" } });
+            Bin("getHouseTree", 1, 3, new[] { BinRow(11, 0, 7, 2, "桃树", 6, 100, 8, 2) });
+            Bin("getHouseTreeGet", 0, new byte[6], 0, new byte[6], 0, new[] { new object[] { "桃子", "x" } });
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "labHouseTreeRefresh");
                 var lv = TestEnv.Field<ListView>(form, "lvHouseTreeList");
                 Assert.Equal("2" + G(65510) + "桃树", lv.Items[0].SubItems[0].Text);
                 Assert.Equal("1" + G(65500) + "3", Text(form, "labHouseTreeNum"));
-                AreaReply.Select(lv, 0);
+                Select(lv.Items[0]);
                 TestEnv.Call(form, "ToolStripMenuItem_TreeGet_Click", form, EventArgs.Empty);
                 Assert.Equal("浇大树 [2" + G(65510) + "桃树]  桃子", Text(form, "labGetHouseInfo2"));
             });
@@ -92,8 +88,8 @@ namespace melnonia.Tests
         {
             TestEnv.Session();
             // 2 of 5 runs; list 4 (6 bytes follow it): id (3), name (4), level (5); ends at key 9.
-            AreaReply.Bin("getHouseJiepu", 2, 5, 0, 0,
-                new[] { AreaReply.Row(10, 3, 501, 4, "家仆甲", 5, 30) }, new byte[6]);
+            Bin("getHouseJiepu", 2, 5, 0, 0,
+                new[] { BinRow(10, 3, 501, 4, "家仆甲", 5, 30) }, new byte[6]);
             TestEnv.Reply("pkgetid", "0=pk9", "1=1");
             TestEnv.Reply("pkgo", "1=vic", "2=1", "3=0");
             TestEnv.WithForm(form =>
@@ -103,7 +99,7 @@ namespace melnonia.Tests
                 Assert.Equal("501", lv.Items[0].SubItems[0].Text);
                 Assert.Equal("家仆甲", lv.Items[0].SubItems[1].Text);
                 Assert.Equal("2" + G(63954) + "5", Text(form, "labHouseJiepuNum"));
-                AreaReply.Select(lv, 0);
+                Select(lv.Items[0]);
                 TestEnv.Call(form, "ToolStripMenuItem_HouseJiepuZhuapu_Click", form, EventArgs.Empty);
                 Assert.Contains("【家仆甲】-> 【逮捕】：胜利：", Text(form, "tHouseLog"));
             });
@@ -115,7 +111,7 @@ namespace melnonia.Tests
             TestEnv.Session();
             TestEnv.Reply("pkgetid", "0=pk5", "1=1");
             TestEnv.Reply("pkgo", "1=vic", "2=2", "3=0");
-            AreaReply.Bin("getHouseJidaoJiangli", 0, new byte[6], 0, 0, new byte[6], 0,
+            Bin("getHouseJidaoJiangli", 0, new byte[6], 0, 0, new byte[6], 0,
                 new[] { new object[] { "击盗奖励", "x" } });
             TestEnv.WithForm(form =>
             {
@@ -149,7 +145,7 @@ namespace melnonia.Tests
             // 1 of 3 (0, 1); reward 50 (6); started (7); mood 2 (8) matched twice in "2|3|2" (4).
             TestEnv.Reply("getHouseYanyi", "0=3", "1=1", "2=0", "3=0", "4=2|3|2", "5=0", "6=50",
                 "7=" + G(321458), "8=2", "9=0", "10=开心");
-            AreaReply.Bin("getHouseYanyiJiangli", 0, new byte[6], 0, new byte[6], 0, new[] { new object[] { "演艺奖励", "x" } });
+            Bin("getHouseYanyiJiangli", 0, new byte[6], 0, new byte[6], 0, new[] { new object[] { "演艺奖励", "x" } });
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnHouseYanyi");
@@ -168,7 +164,7 @@ namespace melnonia.Tests
             TestEnv.Session();
             HouseBase(1, "");
             // The second element of list 2 carries the reply text (6 bytes follow field 0).
-            AreaReply.Bin("getHouseXianhua", 0, new byte[6], 0,
+            Bin("getHouseXianhua", 0, new byte[6], 0,
                 new[] { new object[] { "a", "x" }, new object[] { "送花成功", "x" } });
             TestEnv.WithForm(form =>
             {
@@ -191,7 +187,7 @@ namespace melnonia.Tests
             var raw = new List<byte>(new byte[] { 1, 0, 0, 0, 0, 1, 1, 0, 1, 0, 0, 0, 0, 0, 0, (byte)name.Length, 0 });
             raw.AddRange(name);
             raw.AddRange(new byte[7]);
-            AreaReply.Bin("getHouseCaidie", new byte[23], raw.ToArray());
+            Bin("getHouseCaidie", new byte[23], raw.ToArray());
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnHouseCaidie");
@@ -205,7 +201,7 @@ namespace melnonia.Tests
         static void Hand(string action, params int[] cards)
         {
             var rows = Array.ConvertAll(cards, c => new object[] { c });
-            AreaReply.Bin(action, 2, 0, 10, 20, 0, 5, 0, 0, rows);
+            Bin(action, 2, 0, 10, 20, 0, 5, 0, 0, rows);
         }
 
         [Fact]
@@ -214,7 +210,7 @@ namespace melnonia.Tests
             TestEnv.Session();
             Hand("getHuayuan_Puyi_Start", 3, 3, 7, 8, 9);
             Hand("getHuayuan_Puyi_Huanpai", 3, 3, 3, 8, 9);
-            AreaReply.Bin("getHuayuan_Puyi_Reward", 0, 0, 0, 0, new[] { new object[] { 12, "x" }, new object[] { 30, "x" } });
+            Bin("getHuayuan_Puyi_Reward", 0, 0, 0, 0, new[] { new object[] { 12, "x" }, new object[] { 30, "x" } });
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnHuayuanPuyiStart");
@@ -263,9 +259,9 @@ namespace melnonia.Tests
             // Theme 3 (0), 2 of 5 (1, 6); list 4 the five runes (ends at key 7), list 5 the runes
             // to pick up: id, name (2), quality (3), type (5), exp (6).
             var runes = new object[5][];
-            for (int i = 0; i < 5; i++) runes[i] = AreaReply.Row(8, 2, i + 1);
-            AreaReply.Bin("getHuayuan_Zuoqi_Fuwen", 3, 2, 0, 0, runes,
-                new[] { AreaReply.Row(7, 0, "F1", 2, "火符", 3, 2, 5, 3, 6, 15) }, 5);
+            for (int i = 0; i < 5; i++) runes[i] = BinRow(8, 2, i + 1);
+            Bin("getHuayuan_Zuoqi_Fuwen", 3, 2, 0, 0, runes,
+                new[] { BinRow(7, 0, "F1", 2, "火符", 3, 2, 5, 3, 6, 15) }, 5);
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "labHuayuanZhuoqiFuwenRefresh");
@@ -274,7 +270,7 @@ namespace melnonia.Tests
                 Assert.Equal("5", Text(form, "labHuayuanZuoqiFuwenLevel5"));
                 Assert.Equal("2" + G(65884) + "5", Text(form, "labHuayuanZuoqiFuwenNum"));
                 // A rune of the theme's type gives double exp.
-                AreaReply.Select(lv, 0);
+                Select(lv.Items[0]);
                 TestEnv.Call(form, "popMenuHuayuanZuoqiFuwenList_拾取_Click", form, EventArgs.Empty);
                 Assert.EndsWith("火符" + G(232488) + "符文3" + G(27814) + "30", Text(form, "labGetHuayuanInfo2"));
             });

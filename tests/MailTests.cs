@@ -6,52 +6,13 @@ using System.Text;
 using System.Windows.Forms;
 using GameServer;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
     /// <summary>The mail page (lists, read, send, delete) and the friends' page (dongtai, zhuhe, add).</summary>
     public class MailTests
     {
-        /// <summary>
-        /// Writes a reply in the game's format as a .bin file; field k gets key k. An int goes out as
-        /// type 3, a string as type 4, an object[][] as a type-5 list whose rows carry sub-keys 0, 1, ...,
-        /// a byte[] as raw bytes (the gaps some readers skip).
-        /// </summary>
-        internal static void Bin(string action, params object[] fields)
-        {
-            var b = new List<byte> { 0, 0, 0, 0, 0, 0 };
-            for (int k = 0; k < fields.Length; k++) Put(b, k, fields[k]);
-            b[0] = (byte)b.Count;
-            b[1] = (byte)(b.Count >> 8);
-            File.WriteAllBytes(Path.Combine(TestEnv.Replies, action + ".bin"), b.ToArray());
-        }
-
-        static void Put(List<byte> b, int key, object v)
-        {
-            if (v is byte[]) { b.AddRange((byte[])v); return; }
-            b.Add(1);
-            b.Add((byte)key);
-            var rows = v as object[][];
-            if (rows != null)
-            {
-                b.Add(5);
-                b.Add((byte)rows.Length);
-                foreach (var r in rows) for (int j = 0; j < r.Length; j++) Put(b, j, r[j]);
-            }
-            else if (v is int)
-            {
-                b.Add(3);
-                b.AddRange(BitConverter.GetBytes((int)v));
-            }
-            else
-            {
-                var t = Encoding.UTF8.GetBytes((string)v);
-                b.Add(4);
-                b.AddRange(BitConverter.GetBytes((short)t.Length));
-                b.AddRange(t);
-            }
-        }
-
         /// <summary>The requests holding part (e.g. "ac=maildel&amp;") that reached the stand-in since Session().</summary>
         internal static List<string> Sent(string part)
         {
@@ -62,17 +23,6 @@ namespace melnonia.Tests
         {
             TestEnv.Session();
             lock (GameServerHost.Requests) GameServerHost.Requests.Clear();
-        }
-
-        internal static void Select(ListViewItem item)
-        {
-            item.ListView.Handle.ToString();
-            item.Selected = true;
-        }
-
-        static string Text(FormMain form, string control)
-        {
-            return TestEnv.Field<Control>(form, control).Text;
         }
 
         // A mail list row: id, -, -, sender, title, time, status, -, gold, silver (key 9 ends it).

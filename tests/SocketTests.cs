@@ -5,34 +5,13 @@ using System.Threading;
 using System.Windows.Forms;
 using GameServer;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
     /// <summary>The chat and rest-room socket against the stand-in's chat socket.</summary>
     public class SocketTests
     {
-        private static void Load(FormMain form)
-        {
-            TestEnv.Call(form, "FormMain_Load", form, EventArgs.Empty);
-        }
-
-        private static string Text(FormMain form, string control)
-        {
-            return TestEnv.Field<Control>(form, control).Text;
-        }
-
-        // Pumps the window's messages (the socket hands packets over by BeginInvoke) until done.
-        private static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done(), "timed out");
-        }
-
         // A second player on the chat socket; what reaches it lands in got.
         private static SocketClient Other(List<byte[]> got)
         {

@@ -4,26 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using GameServer;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
     /// <summary>Soul stones (treasure, puhun, tunbing), beasts and the cross-server contest, kung fu.</summary>
     public class SoulStoneTests
     {
-        /// <summary>Top-level fields as the stand-in encodes them, without the 6-byte header.</summary>
-        internal static byte[] F(params string[] lines)
-        {
-            return GameServerHost.Encode(lines).Skip(6).ToArray();
-        }
-
-        /// <summary>A list field (type 5); each row is its own `key=value` sub-fields.</summary>
-        internal static byte[] L(int key, params string[][] rows)
-        {
-            var b = new List<byte> { 1, (byte)key, 5, (byte)rows.Length };
-            foreach (var r in rows) b.AddRange(F(r));
-            return b.ToArray();
-        }
-
         /// <summary>Sub-fields with keys from..to, the given positions set, the rest "0".</summary>
         internal static string[] Row(int from, int to, params string[] posValues)
         {
@@ -31,27 +18,6 @@ namespace melnonia.Tests
             for (int k = from; k <= to; k++) r[k - from] = k + "=0";
             for (int i = 0; i < posValues.Length; i += 2) { int p = int.Parse(posValues[i]); r[p] = (p + from) + "=" + posValues[i + 1]; }
             return r;
-        }
-
-        /// <summary>Writes <action>.bin: header (Int16 total length + 4 zero bytes), then the parts.</summary>
-        internal static void ReplyBin(string action, params byte[][] parts)
-        {
-            var b = new List<byte> { 0, 0, 0, 0, 0, 0 };
-            foreach (var p in parts) b.AddRange(p);
-            b[0] = (byte)b.Count; b[1] = (byte)(b.Count >> 8);
-            File.WriteAllBytes(Path.Combine(TestEnv.Replies, action + ".bin"), b.ToArray());
-        }
-
-        /// <summary>Selects the first row as a click would (the list needs its window for that).</summary>
-        internal static void Select(ListView list)
-        {
-            System.GC.KeepAlive(list.Handle);
-            list.Items[0].Selected = true;
-        }
-
-        internal static string Text(FormMain form, string control)
-        {
-            return TestEnv.Field<Control>(form, control).Text;
         }
 
         // One treasure stone: id, page, row, rank, name, level, quality, power, exp, expmax, type, bonus.
@@ -62,13 +28,13 @@ namespace melnonia.Tests
 
         static void Treasure(params string[][] stones)
         {
-            ReplyBin("getHunshiBao", F("1=0", "2=0"), L(3, stones));
+            ReplyBin("getHunshiBao", Fields("1=0", "2=0"), ListField(3, stones));
         }
 
         // Puhun reply: 0 fragments, 1 silver, 2 tries left, 3 the laid stones (id, name, .., level, quality; key 11 ends one).
         static void Puhun(params string[][] laid)
         {
-            ReplyBin("364352", F("1=7", "2=250000", "3=3"), L(4, laid));
+            ReplyBin("364352", Fields("1=7", "2=250000", "3=3"), ListField(4, laid));
         }
 
         [Fact]
@@ -92,7 +58,7 @@ namespace melnonia.Tests
         {
             TestEnv.Session();
             // The start reply names the stone caught (list at field 8: name at 1, quality at 4).
-            ReplyBin("364656", F("1=0", "2=0", "3=0", "4=0", "5=9", "6=500000", "7=2", "8=0"), L(9, Row(1, 11, "1", "玄魂", "4", "3")));
+            ReplyBin("364656", Fields("1=0", "2=0", "3=0", "4=0", "5=9", "6=500000", "7=2", "8=0"), ListField(9, Row(1, 11, "1", "玄魂", "4", "3")));
             Puhun(Row(1, 11, "0", "h1", "3", "2", "4", "3"));
             Treasure();
             TestEnv.Reply("364492", "0=system.ping", "1=拾取完成");
@@ -152,7 +118,7 @@ namespace melnonia.Tests
         // Beast list at field 0 (name, level, .., quality at 4, id at 7, type at 8; key 9 ends one), 3 time left, 4 count.
         static void Beasts()
         {
-            ReplyBin("365218", L(1, Row(1, 9, "0", "猛虎", "1", "12", "4", "3", "7", "b1")), F("2=0", "3=0", "4=3600", "5=2"));
+            ReplyBin("365218", ListField(1, Row(1, 9, "0", "猛虎", "1", "12", "4", "3", "7", "b1")), Fields("2=0", "3=0", "4=3600", "5=2"));
         }
 
         [Fact]
@@ -170,7 +136,7 @@ namespace melnonia.Tests
                 var list = TestEnv.Field<ListView>(form, "lvKillBeast");
                 Assert.Equal(new[] { "b1", "猛虎", "12" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray());
                 Assert.StartsWith("2/", Text(form, "labKillBeastNum"));
-                Select(list);
+                Select(list.Items[0]);
                 TestEnv.Call(form, "popMenuKillBeast_击杀_Click", form, System.EventArgs.Empty);
                 Assert.Contains("猛虎", Text(form, "labGetKillBeastInfo2"));
                 Assert.Contains("胜5,败3", Text(form, "tKillBeastLog"));
@@ -182,10 +148,10 @@ namespace melnonia.Tests
         {
             TestEnv.Session();
             // Board: field 2 the ranking (top, id, server id, level, name, server, power, .., desc; key 10 ends one), 3 salutes, 4 fighting, 6 bonus.
-            ReplyBin("365880", F("1=0", "2=0"), L(3, Row(1, 10, "3", "80", "4", "霸王", "5", "一服", "6", "9999")), F("4=5", "5=True", "6=0", "7=10%"));
+            ReplyBin("365880", Fields("1=0", "2=0"), ListField(3, Row(1, 10, "3", "80", "4", "霸王", "5", "一服", "6", "9999")), Fields("4=5", "5=True", "6=0", "7=10%"));
             var option = Row(1, 5, "1", "膜拜", "2", "银两", "4", "1");
-            ReplyBin("366178", F("1=0", "2=0", "3=0"), L(4, option, option, option));
-            ReplyBin("366006", F("1=0"), L(2, new[] { "1=12", "2=0" }), F("3=0"), L(4, new[] { "1=34" }));
+            ReplyBin("366178", Fields("1=0", "2=0", "3=0"), ListField(4, option, option, option));
+            ReplyBin("366006", Fields("1=0"), ListField(2, new[] { "1=12", "2=0" }), Fields("3=0"), ListField(4, new[] { "1=34" }));
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "labKuafuZhengbaRefresh");
@@ -210,8 +176,8 @@ namespace melnonia.Tests
         {
             TestEnv.Session();
             // Field 2 realm, 3 max, 4 insight, 5 skills (id, .., name at 2, .., max at 6, level at 7; key 23 ends one), 6 slots (pos, skill id), 7 count, 8 power.
-            ReplyBin("366466", F("0=0", "1=0", "2=化境", "3=8", "4=1200"), L(5, Row(0, 23, "0", "k1", "2", "四象诀", "6", "10", "7", "3")),
-                L(6, new[] { "0=1", "1=k1" }), F("7=2", "8=777"));
+            ReplyBin("366466", Fields("0=0", "1=0", "2=化境", "3=8", "4=1200"), ListField(5, Row(0, 23, "0", "k1", "2", "四象诀", "6", "10", "7", "3")),
+                ListField(6, new[] { "0=1", "1=k1" }), Fields("7=2", "8=777"));
             TestEnv.Reply("367190", "0=system.ping", "1=感悟不足");
             TestEnv.WithForm(form =>
             {
@@ -222,7 +188,7 @@ namespace melnonia.Tests
                 var waigong = TestEnv.Field<ListView>(form, "lvKungfuWaigong");
                 Assert.Equal("四象诀", waigong.Items[0].SubItems[1].Text);
                 Assert.Equal("四象诀", TestEnv.Field<ListView>(form, "lvKungfuNeigong").Items[0].SubItems[1].Text);
-                Select(waigong);
+                Select(waigong.Items[0]);
                 TestEnv.Call(form, "popMenuKungfuWaigong_升级_Click", form, System.EventArgs.Empty);
                 Assert.Contains("system.ping:感悟不足", Text(form, "labGetKungfuInfo2"));
                 Assert.Contains("感悟不足", Text(form, "tKungfuLog"));

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using GameServer;
 using Xunit;
+using static melnonia.Tests.TestEnv;
 
 namespace melnonia.Tests
 {
@@ -26,26 +27,6 @@ namespace melnonia.Tests
                     if (kept[i] != null) File.WriteAllBytes(files[i], kept[i]);
                     else File.Delete(files[i]);
                 }
-            }
-        }
-
-        private static void Load(FormMain form)
-        {
-            TestEnv.Call(form, "FormMain_Load", form, EventArgs.Empty);
-        }
-
-        private static string Text(object owner, string control)
-        {
-            return TestEnv.Field<Control>(owner, control).Text;
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
             }
         }
 

@@ -108,6 +108,122 @@ namespace melnonia.Tests
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
+        /// <summary>FormMain_Load, which showing the window would run.</summary>
+        public static void Load(FormMain form)
+        {
+            Call(form, "FormMain_Load", form, EventArgs.Empty);
+        }
+
+        public static string Text(object owner, string control)
+        {
+            return Field<System.Windows.Forms.Control>(owner, control).Text;
+        }
+
+        /// <summary>Selects a row as a click would; Mono's ListView keeps a selection only once it has a handle.</summary>
+        public static void Select(System.Windows.Forms.ListViewItem item)
+        {
+            item.ListView.Handle.ToString();
+            item.Selected = true;
+        }
+
+        /// <summary>Pumps the window's messages until done holds, for ten seconds at most.</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done(), "timed out");
+        }
+
+        /// <summary>
+        /// Writes &lt;action&gt;.bin, for replies with lists (type 5), which .txt files can't carry.
+        /// Values are keyed 0, 1, 2... in order: int as type 3, string as type 4, object[][] as a
+        /// list whose rows hold their own values keyed 0, 1, 2..., byte[] as raw bytes (the gaps
+        /// some readers skip).
+        /// </summary>
+        public static void Bin(string action, params object[] values)
+        {
+            var w = new System.Collections.Generic.List<byte>();
+            BinFields(w, values);
+            ReplyBin(action, w.ToArray());
+        }
+
+        /// <summary>A list field for Bin.</summary>
+        public static object Rows(params object[][] rows)
+        {
+            return rows;
+        }
+
+        /// <summary>A row of n values keyed 0..n-1 for Bin: the given ones at their keys, 0 elsewhere.</summary>
+        public static object[] BinRow(int n, params object[] keyValue)
+        {
+            var row = new object[n];
+            for (int i = 0; i < n; i++) row[i] = 0;
+            for (int i = 0; i < keyValue.Length; i += 2) row[(int)keyValue[i]] = keyValue[i + 1];
+            return row;
+        }
+
+        static void BinFields(System.Collections.Generic.List<byte> w, object[] values)
+        {
+            for (int k = 0; k < values.Length; k++)
+            {
+                if (values[k] is byte[])
+                {
+                    w.AddRange((byte[])values[k]);
+                    continue;
+                }
+                w.Add(1);
+                w.Add((byte)k);
+                var rows = values[k] as object[][];
+                if (rows != null)
+                {
+                    w.Add(5);
+                    w.Add((byte)rows.Length);
+                    foreach (var r in rows) BinFields(w, r);
+                }
+                else if (values[k] is int)
+                {
+                    w.Add(3);
+                    w.AddRange(BitConverter.GetBytes((int)values[k]));
+                }
+                else
+                {
+                    var t = System.Text.Encoding.UTF8.GetBytes((string)values[k]);
+                    w.Add(4);
+                    w.AddRange(BitConverter.GetBytes((short)t.Length));
+                    w.AddRange(t);
+                }
+            }
+        }
+
+        /// <summary>Top-level fields from `key=value` lines as the stand-in encodes them, without the header.</summary>
+        public static byte[] Fields(params string[] lines)
+        {
+            var b = GameServerHost.Encode(lines);
+            return new System.Collections.Generic.List<byte>(b).GetRange(6, b.Length - 6).ToArray();
+        }
+
+        /// <summary>A list field (type 5) under key; each row is its own `key=value` sub-fields.</summary>
+        public static byte[] ListField(int key, params string[][] rows)
+        {
+            var b = new System.Collections.Generic.List<byte> { 1, (byte)key, 5, (byte)rows.Length };
+            foreach (var r in rows) b.AddRange(Fields(r));
+            return b.ToArray();
+        }
+
+        /// <summary>Writes &lt;action&gt;.bin: the header (Int16 total length + 4 zero bytes), then the parts.</summary>
+        public static void ReplyBin(string action, params byte[][] parts)
+        {
+            var b = new System.Collections.Generic.List<byte> { 0, 0, 0, 0, 0, 0 };
+            foreach (var p in parts) b.AddRange(p);
+            b[0] = (byte)b.Count;
+            b[1] = (byte)(b.Count >> 8);
+            File.WriteAllBytes(Path.Combine(Replies, action + ".bin"), b.ToArray());
+        }
+
         public static void Click(object form, string button)
         {
             Call(form, button + "_Click", form, EventArgs.Empty);
