@@ -430,8 +430,10 @@ namespace melnonia
         }
 
         /// <summary>
-        /// A received packet: the rest-room and chat readers of SocketFx take it while their view
-        /// is shown, and it is written to the debug log as hex, like SocketClient_SendBuffer.
+        /// A received packet goes to the SocketFx reader of its kind while that view is shown: a
+        /// rest-room packet (byte 5 is 0x05) to HandleBedPacket, a chat line (byte 5 is a channel of
+        /// DataConfig.Chat.ChannelName) to Chat. It is written to the debug log as hex, like
+        /// SocketClient_SendBuffer.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SocketClient_ReceiveBuffer(byte[] buffer)
@@ -455,11 +457,11 @@ namespace melnonia
                     this.socketFx.BedJoinChanged += new BedJoinChangedEventHandler(this.FormBedJoinChanged);
                     this.socketFx.BedAutoJoinChanged += new BedAutoJoinChangedEventHandler(this.FormBedAutoJoinChanged);
                 }
-                if (DataGameUser.Bed.Set.Show)
+                if (DataGameUser.Bed.Set.Show && buffer.Length > 5 && buffer[5] == 0x05)
                 {
                     this.socketFx.HandleBedPacket(buffer);
                 }
-                if (DataGameUser.Chat.Set.Show)
+                else if (DataGameUser.Chat.Set.Show && buffer.Length > 5 && DataConfig.Chat.ChannelName.ContainsKey(buffer[5]))
                 {
                     string text = this.socketFx.Chat(buffer);
                     if (!string.IsNullOrEmpty(text))

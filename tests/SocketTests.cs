@@ -107,6 +107,35 @@ namespace melnonia.Tests
             });
         }
 
+        // With both tabs ticked, a seat packet goes to the room reader alone and a chat line to the
+        // chat list: the seat packet adds no empty line to the chat list.
+        [Fact]
+        public void BothTabsHandEachPacketToItsReader()
+        {
+            TestEnv.Session();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                DataGame.login_token = "token";
+                DataGameUser.Bed.room_id = 5;
+                DataGameUser.Bed.Room.pos[1] = "2";
+                DataGameUser.AutoTask.Set.Bed.kongzhushijoin = false;
+                ClassBed.SocketBedStatus = true;
+                TestEnv.Field<CheckBox>(form, "chkBedSocket").Checked = true;
+                TestEnv.Field<CheckBox>(form, "chkChatSocket").Checked = true;
+
+                var other = Other(new List<byte[]>());
+                var seat = new byte[26];
+                seat[0] = 26; seat[5] = 0x05; seat[12] = 0x41; seat[13] = 0x05; seat[17] = 2; seat[21] = 6;
+                other.SendBufBase(seat);
+                WaitFor(() => DataGameUser.Bed.Room.zhushi[1] == 6);
+                other.SendBufBase(ChatPacket(32, "Rose", "来了"));
+                WaitFor(() => Text(form, "tChatList").Contains("来了"));
+                Assert.Equal(" [队伍]Rose：来了\r\n", Text(form, "tChatList"));
+                other.Stop();
+            });
+        }
+
         // The rules the socket rests on: nothing goes out before a connection; a closed port fails
         // the start; seat packets are ignored while bed listening is off or without a room.
         [Fact]
