@@ -124,14 +124,38 @@ namespace melnonia
                 case 2:
                     num = this.actionAutoTask_Hunshi();
                     break;
+                case 4:
+                    // 进入指定房间: the rooms of the settings list in order, until one is entered.
+                    for (int k = 0; DataGameUser.AutoTask.Set.Ghook.room_entervip && num == 0 && k < DataGameUser.AutoTask.Set.Ghook.room_name.Length && !string.IsNullOrEmpty(DataGameUser.AutoTask.Set.Ghook.room_name[k]); k++)
+                    {
+                        num = this.actionGhookOfflineRoomEnter(1, DataGameUser.AutoTask.Set.Ghook.room_id[k], DataGameUser.AutoTask.Set.Ghook.room_name[k], DataGameUser.AutoTask.Set.Ghook.room_pwd[k]) ? 1 : 0;
+                    }
+                    break;
                 case 6:
                     num = this.actionAutoTask_KillBeast();
+                    break;
+                case 7:
+                    // map_selectid counts the "enter" maps, as cbAutoTaskSetFBList lists them.
+                    for (int k = 0, n = 0; k < DataGameUser.FB.map_name.Length && !string.IsNullOrEmpty(DataGameUser.FB.map_name[k]); k++)
+                    {
+                        if (DataGameUser.FB.map_status[k] == "enter" && n++ == DataGameUser.AutoTask.Set.FB.map_selectid)
+                        {
+                            num = this.actionFBgo(DataGameUser.FB.map_id[k], DataGameUser.FB.map_name[k], DataGameUser.FB.map_cid[k], 1);
+                        }
+                    }
                     break;
                 case 8:
                     num = this.actionAutoTask_Xialv();
                     break;
                 case 10:
                     num = this.actionAutoTask_Kungfu();
+                    break;
+                case 13:
+                    // map_selectid is the row of DataGameUser.Zhanxia.List, as cbAutoTaskSetZhanxiaList lists it.
+                    if (DataGameUser.AutoTask.Set.Zhanxia.map_selectid >= 0)
+                    {
+                        num = this.actionZhanxiaInggo(DataGameUser.Zhanxia.List.id[DataGameUser.AutoTask.Set.Zhanxia.map_selectid], DataGameUser.Zhanxia.List.name[DataGameUser.AutoTask.Set.Zhanxia.map_selectid], 1);
+                    }
                     break;
                 case 15:
                     num = this.actionAutoTask_WulinShenghui();

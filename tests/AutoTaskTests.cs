@@ -66,6 +66,60 @@ namespace melnonia.Tests
             });
         }
 
+        // 离线托管 with 进入指定房间: the step enters the first room of the settings list (one room).
+        [Fact]
+        public void TaskStepEntersTheGhookRoomOfTheSettings()
+        {
+            MailTests.Session();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                DataGameUser.AutoTask.Set.Ghook.room_entervip = true;
+                DataGameUser.AutoTask.Set.Ghook.room_id[0] = "77";
+                DataGameUser.AutoTask.Set.Ghook.room_name[0] = "挂机房";
+                DataGameUser.AutoTask.Set.Ghook.room_pwd[0] = "pw";
+                TestEnv.Call(form, "actionAutoTask_do", 4);
+                Assert.Contains(MailTests.Sent("a=getGhookOfflineRoom&"), r => r.Contains("room_id=77&pwd=pw"));
+                Assert.Contains("挂机房", Log(form));
+                Assert.Contains("执行完毕：1", Log(form));
+            });
+        }
+
+        // 副本: the step runs the dungeon chosen in the settings (the first "enter" map of the list).
+        [Fact]
+        public void TaskStepRunsTheChosenDungeon()
+        {
+            MailTests.Session();
+            Bin("getFBlist", "4", 0, 0, new[] { BinRow(13, 0, "301", 1, "31", 2, "山洞", 4, "enter", 12, "洞里") }, 3);
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                TestEnv.Click(form, "btnGetFB");
+                DataGameUser.AutoTask.Set.FB.map_selectid = 0;
+                TestEnv.Call(form, "actionAutoTask_do", 7);
+                Assert.Contains(MailTests.Sent("a=getFBenter&"), r => r.Contains("fb_id=301"));
+                Assert.Contains("进入副本：山洞", Log(form));
+            });
+        }
+
+        // 战侠: the step challenges the map chosen in the settings and logs it.
+        [Fact]
+        public void TaskStepChallengesTheChosenZhanxiaMap()
+        {
+            MailTests.Session();
+            ReplyBin("zhanxia", Fields("0=2", "1=3", "2=10", "3=15", "4=420", "5=0", "6=0", "7=0"),
+                ListField(9, SoulStoneTests.Row(0, 8, "0", "z1", "1", "独孤求败", "2", "0", "3", "剑魔", "6", "7000", "7", "0", "8", "秘籍")));
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                TestEnv.Click(form, "btnGetZhanxia");
+                DataGameUser.AutoTask.Set.Zhanxia.map_selectid = 0;
+                TestEnv.Call(form, "actionAutoTask_do", 13);
+                Assert.Contains(MailTests.Sent("ac=zhanxiaing&"), r => r.EndsWith("&id=z1"));
+                Assert.Contains(StringTable.Get(32756) + "独孤求败", Log(form));
+            });
+        }
+
         // The next-time rules: not run yet -> after DelayTime; run -> after its interval; no runs
         // left -> the next day; guild tasks without a guild -> the next day; out of game nothing
         // is planned.
