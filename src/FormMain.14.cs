@@ -411,7 +411,7 @@ namespace melnonia
 				{
 					this.btnHunshiBao2TunbingAll.Enabled = false;
 					// The fourth argument selects bag 2 here.
-					this.actionHunshiBaoTunbingAction(this.chkHunshiBao2SavePingzhi1.Checked, this.chkHunshiBao2SavePingzhi2.Checked, this.chkHunshiBao1SavePingzhi3.Checked, 2, 0);
+					this.actionHunshiBaoTunbingAction(this.chkHunshiBao2SavePingzhi1.Checked, this.chkHunshiBao2SavePingzhi2.Checked, this.chkHunshiBao2SavePingzhi3.Checked, 2, 0);
 					this.btnHunshiBao2TunbingAll.Enabled = true;
 					this.actionHunshiBao();
 					this.FaceShow_Hunshi_Bao1();
@@ -634,6 +634,37 @@ namespace melnonia
 					this.btnLixianReward.Enabled = true;
 					this.actionDayLogAdd(str, StringTable.Decode(0xC5DA), StringTable.Decode(0xC5E4), "", "");
 				}
+			}
+		}
+
+		// 签到 and 在线奖励: the login reward is read again afterwards, so the two buttons flip.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnLoginRewardSign_Click(object sender, EventArgs e)
+		{
+			if (this.PD_ingame(this.labGetDayInfo) && !this.PD_LoginHelp(this.labGetDayInfo))
+			{
+				this.btnLoginRewardSign.Enabled = false;
+				string text = "签到：" + this.actionLoginRewardSign();
+				this.labGetDayInfo2.Text = text;
+				this.labGetDayInfo2.ForeColor = Color.DodgerBlue;
+				this.actionLoginReward();
+				this.FaceShow_LoginReward();
+				this.actionDayLogAdd(text, "", "", "", "");
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnLoginRewardAction_Click(object sender, EventArgs e)
+		{
+			if (this.PD_ingame(this.labGetDayInfo) && !this.PD_LoginHelp(this.labGetDayInfo))
+			{
+				this.btnLoginRewardAction.Enabled = false;
+				string text = "在线奖励：" + this.actionLoginRewardAction();
+				this.labGetDayInfo2.Text = text;
+				this.labGetDayInfo2.ForeColor = Color.DodgerBlue;
+				this.actionLoginReward();
+				this.FaceShow_LoginReward();
+				this.actionDayLogAdd(text, "", "", "", "");
 			}
 		}
     }

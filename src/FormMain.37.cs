@@ -181,8 +181,8 @@ namespace melnonia
             if (PD_LoginHelp(labGetZhanxiaInfo)) { return; }
             #endregion
             string id = DataGameUser.Zhanxia.Ing.map_id;
-            // map_id stays empty until the sect list has been refreshed, as the message below
-            // says.
+            // map_id is the sect chosen in the list (lvZhanxia_SelectedIndexChanged); a list
+            // refresh clears it.
             if (id == "")
             {
                 labGetZhanxiaInfo2.ForeColor = Color.Red;
@@ -196,6 +196,29 @@ namespace melnonia
             FaceShow_Zhanxia_Ing();
             #endregion
             actionZhanxiaLogAdd(result, "", "", "", "");
+        }
+
+        /// <summary>
+        /// 战侠门派选择: the sect chosen in the list is the dungeon the 战侠副本 buttons work on.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void lvZhanxia_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lvZhanxia.SelectedItems.Count == 0) { return; }
+            DataGameUser.Zhanxia.Ing.map_id = lvZhanxia.SelectedItems[0].SubItems[0].Text;
+            DataGameUser.Zhanxia.Ing.map_name = lvZhanxia.SelectedItems[0].SubItems[3].Text;
+        }
+
+        /// <summary>
+        /// 战侠副本: a double click runs the chosen sect's dungeon by hand (stype 0, zhanxia log).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void lvZhanxia_DoubleClick(object sender, EventArgs e)
+        {
+            if (lvZhanxia.SelectedItems.Count == 0) { return; }
+            if (!PD_ingame(labGetZhanxiaInfo)) { return; }
+            if (PD_LoginHelp(labGetZhanxiaInfo)) { return; }
+            actionZhanxiaInggo(lvZhanxia.SelectedItems[0].SubItems[0].Text, lvZhanxia.SelectedItems[0].SubItems[3].Text, 0);
         }
 
         /// <summary>

@@ -636,6 +636,7 @@ namespace melnonia
 		private string actionHouseFish()
 		{
 			DataInit_House_Fish();
+			DataInit_Friend_List();
 			
 			MemoryStream ms = DataGamePost.getHouseFish();
 			String zhuangtai = "";

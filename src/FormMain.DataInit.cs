@@ -263,8 +263,9 @@ namespace melnonia
             DataGameUser.FB.num = 0;
             for (int i = 0; i < DataGameUser.FB.dire_id.Length; i++)
             {
-                DataGameUser.FB.dire_id[i] = "";
-                DataGameUser.FB.dire_name[i] = "";
+                // The directions are Task_Dire's; the id is the part before ':'.
+                DataGameUser.FB.dire_id[i] = DataConfig.Task_Dire.dire_id[i].Split(':')[0];
+                DataGameUser.FB.dire_name[i] = DataConfig.Task_Dire.dire_name[i];
             }
             for (int i = 0; i < DataGameUser.FB.map_id.Length; i++)
             {
@@ -301,6 +302,15 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataInit_Friend()
         {
+            this.DataInit_Friend_List();
+            this.DataInit_Friend_Dongtai();
+            this.DataInit_Friend_Haoyouzhuhe();
+        }
+
+        // 清除：好友-列表 (the fish pond reply carries it)
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DataInit_Friend_List()
+        {
             for (int i = 0; i < DataGameUser.Friend.friendlist.GetLength(0); i++)
             {
                 for (int j = 0; j < DataGameUser.Friend.friendlist.GetLength(1); j++)
@@ -308,8 +318,6 @@ namespace melnonia
                     DataGameUser.Friend.friendlist[i, j] = "";
                 }
             }
-            this.DataInit_Friend_Dongtai();
-            this.DataInit_Friend_Haoyouzhuhe();
         }
 
         // 清除：好友-动态

@@ -6207,6 +6207,8 @@ namespace melnonia
             this.btnKillBeastShuiPianHeChen.Click += new EventHandler(this.btnKillBeastShuiPianHeChen_Click);
             this.btnKuafuZhengbaCanbai.Click += new EventHandler(this.btnKuafuZhengbaCanbai_Click);
             this.btnLixianReward.Click += new EventHandler(this.btnLixianReward_Click);
+            this.btnLoginRewardAction.Click += new EventHandler(this.btnLoginRewardAction_Click);
+            this.btnLoginRewardSign.Click += new EventHandler(this.btnLoginRewardSign_Click);
             this.btnLoginSoft.Click += new EventHandler(this.btnLoginSoft_Click);
             this.btnTianguanGo5.Click += new EventHandler(this.btnTianguanGo5_Click);
             this.btnTianguanGo6.Click += new EventHandler(this.btnTianguanGo6_Click);
@@ -6414,6 +6416,8 @@ namespace melnonia
             this.lvBagList.ColumnClick += new ColumnClickEventHandler(this.lvBagList_ColumnClick);
             this.lvStorageList.ColumnClick += new ColumnClickEventHandler(this.lvStorageList_ColumnClick);
             this.lvXialvList.ColumnClick += new ColumnClickEventHandler(this.lvXialvList_ColumnClick);
+            this.lvZhanxia.DoubleClick += new EventHandler(this.lvZhanxia_DoubleClick);
+            this.lvZhanxia.SelectedIndexChanged += new EventHandler(this.lvZhanxia_SelectedIndexChanged);
             this.memuMain_ver.Click += new EventHandler(this.memuMain_ver_Click);
             this.notifyIcon1.Click += new EventHandler(this.notifyIcon1_Click);
             this.notifyIcon1.DoubleClick += new EventHandler(this.notifyIcon1_DoubleClick);

@@ -247,7 +247,7 @@ namespace melnonia
                                                 break;
                                             case 1:
                                                 strx = strx.ToLower();
-                                                int nameEnd = strx.IndexOf(HunshiNameEnd);
+                                                int nameEnd = strx.IndexOf(HunshiNameEnd, StringComparison.OrdinalIgnoreCase);
                                                 if (nameEnd > 0)
                                                 {
                                                     string name = strx.Substring(0, nameEnd);

@@ -163,13 +163,18 @@ namespace melnonia.Tests
             });
         }
 
+        // 0 sect, 1 count, 2 max, 3 rank, 4 score, 8 the list (id, name, stars, desc, .., power at 6, status, reward; key 8 ends one).
+        static void Zhanxia()
+        {
+            ReplyBin("zhanxia", Fields("0=2", "1=3", "2=10", "3=15", "4=420", "5=0", "6=0", "7=0"),
+                ListField(9, Row(0, 8, "0", "z1", "1", "独孤求败", "2", "0", "3", "剑魔", "6", "7000", "7", "0", "8", "秘籍")));
+        }
+
         [Fact]
         public void ZhanxiaListAndMapGuard()
         {
             TestEnv.Session();
-            // 0 sect, 1 count, 2 max, 3 rank, 4 score, 8 the list (id, name, stars, desc, .., power at 6, status, reward; key 8 ends one).
-            ReplyBin("zhanxia", Fields("0=2", "1=3", "2=10", "3=15", "4=420", "5=0", "6=0", "7=0"),
-                ListField(9, Row(0, 8, "0", "z1", "1", "独孤求败", "2", "0", "3", "剑魔", "6", "7000", "7", "0", "8", "秘籍")));
+            Zhanxia();
             TestEnv.WithForm(form =>
             {
                 TestEnv.Click(form, "btnGetZhanxia");
@@ -181,6 +186,30 @@ namespace melnonia.Tests
                 // The refresh leaves no map chosen: the map refresh refuses.
                 TestEnv.Click(form, "labZhanxiaIngRefresh");
                 Assert.Contains("刷新门派列表", Text(form, "labGetZhanxiaInfo2"));
+            });
+        }
+
+        // The sect chosen in the list is the dungeon the map refresh reads; a double click runs it
+        // by hand (no enemy left here), ending with the reward, into the zhanxia log.
+        [Fact]
+        public void ZhanxiaChosenSectIsRefreshedAndRun()
+        {
+            MailTests.Session();
+            Zhanxia();
+            // The dungeon: 0 id, 5 stars, 14 free refreshes.
+            TestEnv.Reply("zhanxiaing", "0=z1", "1=0", "2=0", "3=0", "4=0", "5=2", "6=0", "7=0", "8=0", "9=0", "10=0", "11=0", "12=0", "13=0", "14=3");
+            TestEnv.Reply("zhanxiaingreward", "0=system.ping", "1=奖励已领取");
+            TestEnv.WithForm(form =>
+            {
+                TestEnv.Click(form, "btnGetZhanxia");
+                Select(TestEnv.Field<ListView>(form, "lvZhanxia").Items[0]);
+                TestEnv.Click(form, "labZhanxiaIngRefresh");
+                Assert.Equal("独孤求败", Text(form, "labZhanxiaIngName"));
+                Assert.Equal("3", Text(form, "labZhanxiaIngFreeNum"));
+                TestEnv.Call(form, "lvZhanxia_DoubleClick", form, EventArgs.Empty);
+                Assert.Contains("独孤求败", Text(form, "tZhanxiaLog"));
+                Assert.Contains("system.ping:奖励已领取", Text(form, "tZhanxiaLog"));
+                Assert.Equal(2, MailTests.Sent("ac=zhanxiaing&").Count(r => r.EndsWith("&id=z1")));
             });
         }
 

@@ -45,6 +45,26 @@ namespace melnonia.Tests
             });
         }
 
+        // 签到 and 在线奖励 show and log the reply; the login reward is read again (signed today).
+        [Fact]
+        public void LoginRewardSignAndOnlineReward()
+        {
+            TestEnv.Session();
+            Bin("367628", 2018, 1, 15, 10, Rows(new object[] { 15 }));
+            TestEnv.Reply("367902", "0=system.ping", "1=签到成功");
+            TestEnv.Reply("367760", "0=system.ping", "1=领取成功");
+            TestEnv.WithForm(form =>
+            {
+                TestEnv.Click(form, "btnLoginRewardSign");
+                Assert.Equal("签到：system.ping:签到成功", Text(form, "labGetDayInfo2"));
+                Assert.Contains("签到成功", Text(form, "tDayLog"));
+                Assert.Equal("#66404", Text(form, "labLoginRewardSign"));
+                Assert.True(TestEnv.Field<Button>(form, "btnLoginRewardAction").Enabled);
+                TestEnv.Click(form, "btnLoginRewardAction");
+                Assert.Equal("在线奖励：system.ping:领取成功", Text(form, "labGetDayInfo2"));
+            });
+        }
+
         [Fact]
         public void OfflineRewardShowsWhatCame()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -93,7 +94,7 @@ namespace melnonia.Tests
         [Fact]
         public void TrialListRewardAndBatchGuard()
         {
-            TestEnv.Session();
+            MailTests.Session();
             DataCommon.Common.FBBatAction = false;
             // Record 0 "4" is the direction and lets record 4 carry the trial count; list 3 holds
             // one dungeon: id, cid, name (2), status (4), description (12).
@@ -107,6 +108,9 @@ namespace melnonia.Tests
                 Assert.Equal("301", lv.Items[0].SubItems[0].Text);
                 Assert.Equal("山洞", lv.Items[0].SubItems[3].Text);
                 Assert.Equal("进入副本", lv.Items[0].SubItems[4].Text);
+                // Each of the 14 directions is asked by its own id; direction 4's name heads its dungeons.
+                Assert.Equal(14, MailTests.Sent("a=getFBlist&").Select(r => r.Split('=').Last()).Where(d => d != "").Distinct().Count());
+                Assert.Contains("十方炼狱殿", lv.Items[0].SubItems[2].Text);
                 Assert.StartsWith("3 / ", Text(form, "labFBNum"));
 
                 TestEnv.Click(form, "btnFBReward");

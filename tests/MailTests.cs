@@ -140,6 +140,10 @@ namespace melnonia.Tests
                 TestEnv.Click(form, "labMailSendFriendListRefresh");
                 Assert.Equal(new[] { "王五", "赵六" }, TestEnv.Field<ComboBox>(form, "cbMailSendFriendList").Items.Cast<string>().ToArray());
                 Assert.Equal("王五", Text(form, "tMailSendToName"));
+                // Read again, one friend: the rows of the first reply are gone.
+                Bin("getHouseFish", head.Concat(new object[] { new[] { new object[] { "20003", "钱七", 0, 0, 0 } } }).ToArray());
+                TestEnv.Click(form, "labMailSendFriendListRefresh");
+                Assert.Equal(new[] { "钱七" }, TestEnv.Field<ComboBox>(form, "cbMailSendFriendList").Items.Cast<string>().ToArray());
             });
         }
 

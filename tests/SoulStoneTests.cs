@@ -59,7 +59,7 @@ namespace melnonia.Tests
             TestEnv.Session();
             // The start reply names the stone caught (list at field 8: name at 1, quality at 4).
             ReplyBin("364656", Fields("1=0", "2=0", "3=0", "4=0", "5=9", "6=500000", "7=2", "8=0"), ListField(9, Row(1, 11, "1", "玄魂", "4", "3")));
-            Puhun(Row(1, 11, "0", "h1", "3", "2", "4", "3"));
+            Puhun(Row(1, 11, "0", "h1", "1", "玄魂NAME_END", "3", "2", "4", "3"));
             Treasure();
             TestEnv.Reply("364492", "0=system.ping", "1=拾取完成");
             TestEnv.WithForm(form =>
@@ -67,6 +67,7 @@ namespace melnonia.Tests
                 TestEnv.Click(form, "btnHunshiPuhunStart");
                 Assert.Contains("玄魂", Text(form, "tHunshiLog"));
                 Assert.Equal("h1", TestEnv.Field<ListView>(form, "lvHunshiPuhunList").Items[0].Text);
+                Assert.Equal("玄魂", TestEnv.Field<ListView>(form, "lvHunshiPuhunList").Items[0].SubItems[1].Text);
                 TestEnv.Click(form, "btnHunshiPuhunGet");
                 Assert.Contains("system.ping:拾取完成", Text(form, "tHunshiLog"));
             });
