@@ -39,16 +39,17 @@ namespace melnonia
 
         #region 启动
         /// <summary>
-        /// 程序启动: data first, then the controls that show it, then the saved server list and
-        /// settings. The settings come last so the address saved in Config.ini stays in the
-        /// address box.
+        /// 程序启动: data first, then the saved server list and settings, so FaceInit_Start finds
+        /// the list when it selects the first server; Config.ini is read again after it so the
+        /// saved address stays in the address box.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FormMain_Load(object sender, EventArgs e)
         {
             this.DataInit();
-            this.FaceInit_Start();
             this.pp_LoadIni();
+            this.FaceInit_Start();
+            this.pp_LoadIniConfig();
             // 设置窗体: made once with its listeners, then it loads the saved settings (LoadIni
             // already raises IconShowChanged); the menus reuse this instance.
             this.formset = new FormSet(this);

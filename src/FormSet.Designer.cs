@@ -896,6 +896,8 @@ namespace melnonia
             this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
             this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            // 图标1…图标12 of createIcoList: blank 16×16 placeholders, the icon art is not in the sources.
+            for (int i = 0; i < 12; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             // 
             // FormSet
             // 

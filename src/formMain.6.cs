@@ -681,6 +681,7 @@ namespace melnonia
                     // fetched. The auto-task view is drawn from it afterwards.
                     this.pp_CreateUserIni();
                     this.pp_LoadIniUser();
+                    this.formset.init_user();
                     this.FaceShow_AutoTask_Set();
                     this.FaceShow_AutoTask_List_Update();
                     this.FaceShow_AutoTask_List_Check();

@@ -52,6 +52,7 @@ namespace melnonia.Tests
                     var list = TestEnv.Field<ComboBox>(form, "CBGameServerList");
                     Assert.Equal(new object[] { "本地1区:" + TestEnv.Url }, new System.Collections.ArrayList(list.Items).ToArray());
                     Assert.Equal(TestEnv.Url + "game", Text(form, "Weburl"));
+                    Assert.Equal(0, list.SelectedIndex);
                 });
             });
         }
@@ -108,6 +109,66 @@ namespace melnonia.Tests
                 {
                     DataCommon.Common.TitleType = -1;
                     DataCommon.Common.TitleTxt = "";
+                }
+            });
+        }
+
+        [Fact]
+        public void SavedTrayIconShowsAtStart()
+        {
+            KeepIniFiles(() =>
+            {
+                File.WriteAllLines(DataCommon.Common.SaveIniConfig, new[] { "[Base]", "IsWindowShowIco=True", "WindowListIconNum=11" });
+                TestEnv.WithForm(form =>
+                {
+                    Load(form);
+                    Assert.True(TestEnv.Field<Timer>(form, "timerTime").Enabled);
+                    var tray = TestEnv.Field<NotifyIcon>(form, "notifyIcon1");
+                    Assert.True(tray.Visible);
+                    Assert.Equal(new System.Drawing.Size(16, 16), tray.Icon.Size);
+                });
+            });
+        }
+
+        [Fact]
+        public void HotKeySavedInGameComesBackAtEntry()
+        {
+            // OK saves and registers the key in game; the next entry loads it after the user file.
+            string file = "";
+            TestEnv.Session();
+            Action<FormMain> enter = form =>
+            {
+                Load(form);
+                DataGameUser.Base.username = "hotkey";
+                DataGameUser.Base.level = "2";
+                file = DataCommon.Common.SaveIniUserFile();
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+            };
+            KeepIniFiles(() =>
+            {
+                try
+                {
+                    TestEnv.WithForm(form =>
+                    {
+                        enter(form);
+                        TestEnv.Click(form, "弹窗设置ToolStripMenuItem");
+                        var set = TestEnv.Field<FormSet>(form, "formset");
+                        TestEnv.Field<Control>(set, "tHotKey").Text = "F5";
+                        TestEnv.Click(set, "btnOK");
+                        Assert.True(TestEnv.Field<Button>(set, "btnOK").Enabled);
+                    });
+                    DataGameUser.AutoTask.Set.HotKey.Key = "";
+                    TestEnv.WithForm(form =>
+                    {
+                        enter(form);
+                        TestEnv.Call(form, "actionLoginHelpReadData");
+                        Assert.Equal("F5", Text(TestEnv.Field<FormSet>(form, "formset"), "tHotKey"));
+                    });
+                }
+                finally
+                {
+                    File.Delete(file);
+                    DataGame.ingame = false;
                 }
             });
         }
