@@ -75,6 +75,26 @@ namespace melnonia.Tests
             });
         }
 
+        // A rest-room packet (kind 0x41 0x05) that sets the time of the seat at pos.
+        private static byte[] SeatPacket(byte pos, byte time)
+        {
+            var seat = new byte[26];
+            seat[0] = 26; seat[5] = 0x05; seat[12] = 0x41; seat[13] = 0x05; seat[17] = pos; seat[21] = time;
+            return seat;
+        }
+
+        // Loads the window with the chat token and room 5 (seat pos at index), and ticks the room tab.
+        private static void JoinRoom(FormMain form, int index, string pos)
+        {
+            Load(form);
+            DataGame.login_token = "token";
+            DataGameUser.Bed.room_id = 5;
+            DataGameUser.Bed.Room.pos[index] = pos;
+            DataGameUser.AutoTask.Set.Bed.kongzhushijoin = false;
+            ClassBed.SocketBedStatus = true;
+            TestEnv.Field<CheckBox>(form, "chkBedSocket").Checked = true;
+        }
+
         // The rest-room tab: ticking it connects, and a seat packet another client sends updates
         // the seat's time and the room view.
         [Fact]
@@ -83,24 +103,10 @@ namespace melnonia.Tests
             TestEnv.Session();
             TestEnv.WithForm(form =>
             {
-                Load(form);
-                DataGame.login_token = "token";
-                DataGameUser.Bed.room_id = 5;
-                DataGameUser.Bed.Room.pos[2] = "3";
-                DataGameUser.AutoTask.Set.Bed.kongzhushijoin = false;
-                ClassBed.SocketBedStatus = true;
-                TestEnv.Field<CheckBox>(form, "chkBedSocket").Checked = true;
+                JoinRoom(form, 2, "3");
                 Assert.Equal("开始监听...", Text(form, "labBedSocketStatus"));
-
                 var other = Other(new List<byte[]>());
-                var seat = new byte[26];
-                seat[0] = 26;
-                seat[5] = 0x05;
-                seat[12] = 0x41;
-                seat[13] = 0x05;
-                seat[17] = 3;
-                seat[21] = 9;
-                other.SendBufBase(seat);
+                other.SendBufBase(SeatPacket(3, 9));
                 WaitFor(() => DataGameUser.Bed.Room.zhushi[2] == 9);
                 Assert.Equal(Util.getTimeFromSec(9), Text(form, "labBedZhushiLasttime"));
                 other.Stop();
@@ -115,19 +121,10 @@ namespace melnonia.Tests
             TestEnv.Session();
             TestEnv.WithForm(form =>
             {
-                Load(form);
-                DataGame.login_token = "token";
-                DataGameUser.Bed.room_id = 5;
-                DataGameUser.Bed.Room.pos[1] = "2";
-                DataGameUser.AutoTask.Set.Bed.kongzhushijoin = false;
-                ClassBed.SocketBedStatus = true;
-                TestEnv.Field<CheckBox>(form, "chkBedSocket").Checked = true;
+                JoinRoom(form, 1, "2");
                 TestEnv.Field<CheckBox>(form, "chkChatSocket").Checked = true;
-
                 var other = Other(new List<byte[]>());
-                var seat = new byte[26];
-                seat[0] = 26; seat[5] = 0x05; seat[12] = 0x41; seat[13] = 0x05; seat[17] = 2; seat[21] = 6;
-                other.SendBufBase(seat);
+                other.SendBufBase(SeatPacket(2, 6));
                 WaitFor(() => DataGameUser.Bed.Room.zhushi[1] == 6);
                 other.SendBufBase(ChatPacket(32, "Rose", "来了"));
                 WaitFor(() => Text(form, "tChatList").Contains("来了"));
@@ -162,8 +159,7 @@ namespace melnonia.Tests
             var fx = new SocketFx();
             int changed = 0;
             fx.BedChanged += () => changed++;
-            var seat = new byte[26];
-            seat[0] = 26; seat[5] = 0x05; seat[12] = 0x41; seat[13] = 0x05; seat[17] = 4; seat[21] = 7;
+            var seat = SeatPacket(4, 7);
             DataGameUser.Bed.Room.pos[3] = "4";
             DataGameUser.Bed.room_id = 5;
             ClassBed.SocketBedStatus = false;
