@@ -637,19 +637,13 @@ namespace melnonia
 			}
 		}
 
-		// 签到 and 在线奖励: the login reward is read again afterwards, so the two buttons flip.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnLoginRewardSign_Click(object sender, EventArgs e)
 		{
 			if (this.PD_ingame(this.labGetDayInfo) && !this.PD_LoginHelp(this.labGetDayInfo))
 			{
 				this.btnLoginRewardSign.Enabled = false;
-				string text = "签到：" + this.actionLoginRewardSign();
-				this.labGetDayInfo2.Text = text;
-				this.labGetDayInfo2.ForeColor = Color.DodgerBlue;
-				this.actionLoginReward();
-				this.FaceShow_LoginReward();
-				this.actionDayLogAdd(text, "", "", "", "");
+				this.FaceShow_LoginRewardResult("签到：" + this.actionLoginRewardSign());
 			}
 		}
 
@@ -659,13 +653,20 @@ namespace melnonia
 			if (this.PD_ingame(this.labGetDayInfo) && !this.PD_LoginHelp(this.labGetDayInfo))
 			{
 				this.btnLoginRewardAction.Enabled = false;
-				string text = "在线奖励：" + this.actionLoginRewardAction();
-				this.labGetDayInfo2.Text = text;
-				this.labGetDayInfo2.ForeColor = Color.DodgerBlue;
-				this.actionLoginReward();
-				this.FaceShow_LoginReward();
-				this.actionDayLogAdd(text, "", "", "", "");
+				this.FaceShow_LoginRewardResult("在线奖励：" + this.actionLoginRewardAction());
 			}
+		}
+
+		// 签到 and 在线奖励: the result is shown and logged, then the login reward is read again so
+		// the two buttons flip.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FaceShow_LoginRewardResult(string text)
+		{
+			this.labGetDayInfo2.Text = text;
+			this.labGetDayInfo2.ForeColor = Color.DodgerBlue;
+			this.actionLoginReward();
+			this.FaceShow_LoginReward();
+			this.actionDayLogAdd(text, "", "", "", "");
 		}
     }
 }

@@ -107,8 +107,7 @@ namespace melnonia.Tests
         public void TaskStepChallengesTheChosenZhanxiaMap()
         {
             MailTests.Session();
-            ReplyBin("zhanxia", Fields("0=2", "1=3", "2=10", "3=15", "4=420", "5=0", "6=0", "7=0"),
-                ListField(9, SoulStoneTests.Row(0, 8, "0", "z1", "1", "独孤求败", "2", "0", "3", "剑魔", "6", "7000", "7", "0", "8", "秘籍")));
+            CompanionTests.Zhanxia();
             TestEnv.WithForm(form =>
             {
                 Load(form);

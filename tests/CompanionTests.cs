@@ -164,7 +164,7 @@ namespace melnonia.Tests
         }
 
         // 0 sect, 1 count, 2 max, 3 rank, 4 score, 8 the list (id, name, stars, desc, .., power at 6, status, reward; key 8 ends one).
-        static void Zhanxia()
+        internal static void Zhanxia()
         {
             ReplyBin("zhanxia", Fields("0=2", "1=3", "2=10", "3=15", "4=420", "5=0", "6=0", "7=0"),
                 ListField(9, Row(0, 8, "0", "z1", "1", "独孤求败", "2", "0", "3", "剑魔", "6", "7000", "7", "0", "8", "秘籍")));
