@@ -406,6 +406,36 @@ namespace melnonia
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void rAutoTaskSetGhookOfflineMode2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.actionAutoTaskSet_Enabled_GhookOfflineMode(this.rAutoTaskSetGhookOfflineMode2.Checked);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void rAutoTaskSetXialvZhaomuMode2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.actionAutoTaskSet_Enabled_XialvZhaomuMode(this.rAutoTaskSetXialvZhaomuMode2.Checked);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void rAutoTaskSetZhanxiaMode2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.actionAutoTaskSet_Enabled_Zhanxia(this.rAutoTaskSetZhanxiaMode2.Checked);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void rbAutoTaskSetHunshiBaoAction2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.actionAutoTaskSet_Enabled_HunshiBaoAction(this.rbAutoTaskSetHunshiBaoAction2.Checked);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void rbAutoTaskSetTianguanType2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.actionAutoTaskSet_Enabled_Tianguan(this.rbAutoTaskSetTianguanType2.Checked);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void chkBedSocket_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// The whole handler runs only when this check passes. Otherwise toggling the box has

@@ -30,6 +30,11 @@ namespace melnonia
             this.chkAutoTaskSetZhanxiaXing3.Checked = DataGameUser.AutoTask.Set.Zhanxia.xing[2];
             this.chkAutoTaskSetZhanxiaXing4.Checked = DataGameUser.AutoTask.Set.Zhanxia.xing[3];
             this.chkAutoTaskSetZhanxiaXing5.Checked = DataGameUser.AutoTask.Set.Zhanxia.xing[4];
+            this.rAutoTaskSetZhanxiaMode1.Checked = true;
+            if (DataGameUser.AutoTask.Set.Zhanxia.mode == 1)
+            {
+                this.rAutoTaskSetZhanxiaMode2.Checked = true;
+            }
             this.actionAutoTaskSet_Enabled_Zhanxia(this.rAutoTaskSetZhanxiaMode2.Checked);
         }
 

@@ -45,6 +45,7 @@ namespace melnonia
             {
                 return;
             }
+            this.pp_SaveIniUser(); // the runner runs what the tab shows
             DataCommon.Common.AutoTaskStop = false;
             this.btnAutoTaskStart.Enabled = false;
             this.btnAutoTaskStop.Enabled = true;

@@ -193,7 +193,7 @@ namespace melnonia
 							{
 								this.pp_AutoTaskLogAdd(msg, "成功吞饱", pageName, "成功吞饱", "");
 							}
-							if (!msg.Contains("成功吞饱"))
+							if (msg.EndsWith(GameData.GameText.GetString(27906)))
 							{
 								count++;
 								mainExp[0] += exp;
@@ -236,7 +236,7 @@ namespace melnonia
 					{
 						this.pp_AutoTaskLogAdd(msg, "已吞饱", pageName, "已吞饱", "");
 					}
-					if (!msg.Contains("已吞饱"))
+					if (msg.EndsWith(GameData.GameText.GetString(27906)))
 					{
 						count++;
 						// Clearing the row marks this main as used, so later steps do not feed it
@@ -287,7 +287,7 @@ namespace melnonia
 								{
 									this.pp_AutoTaskLogAdd(msg, "成功吞饱", pageName, "成功吞饱", "");
 								}
-								if (!msg.Contains("成功吞饱"))
+								if (msg.EndsWith(GameData.GameText.GetString(27906)))
 								{
 									count++;
 									mainExp[1] += exp;
@@ -327,7 +327,7 @@ namespace melnonia
 							{
 								this.pp_AutoTaskLogAdd(msg, "已吞饱", pageName, "已吞饱", "");
 							}
-							if (!msg.Contains("已吞饱"))
+							if (msg.EndsWith(GameData.GameText.GetString(27906)))
 							{
 								count++;
 								mainRow[0] = -1;
@@ -359,7 +359,7 @@ namespace melnonia
 							{
 								this.pp_AutoTaskLogAdd(msg, "已吞饱", pageName, "已吞饱", "");
 							}
-							if (!msg.Contains("已吞饱"))
+							if (msg.EndsWith(GameData.GameText.GetString(27906)))
 							{
 								count++;
 								mainRow[1] = -1;
@@ -411,7 +411,7 @@ namespace melnonia
 							{
 								this.pp_AutoTaskLogAdd(msg, "成功吞饱", pageName, "成功吞饱", "");
 							}
-							if (!msg.Contains("成功吞饱"))
+							if (msg.EndsWith(GameData.GameText.GetString(27906)))
 							{
 								count++;
 								mainExp[2] += exp;
@@ -447,7 +447,7 @@ namespace melnonia
 							{
 								this.pp_AutoTaskLogAdd(msg, "已吞饱", pageName, "已吞饱", "");
 							}
-							if (!msg.Contains("已吞饱"))
+							if (msg.EndsWith(GameData.GameText.GetString(27906)))
 							{
 								count++;
 								mainRow[0] = -1;
@@ -481,7 +481,7 @@ namespace melnonia
 							{
 								this.pp_AutoTaskLogAdd(msg, "已吞饱", pageName, "已吞饱", "");
 							}
-							if (!msg.Contains("已吞饱"))
+							if (msg.EndsWith(GameData.GameText.GetString(27906)))
 							{
 								count++;
 								mainRow[1] = -1;
@@ -513,7 +513,7 @@ namespace melnonia
 							{
 								this.pp_AutoTaskLogAdd(msg, "已吞饱", pageName, "已吞饱", "");
 							}
-							if (!msg.Contains("已吞饱"))
+							if (msg.EndsWith(GameData.GameText.GetString(27906)))
 							{
 								count++;
 								mainRow[2] = -1;

@@ -6293,6 +6293,11 @@ namespace melnonia
             this.chkAutoTaskSetXialvDuanwei.CheckedChanged += new EventHandler(this.chkAutoTaskSetXialvDuanwei_CheckedChanged);
             this.chkAutoTaskSetXialvZhaomuPingzhi3.CheckedChanged += new EventHandler(this.chkAutoTaskSetXialvZhaomuPingzhi3_CheckedChanged);
             this.chkBedSocket.CheckedChanged += new EventHandler(this.chkBedSocket_CheckedChanged);
+            this.rAutoTaskSetGhookOfflineMode2.CheckedChanged += new EventHandler(this.rAutoTaskSetGhookOfflineMode2_CheckedChanged);
+            this.rAutoTaskSetXialvZhaomuMode2.CheckedChanged += new EventHandler(this.rAutoTaskSetXialvZhaomuMode2_CheckedChanged);
+            this.rAutoTaskSetZhanxiaMode2.CheckedChanged += new EventHandler(this.rAutoTaskSetZhanxiaMode2_CheckedChanged);
+            this.rbAutoTaskSetHunshiBaoAction2.CheckedChanged += new EventHandler(this.rbAutoTaskSetHunshiBaoAction2_CheckedChanged);
+            this.rbAutoTaskSetTianguanType2.CheckedChanged += new EventHandler(this.rbAutoTaskSetTianguanType2_CheckedChanged);
             this.chkChatSetAutoSave.CheckedChanged += new EventHandler(this.chkChatSetAutoSave_CheckedChanged);
             this.chkChatSocket.CheckedChanged += new EventHandler(this.chkChatSocket_CheckedChanged);
             this.labAutoTaskClearLog.Click += new EventHandler(this.labAutoTaskClearLog_Click);
@@ -6418,6 +6423,7 @@ namespace melnonia
             this.lvXialvList.ColumnClick += new ColumnClickEventHandler(this.lvXialvList_ColumnClick);
             this.lvZhanxia.DoubleClick += new EventHandler(this.lvZhanxia_DoubleClick);
             this.lvZhanxia.SelectedIndexChanged += new EventHandler(this.lvZhanxia_SelectedIndexChanged);
+            this.lvZhanxia.Click += new EventHandler(this.lvZhanxia_SelectedIndexChanged); // the selected row chosen again
             this.memuMain_ver.Click += new EventHandler(this.memuMain_ver_Click);
             this.notifyIcon1.Click += new EventHandler(this.notifyIcon1_Click);
             this.notifyIcon1.DoubleClick += new EventHandler(this.notifyIcon1_DoubleClick);

@@ -85,20 +85,53 @@ namespace melnonia.Tests
             });
         }
 
-        // 副本: the step runs the dungeon chosen in the settings (the first "enter" map of the list).
+        // 副本: after 开始 the step runs the dungeon chosen in the tab (the second "enter" map).
         [Fact]
-        public void TaskStepRunsTheChosenDungeon()
+        public void TaskStepRunsTheDungeonChosenInTheTab()
         {
             MailTests.Session();
-            Bin("getFBlist", "4", 0, 0, new[] { BinRow(13, 0, "301", 1, "31", 2, "山洞", 4, "enter", 12, "洞里") }, 3);
+            Bin("getFBlist", "4", 0, 0, new[] { BinRow(13, 0, "301", 1, "31", 2, "山洞", 4, "enter", 12, "洞里"),
+                BinRow(13, 0, "302", 1, "32", 2, "深渊", 4, "enter", 12, "渊底") }, 3);
             TestEnv.WithForm(form =>
             {
                 Load(form);
+                UserIniFolder();
                 TestEnv.Click(form, "btnGetFB");
-                DataGameUser.AutoTask.Set.FB.map_selectid = 0;
+                TestEnv.Field<ComboBox>(form, "cbAutoTaskSetFBList").SelectedIndex = 1;
+                TestEnv.Click(form, "btnAutoTaskStart");
+                TestEnv.Click(form, "btnAutoTaskStop");
                 TestEnv.Call(form, "actionAutoTask_do", 7);
-                Assert.Contains(MailTests.Sent("a=getFBenter&"), r => r.Contains("fb_id=301"));
-                Assert.Contains("进入副本：山洞", Log(form));
+                Assert.Contains(MailTests.Sent("a=getFBenter&"), r => r.Contains("fb_id=302"));
+                Assert.Contains("进入副本：深渊", Log(form));
+            });
+        }
+
+        // The program makes Data\Users under the working folder and writes the player's file under
+        // its own folder: in the test host these differ, so the latter is made here.
+        private static void UserIniFolder()
+        {
+            DataGameUser.Base.username = "autotask";
+            Directory.CreateDirectory(Path.GetDirectoryName(DataCommon.Common.SaveIniUserFile()));
+        }
+
+        // Each mode-2 button turns on the boxes it governs; its mode-1 partner turns them off.
+        [Fact]
+        public void ModeButtonsTurnTheirBoxesOnAndOff()
+        {
+            TestEnv.Session();
+            TestEnv.WithForm(form =>
+            {
+                Load(form);
+                foreach (var p in new[] { "rAutoTaskSetGhookOfflineMode:tAutoTaskSetGhookOfflineRoom_Id", "rAutoTaskSetXialvZhaomuMode:tAutoTaskSetXialvZhaomuMoreNum",
+                    "rAutoTaskSetZhanxiaMode:cbAutoTaskSetZhanxiaList", "rbAutoTaskSetHunshiBaoAction:chkAutoTaskSetHunshiBaoSavePingzhi1", "rbAutoTaskSetTianguanType:cbAutoTaskSetTianguanTypeList" })
+                {
+                    var s = p.Split(':');
+                    var box = TestEnv.Field<Control>(form, s[1]);
+                    TestEnv.Field<RadioButton>(form, s[0] + "2").Checked = true;
+                    Assert.True(box.Enabled, s[1]);
+                    TestEnv.Field<RadioButton>(form, s[0] + "1").Checked = true;
+                    Assert.False(box.Enabled, s[1]);
+                }
             });
         }
 
@@ -175,26 +208,27 @@ namespace melnonia.Tests
             TestEnv.WithForm(form =>
             {
                 Load(form);
-                DataGameUser.Base.username = "autotask";
-                // The program makes Data\Users under the working folder and writes the file under
-                // its own folder: in the test host these differ, so the latter is made here.
-                Directory.CreateDirectory(Path.GetDirectoryName(DataCommon.Common.SaveIniUserFile()));
+                UserIniFolder();
                 var shenren = TestEnv.Field<CheckBox>(form, "chkAutoTaskSetWulinShenghuiShenren");
                 var bagTime = TestEnv.Field<NumericUpDown>(form, "tAutoTaskSetBagTime");
                 bool want = !shenren.Checked;
                 shenren.Checked = want;
                 bagTime.Value = 123;
+                var zhanxia2 = TestEnv.Field<RadioButton>(form, "rAutoTaskSetZhanxiaMode2");
+                zhanxia2.Checked = true;
                 DataGameUser.AutoTask.List.check[1] = true;
                 Assert.True((bool)TestEnv.Call(form, "pp_SaveIniUser"));
                 Assert.True(File.Exists(DataCommon.Common.SaveIniUserFile()));
 
                 shenren.Checked = !want;
                 bagTime.Value = 300;
+                TestEnv.Field<RadioButton>(form, "rAutoTaskSetZhanxiaMode1").Checked = true;
                 TestEnv.Click(form, "btnAutoTaskSetLoad");
                 Assert.Equal(want, DataGameUser.AutoTask.Set.WulinShenghui.shenren);
                 Assert.Equal(123, DataGameUser.AutoTask.Set.Bag.actiontime);
                 Assert.Equal(want, shenren.Checked);
                 Assert.Equal(123m, bagTime.Value);
+                Assert.True(zhanxia2.Checked);
                 // The ticked tasks come back through the user ini too.
                 DataGameUser.AutoTask.List.check[1] = false;
                 Assert.True((bool)TestEnv.Call(form, "pp_LoadIniUser"));

@@ -190,7 +190,8 @@ namespace melnonia.Tests
         }
 
         // The sect chosen in the list is the dungeon the map refresh reads; a double click runs it
-        // by hand (no enemy left here), ending with the reward, into the zhanxia log.
+        // by hand (no enemy left here), ending with the reward, into the zhanxia log; a click on
+        // the selected row chooses it again.
         [Fact]
         public void ZhanxiaChosenSectIsRefreshedAndRun()
         {
@@ -210,6 +211,12 @@ namespace melnonia.Tests
                 Assert.Contains("独孤求败", Text(form, "tZhanxiaLog"));
                 Assert.Contains("system.ping:奖励已领取", Text(form, "tZhanxiaLog"));
                 Assert.Equal(2, MailTests.Sent("ac=zhanxiaing&").Count(r => r.EndsWith("&id=z1")));
+                // The run cleared the choice; a click on the row still selected chooses it again.
+                TestEnv.Click(form, "labZhanxiaIngRefresh");
+                Assert.Contains("刷新门派列表", Text(form, "labGetZhanxiaInfo2"));
+                TestEnv.Call(TestEnv.Field<ListView>(form, "lvZhanxia"), "OnClick", EventArgs.Empty);
+                TestEnv.Click(form, "labZhanxiaIngRefresh");
+                Assert.Equal(3, MailTests.Sent("ac=zhanxiaing&").Count(r => r.EndsWith("&id=z1")));
             });
         }
 

@@ -107,12 +107,29 @@ namespace melnonia.Tests
                 TestEnv.Call(form, "actionHunshiBaoTunbingAction", true, false, false, 2, 0);
                 Assert.Contains("亲，您无魂石可吞饱", Text(form, "tHunshiLog"));
                 // Keeping quality 3: the spare quality 2 stone feeds the best one, which feeds the
-                // best quality 3 stone; the other quality 3 stone is kept.
-                TestEnv.Call(form, "actionHunshiBaoTunbingAction", true, false, false, 1, 0);
+                // best quality 3 stone; the other quality 3 stone is kept. Both feeds count.
+                Assert.Equal(2, TestEnv.Call(form, "actionHunshiBaoTunbingAction", true, false, false, 1, 0));
                 string log = Text(form, "tHunshiLog");
                 Assert.Contains("主魂石【绿】乙石LEVEL 3成功吞饱附属魂石【绿】甲石LEVEL 3，得经验10", log);
                 Assert.Contains("主魂石【蓝】丙石LEVEL 3已吞饱附属魂石【绿】乙石LEVEL 3，得经验", log);
                 Assert.DoesNotContain("丁石", log);
+            });
+        }
+
+        // Keeping quality 4 only: the quality 2 main feeds the quality 3 main, which feeds the
+        // quality 4 main. Each successful feed counts, and a fed main is not sent again.
+        [Fact]
+        public void TunbingCountsFeedsAndSendsAFedMainOnce()
+        {
+            MailTests.Session();
+            Treasure(Stone("a", 1, 1, 1, "甲石", 2, 10), Stone("c", 1, 2, 1, "丙石", 3, 50), Stone("e", 1, 3, 1, "戊石", 4, 70));
+            TestEnv.Reply("getHunshiBaoTunbing", "0=1");
+            TestEnv.WithForm(form =>
+            {
+                TestEnv.Call(form, "actionHunshiBao");
+                Assert.Equal(2, TestEnv.Call(form, "actionHunshiBaoTunbingAction", false, true, false, 1, 0));
+                Assert.Single(MailTests.Sent("a=getHunshiBaoTunbing&"), r => r.Contains("&old_row=1&old_rank=1&"));
+                Assert.Equal(2, MailTests.Sent("a=getHunshiBaoTunbing&").Count);
             });
         }
 
