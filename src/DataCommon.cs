@@ -77,8 +77,8 @@ namespace melnonia
             public static int pllogininfoClosetime = 0;
             public static int ReadUserInfoErrorNum = 0;
             public static int ReadUserInfoTimeOutNum = 0;
-            public static string SaveIni = AppFilePath + SaveIniDire + "Config.ini";
             public static string SaveIniDire = @"Data";
+            public static string SaveIni = AppFilePath + SaveIniDire + @"\" + "Config.ini";
             public static string SaveIniFileName = @"Config.ini";
             /// <summary>
             /// If AppFilePath is C:\App\, this gives C:\App\Data\Config.ini.
