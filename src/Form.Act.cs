@@ -276,6 +276,8 @@ namespace melnonia
                 return false;
             }
             Common.getHouseInfo = true;
+            try
+            {
             // Old house data is cleared and reset before the fetch, so a failed fetch leaves empty
             // panels, not stale ones.
             FaceClear_House();
@@ -351,9 +353,13 @@ namespace melnonia
                 labGetHouseInfo2.Text = "";
                 labGetHouseInfo2.Visible = false;
             }
+            }
+            finally
+            {
             // Cleared on both paths, so the next call can run. Past the guard the method returns
             // true even when the reply was an error.
             Common.getHouseInfo = false;
+            }
             return true;
         }
 
