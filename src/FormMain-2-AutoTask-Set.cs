@@ -247,8 +247,11 @@ namespace melnonia {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceShow_AutoTask_Set_City() {
-            // This index is not range-checked. An invalid value throws into the outer catch and
-            // skips every later section.
+            // An out-of-range index is reset to 0 and written back into the settings, so later
+            // sections still load.
+            if (DataGameUser.AutoTask.Set.City.set_city_index < 0 || DataGameUser.AutoTask.Set.City.set_city_index >= cbAutoTaskSetCityId.Items.Count) {
+                DataGameUser.AutoTask.Set.City.set_city_index = 0;
+            }
             cbAutoTaskSetCityId.SelectedIndex = DataGameUser.AutoTask.Set.City.set_city_index;
         }
 
