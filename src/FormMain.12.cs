@@ -41,7 +41,7 @@ namespace melnonia
                     this.labGetHunshiInfo.Text = hunshiStatus; this.labGetHunshiInfo.ForeColor = Color.Red;
                 }
                 this.btnGetHunshi.Enabled = true;
-                this.labGetHunshiInfo.Visible = false;
+                this.labGetHunshiInfo.Visible = hunshiStatus.Contains(StringTable.Get(47880));
             }
         }
         #endregion
@@ -70,9 +70,9 @@ namespace melnonia
                 {
                     FaceShow_KillBeast();
                 }
-                // The label is hidden and the button re-enabled on both the success and the
+                // The button is re-enabled on both paths; the label stays visible only on the
                 // failure path.
-                this.labGetKillBeastInfo.Visible = false; this.btnGetKillBeast.Enabled = true;
+                this.labGetKillBeastInfo.Visible = currentResult.Contains(StringTable.Get(47924)); this.btnGetKillBeast.Enabled = true;
             }
         }
         #endregion
@@ -489,7 +489,7 @@ namespace melnonia
                 {
                     FaceShow_Task();
                 }
-                this.labGetTaskInfo.Visible = false;
+                this.labGetTaskInfo.Visible = taskStatus.Contains(StringTable.Get(48492));
                 this.btnGetTask.Enabled = true;
             }
         }
@@ -519,7 +519,7 @@ namespace melnonia
                     // failure marker. On failure, the shop view is left untouched.
                     FaceClear_Shop_Rongyu(); actionShopRongyu(); FaceShow_Shop_Rongyu();
                 }
-                this.labGetTopListInfo.Visible = false; this.btnGetTopList.Enabled = true;
+                this.labGetTopListInfo.Visible = currentResult.Contains(StringTable.Get(48536)); this.btnGetTopList.Enabled = true;
             }
         }
         #endregion
@@ -598,7 +598,7 @@ namespace melnonia
                 // This runs on both paths, so the in-progress data and its view are reset even
                 // when the list fetch failed.
                 DataInit_Zhanxia_Ing(); FaceClear_Zhanxia_Ing();
-                btnGetZhanxia.Enabled = true; labZhanxiaRefresh.Enabled = true; labGetZhanxiaInfo.Visible = false;
+                btnGetZhanxia.Enabled = true; labZhanxiaRefresh.Enabled = true; labGetZhanxiaInfo.Visible = currentResult.Contains(StringTable.Get(48638));
             }
         }
         #endregion
