@@ -407,7 +407,7 @@ namespace melnonia
 							this.labGetHouseInfo2.Text = text3;
 							this.actionHouseLogAdd(text3, "", GameData.GameText.GetString(49380), GameData.GameText.GetString(49388), "");
 							this.labGetHouseInfo2.Visible = true;
-							if (text3.IndexOf(GameData.GameText.GetString(49396)) == 0)
+							if (text3.Substring((GameData.GameText.GetString(49352) + text + GameData.GameText.GetString(49364)).Length).IndexOf(GameData.GameText.GetString(49396)) == 0)
 							{
 								this.labGetHouseInfo2.ForeColor = Color.Red;
 							}
