@@ -619,8 +619,8 @@ namespace melnonia
 			{
 				for (int i = 0; i < lvAutoTaskList.Items.Count; i++)
 				{
-					// index[i] gives the data slot for row i, as set by FaceShow_AutoTask_List.
-					FaceShow_AutoTask_List_Row(i, DataGameUser.AutoTask.List.index[i]);
+					// index[i] gives the row of data slot i, as set by FaceShow_AutoTask_List.
+					FaceShow_AutoTask_List_Row(DataGameUser.AutoTask.List.index[i], i);
 				}
 			}
 			catch { }
@@ -646,7 +646,7 @@ namespace melnonia
 					break;
 				}
 
-				DataGameUser.AutoTask.List.index[id] = id;
+				DataGameUser.AutoTask.List.index[id] = i;
 			}
 		}
 
