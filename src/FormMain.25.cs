@@ -76,10 +76,10 @@ namespace melnonia
             this.lvBangHuiTaskList.Items.Add(new ListViewItem(new string[] { item[0], item[1], item[2], item[3], item[4], item[5], item[6] }));
             // Sub-item colours only take effect when UseItemStyleForSubItems is false. Otherwise
             // every sub-item is drawn with the item's own style.
-            this.lvBangHuiTaskList.Items[i].UseItemStyleForSubItems = false;
+            this.lvBangHuiTaskList.Items[this.lvBangHuiTaskList.Items.Count - 1].UseItemStyleForSubItems = false;
             // pingzhi is shifted down by one before the colour lookup, so pingzhi 1 is passed as
             // 0.
-            this.lvBangHuiTaskList.Items[i].SubItems[1].ForeColor = DataGameFx.Common.ToColor(DataGameUser.BangHui.Task.List.pingzhi[i] - 1);
+            this.lvBangHuiTaskList.Items[this.lvBangHuiTaskList.Items.Count - 1].SubItems[1].ForeColor = DataGameFx.Common.ToColor(DataGameUser.BangHui.Task.List.pingzhi[i] - 1);
             // Rows whose type matches the current zhuti get a PaleTurquoise background across all
             // seven columns. The contribution column also gets the extra suffix. The other rows
             // are reset to White.
@@ -88,7 +88,7 @@ namespace melnonia
                 index = 0;
                 while (index < 7)
                 {
-                    this.lvBangHuiTaskList.Items[i].SubItems[index].BackColor = Color.PaleTurquoise;
+                    this.lvBangHuiTaskList.Items[this.lvBangHuiTaskList.Items.Count - 1].SubItems[index].BackColor = Color.PaleTurquoise;
                     index++;
                 }
             }
@@ -97,7 +97,7 @@ namespace melnonia
                 index = 0;
                 while (index < 7)
                 {
-                    this.lvBangHuiTaskList.Items[i].SubItems[index].BackColor = Color.White;
+                    this.lvBangHuiTaskList.Items[this.lvBangHuiTaskList.Items.Count - 1].SubItems[index].BackColor = Color.White;
                     index++;
                 }
             }
@@ -132,8 +132,8 @@ namespace melnonia
             // username.
             if (DataGameUser.BangHui.Task.ScoreTopList.name[i] == DataGameUser.Base.username)
             {
-                this.lvBangHuiTaskScoreTopList.Items[i].UseItemStyleForSubItems = false;
-                this.lvBangHuiTaskScoreTopList.Items[i].SubItems[1].ForeColor = Color.OrangeRed;
+                this.lvBangHuiTaskScoreTopList.Items[this.lvBangHuiTaskScoreTopList.Items.Count - 1].UseItemStyleForSubItems = false;
+                this.lvBangHuiTaskScoreTopList.Items[this.lvBangHuiTaskScoreTopList.Items.Count - 1].SubItems[1].ForeColor = Color.OrangeRed;
             }
         }
     }
