@@ -107,9 +107,9 @@ namespace melnonia
                 {
                     break;
                 }
-                // Only entries with status "not_damaged" become rows, so the row index can fall
+                // Only entries with status "not_damaged" or "damaged" become rows, so the row index can fall
                 // behind i. That is why rows are addressed through num rather than i.
-                if (DataGameUser.FB.npc_status[i] == "not_damaged")
+                if (DataGameUser.FB.npc_status[i] == "not_damaged" || DataGameUser.FB.npc_status[i] == "damaged")
                 {
                     arrText[0] = DataGameUser.FB.npc_id[i];
                     arrText[1] = DataGameUser.FB.npc_city_id[i];
