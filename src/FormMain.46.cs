@@ -421,6 +421,8 @@ namespace melnonia
 			}
 			catch
 			{
+				DataCommon.Common.AutoTaskAction = false;
+				this.timerTask.Enabled = !DataCommon.Common.AutoTaskStop && !DataCommon.Common.exited;
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
