@@ -592,10 +592,9 @@ namespace melnonia
                 //  密码
                 foreach(var item in pwdByte)
                 {
-                    // {0:X} writes each key byte in upper-case hex with no zero padding and no
-                    // separator, so a byte below 0x10 gives one digit, and all key bytes end up in
-                    // a single space-free token.
-                    strPwdValue = strPwdValue + string.Format("{0:X}", item);
+                    // {0:X2} writes each key byte as two upper-case hex digits followed by a
+                    // space, so every key byte becomes its own token.
+                    strPwdValue = strPwdValue + string.Format("{0:X2} ", item);
                     
                 }
                 
