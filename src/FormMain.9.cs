@@ -88,6 +88,7 @@ namespace melnonia
 						labGetBangHuiInfo2.Text = dd;
 						labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
 						actionBangHuiLogAdd(dd, "", GameData.GameText.GetString(38484), GameData.GameText.GetString(38494), "");
+						btnBangHuiJubaopenDuobao.Enabled = true;
 						return;
 					}
 					dd = actionBangHui_Jubaopen_Seat(ee) ?? "";
