@@ -168,6 +168,7 @@ namespace melnonia
                 // returns without searching.
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankBanghuiLevel_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -209,6 +210,7 @@ namespace melnonia
                 ListView lvRank = lvRankBanghuiMoney;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankBanghuiMoney_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -247,6 +249,7 @@ namespace melnonia
                 ListView lvRank = lvRankBanghuiNum;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankBanghuiNum_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -285,6 +288,7 @@ namespace melnonia
                 ListView lvRank = lvRankMizhen;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankMizhen_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -323,6 +327,7 @@ namespace melnonia
                 ListView lvRank = lvRankPlayerLevel;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankPlayerLevel_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -361,6 +366,7 @@ namespace melnonia
                 ListView lvRank = lvRankPlayerShenwang;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankPlayerShenwang_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -399,6 +405,7 @@ namespace melnonia
                 ListView lvRank = lvRankPlayerTopList;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankPlayerTopList_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -437,6 +444,7 @@ namespace melnonia
                 ListView lvRank = lvRankPlayerXianhua;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankPlayerXianhua_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -475,6 +483,7 @@ namespace melnonia
                 ListView lvRank = lvRankPlayerZhanxia;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankPlayerZhanxia_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -513,6 +522,7 @@ namespace melnonia
                 ListView lvRank = lvRankZhanliAll;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankZhanliAll_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -551,6 +561,7 @@ namespace melnonia
                 ListView lvRank = lvRankZhanliBeast;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankZhanliBeast_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -589,6 +600,7 @@ namespace melnonia
                 ListView lvRank = lvRankZhanliKungfu;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankZhanliKungfu_TopShow.Enabled = true;
                     return;
                 }
                 else
@@ -627,6 +639,7 @@ namespace melnonia
                 ListView lvRank = lvRankZhanliXialv;
                 if (orgKey == "" || orgKey == "0")
                 {
+                    labRankZhanliXialv_TopShow.Enabled = true;
                     return;
                 }
                 else
