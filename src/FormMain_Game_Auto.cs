@@ -203,7 +203,7 @@ namespace melnonia
                                         }
                                         s_html = actionKillBeastPK(DataGameUser.KillBeast.List.id[i]);
                                         pp_AutoTaskLogAdd("第" + (DataGameUser.KillBeast.num + 1).ToString() + "个，品质：" + DataGameFx.Common.ToColorString(DataGameUser.KillBeast.List.pinzhi[i] - 1) + "，名称：" + DataGameUser.KillBeast.List.name[i] + "，结果：" + s_html, "", "", "", "");
-                                        if (!s_html.Contains("恭喜这场"))
+                                        if (s_html.Contains("恭喜这场"))
                                         {
                                             DataGameUser.KillBeast.num++;
                                             i_tmp--;
