@@ -171,12 +171,12 @@ namespace melnonia
             // 
             this.tSetNettimeOutStopAutoTaskNum.Location = new System.Drawing.Point(155, 20);
             this.tSetNettimeOutStopAutoTaskNum.Maximum = new decimal(new int[] {
-            60,
+            2000,
             0,
             0,
             0});
             this.tSetNettimeOutStopAutoTaskNum.Minimum = new decimal(new int[] {
-            60,
+            5,
             0,
             0,
             0});
