@@ -111,6 +111,7 @@ namespace melnonia
                         k = HotKey.KeyModifiers.Alt;
                         hotkeyText = hotkeyText.Replace("Alt", "");
                     }
+                    hotkeyText = hotkeyText.Replace("+", "");
                     if (hotkeyText != "")
                     {
                         // The text left after the modifiers are removed must equal one key name
