@@ -57,6 +57,7 @@ namespace melnonia
                                 for (i = 0; i < kkk; i++)
                                 {
                                     nn = -1;
+                                    p = ""; id = ""; ml_exp = 0; exp = 0;
                                     if (ddds.ContainsKey("pos" + i.ToString() + "_len")) p = ddds["pos" + i.ToString() + "_val"].ToString();
                                     if (ddds.ContainsKey("uid" + i.ToString() + "_len")) id = ddds["uid" + i.ToString() + "_val"].ToString();
                                     if (ddds.ContainsKey("ml_exp" + i.ToString() + "_val")) int.TryParse(ddds["ml_exp" + i.ToString() + "_val"].ToString(), out ml_exp);
@@ -80,7 +81,7 @@ namespace melnonia
                                             }
                                         }
                                     }
-                                    if (nn > -1)
+                                    if (nn > -1 && p != "")
                                     {
                                         DataGameUser.Bed.Room.expmin[nn] = ml_exp;
                                         DataGameUser.Bed.Room.exp[nn] = exp;
@@ -114,6 +115,7 @@ namespace melnonia
                                 for (i = 0; i < kkk; i++)
                                 {
                                     nn = -1;
+                                    p = ""; id = ""; name = ""; hp = 0; hpmax = 0; zhiye = 0;
                                     if (ddds.ContainsKey("pos" + i.ToString() + "_len")) p = ddds["pos" + i.ToString() + "_val"].ToString();
                                     if (ddds.ContainsKey("uid" + i.ToString() + "_len")) id = ddds["uid" + i.ToString() + "_val"].ToString();
                                     if (ddds.ContainsKey("name" + i.ToString() + "_len")) name = ddds["name" + i.ToString() + "_val"].ToString();
@@ -139,7 +141,7 @@ namespace melnonia
                                             }
                                         }
                                     }
-                                    if (nn > -1)
+                                    if (nn > -1 && p != "")
                                     {
                                         DataGameUser.Bed.Room.pos[nn] = p;
                                         DataGameUser.Bed.Room.id[nn] = id;
@@ -168,6 +170,7 @@ namespace melnonia
                 int i = 0;
                 MemoryStream m = new MemoryStream();
                 m.Write(buffer, buffer.Length - 2, 2);
+                m.Seek(0, SeekOrigin.Begin);
                 i = Util.ReadInt16(m);
                 if (i > 0) DataGameUser.Bed.room_id = i;
             }
