@@ -75,8 +75,8 @@ namespace melnonia
 						flag2 = false;
 						num4 = 0;
 						result = result + " ->" + ret.Position.ToString() + "-" + k.ToString() + "\r\n";
-						// Only fields 10 and 11 check for a terminator. In any other list the
-						// first element runs on to the end of the stream.
+						// Only fields 3, 10 and 11 check for a terminator. In any other list
+						// the first element runs on to the end of the stream.
 						while (!flag2 && ret.Position < ret.Length)
 						{
 							text = "";
@@ -152,8 +152,9 @@ namespace melnonia
 							}
 							num4++;
 							// In fields 10 and 11 an element closes after the field whose id byte
-							// is 5, once that field has been dumped.
-							if (i == 10 && num5 == 5)
+							// is 5, once that field has been dumped. In field 3 it closes after
+							// inner position 5.
+							if ((i == 10 && num5 == 5) || (i == 3 && num4 > 5))
 							{
 								flag2 = true;
 							}
