@@ -445,9 +445,9 @@ namespace melnonia
                                 }
 
                                 fieldIndex++;
-                                // In the table at entry index 1, a field tagged 9 also ends the
-                                // row.
-                                if (index == 1 && tag == 9)
+                                // In the tables at entry indexes 1 and 16, a field tagged 9 also
+                                // ends the row.
+                                if ((index == 1 || index == 16) && tag == 9)
                                 {
                                     done = true;
                                 }
