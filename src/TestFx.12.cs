@@ -191,7 +191,8 @@ namespace melnonia
 											// "|".
 											if (smode == 1 && num14 == 3)
 											{
-												DataGameUser.FB.map_reward[index3] = DataGameUser.FB.map_reward[index3] + empty3 + "|";
+												if (index3 < DataGameUser.FB.map_reward.Length)
+													DataGameUser.FB.map_reward[index3] = DataGameUser.FB.map_reward[index3] + empty3 + "|";
 											}
 											++num14;
 											// Only these key pairs in record 3 end an item.
@@ -264,7 +265,8 @@ namespace melnonia
 							}
 							// Every dungeon gets the same direction text, the value of record 0.
 							text = text + str + StringTable.eh1msj65w(309130);
-							DataGameUser.FB.map_dire[index3] = str;
+							if (index3 < DataGameUser.FB.map_dire.Length)
+								DataGameUser.FB.map_dire[index3] = str;
 							++index3;
 						}
 					}
