@@ -464,6 +464,10 @@ namespace melnonia
 							{
 								value = Util.ReadString(ret, stringLength);
 							}
+							else if (itemType == 5)
+							{
+								Util.ReadByte(ret);
+							}
 							if (itemType != 5)
 							{
 								log = log + GameData.GameText.GetString(311792) + itemField + GameData.GameText.GetString(311804) + itemType + GameData.GameText.GetString(311824) + stringLength + GameData.GameText.GetString(311842) + value + GameData.GameText.GetString(311858);
