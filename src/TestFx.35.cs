@@ -148,6 +148,10 @@ namespace melnonia
                                 debug_str = debug_str + "val_type:" + i2 + "," + Convert.ToString(i2, 16) + "," + Convert.ToString(item_val_type, 16) + "," + item_key + "," + fx_len + "," + fx_str + "\r\n";
                             }
                             i2 = i2 + 1;
+                            if (item_val_type == 0x08)
+                            {
+                                stop = true;
+                            }
                         }
                     }
                 }
