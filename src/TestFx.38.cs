@@ -746,7 +746,7 @@ namespace melnonia
 									// every later column.
 									i++;
 									// A record ends when its marker n3 reaches the class's end
-									// value: 15 for banghui and 10 for bangzhan. Only the first
+									// value: 15 for banghui, 10 for bangzhan and 7 for rank and mizhen. Only the first
 									// matching sclass branch runs, so the later banghui branches
 									// are never reached.
 									if(sclass=="banghui")
@@ -773,7 +773,7 @@ namespace melnonia
 										{
 											isQuit = true;
 										}
-									}else if(sclass=="zhanli")
+									}else if(sclass=="rank" || sclass=="mizhen")
 									{
 										if(t==2 && n3==7)
 										{
