@@ -230,7 +230,7 @@ namespace melnonia
                                 int.TryParse(temp_str, out number);
                                 DataGameUser.Xialv.Duanwei.shuxing_mingzhong = number;
                                 break;
-                            case 9:
+                            case 8:
                                 int.TryParse(temp_str, out number);
                                 DataGameUser.Xialv.Duanwei.shuxing_mingzhong_max = number;
                                 break;
