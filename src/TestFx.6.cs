@@ -377,10 +377,11 @@ namespace melnonia
 							
 							case 9:
 							    
-								// Only the text before the string-table separator is parsed.
+								// Only the text before the string-table separator, when present, is parsed.
 								// retStr is reused as scratch here, but smode 1 returns str, so
 								// the dump is not what gets returned.
-								retStr = str2.Substring(0, str2.IndexOf(StringTable.StringTable.GetString(302140)));
+								int sepIndex = str2.IndexOf(StringTable.StringTable.GetString(302140));
+								retStr = (sepIndex >= 0) ? str2.Substring(0, sepIndex) : str2;
 					    		int.TryParse(retStr, out len);
 					    		DataGameUser.BangHui.Jubaopen.lasttime = len;
 								break;
