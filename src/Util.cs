@@ -58,7 +58,7 @@ namespace melnonia
             string ret = "";
             if (str != "")
             {
-                ret = Regex.Replace(str, @"\[[^}]*\]", "");
+                ret = Regex.Replace(str, @"\[[^\]]*\]", "");
             }
             return ret;
         }
