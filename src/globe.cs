@@ -256,8 +256,8 @@ namespace melnonia
             src = src.Remove(1, i + startflag1.Length - 1);
             if (startflag2 != "")
             {
-                i = src.IndexOf(startflag2);
-                // Index 0 is the placeholder, so a match there counts as not found.
+                i = src.IndexOf(startflag2, 1);
+                // The search starts after the placeholder at index 0.
                 if (i <= 0)
                 {
                     return "";
@@ -267,7 +267,7 @@ namespace melnonia
 
             if (endflag != "")
             {
-                i = src.IndexOf(endflag);
+                i = src.IndexOf(endflag, 1);
                 if (i <= 0)
                 {
                     ret = "";
