@@ -707,7 +707,7 @@ namespace melnonia
                     //清空 当前进行中的试炼列表
                     FaceClear_FB_Ing();
                 }
-                labGetFBInfo.Visible = false;
+                labGetFBInfo.Visible = texttmp.Contains(GameData.GameText.GetString(47708));
                 btnGetFB.Enabled = true;
             }
         }
@@ -811,7 +811,7 @@ namespace melnonia
                     labGetHuayuanInfo.ForeColor = System.Drawing.Color.Red;
                 }
                 btnGetHuayuan.Enabled = true;
-                labGetHuayuanInfo.Visible = false;
+                labGetHuayuanInfo.Visible = texttmp.Contains(GameData.GameText.GetString(47836));
             }
         }
     }
