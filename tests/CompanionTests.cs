@@ -47,7 +47,7 @@ namespace melnonia.Tests
         }
 
         /// <summary>Runs body as the auto task runner does (it clears AutoTaskStop while it runs).</summary>
-        static void AsAutoTask(Action body)
+        internal static void AsAutoTask(Action body)
         {
             DataCommon.Common.AutoTaskStop = false;
             try { body(); } finally { DataCommon.Common.AutoTaskStop = true; }

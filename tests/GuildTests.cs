@@ -178,6 +178,7 @@ namespace melnonia.Tests
                 Assert.Equal("乙", Text(form, "labBangHuiJubaopenVS2"));
                 TestEnv.Click(form, "btnBangHuiJubaopenDuobao");
                 Assert.Equal("#38464", Text(form, "labGetBangHuiInfo2"));
+                Assert.True(TestEnv.Field<Button>(form, "btnBangHuiJubaopenDuobao").Enabled);
             });
         }
     }

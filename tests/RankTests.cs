@@ -30,6 +30,11 @@ namespace melnonia.Tests
                 TestEnv.Click(form, button);
                 Assert.Empty(lv.Items);
                 Assert.Equal(new[] { "page=1&last_id=" }, Pages(part));
+                // With no own rank to jump to, the jump link comes back enabled.
+                string top = list.Replace("lv", "lab") + "_Top";
+                TestEnv.Field<Control>(form, top).Text = "";
+                TestEnv.Click(form, top + "Show");
+                Assert.True(TestEnv.Field<Control>(form, top + "Show").Enabled);
             });
         }
 

@@ -161,6 +161,25 @@ namespace melnonia.Tests
             });
         }
 
+        // The auto task counts only won fights: a fight refused for stamina ends the round with none.
+        [Fact]
+        public void AutoKillBeastStopsWhenStaminaIsOut()
+        {
+            MailTests.Session();
+            Beasts();
+            TestEnv.Reply("pkgetid", "0=system.ping", "1=你的巡捕已经没有精力了");
+            DataGameUser.AutoTask.Set.KillBaest.level[2] = true;
+            try
+            {
+                TestEnv.WithForm(form =>
+                {
+                    CompanionTests.AsAutoTask(() => Assert.Equal(0, TestEnv.Call(form, "actionAutoTask_KillBeast")));
+                    Assert.Single(MailTests.Sent("ac=pkgetid&"));
+                });
+            }
+            finally { DataGameUser.AutoTask.Set.KillBaest.level[2] = false; }
+        }
+
         [Fact]
         public void KuafuZhengbaBoardAndCanbai()
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
@@ -91,6 +92,7 @@ namespace melnonia.Tests
                         var set = TestEnv.Field<FormSet>(form, "formset");
                         TestEnv.Field<RadioButton>(set, "rTitle3").Checked = true;
                         TestEnv.Field<Control>(set, "tTitleTxt").Text = "自定标题";
+                        TestEnv.Field<NumericUpDown>(set, "tSetNettimeOutStopAutoTaskNum").Value = 30;
                         TestEnv.Click(set, "btnOK");
                         Assert.Equal("自定标题", form.Text);
                     });
@@ -103,6 +105,7 @@ namespace melnonia.Tests
                         Assert.True(TestEnv.Field<RadioButton>(set, "rTitle3").Checked);
                         Assert.Equal("自定标题", Text(set, "tTitleTxt"));
                         Assert.Equal(100, DataCommon.Common.TitleType);
+                        Assert.Equal(30, TestEnv.Field<NumericUpDown>(set, "tSetNettimeOutStopAutoTaskNum").Value);
                     });
                 }
                 finally
@@ -153,6 +156,9 @@ namespace melnonia.Tests
                         enter(form);
                         TestEnv.Click(form, "弹窗设置ToolStripMenuItem");
                         var set = TestEnv.Field<FormSet>(form, "formset");
+                        TestEnv.Field<Control>(set, "tHotKey").Text = "Ctrl+F6";
+                        TestEnv.Call(set, "actionHotKey");
+                        Assert.Equal(Keys.F6, TestEnv.Field<Keys>(set, "hotkeyVk"));
                         TestEnv.Field<Control>(set, "tHotKey").Text = "F5";
                         TestEnv.Click(set, "btnOK");
                         Assert.True(TestEnv.Field<Button>(set, "btnOK").Enabled);
@@ -264,7 +270,11 @@ namespace melnonia.Tests
                 TestEnv.Field<Control>(form, "tDebug_Cookies_Value").Text = "k=v1";
                 TestEnv.Click(form, "btnDebug_Cookies_Set");
                 TestEnv.Click(form, "btnDebug_Cookies_Get");
+                TestEnv.Field<Control>(form, "tDebug_token_txt").Text = "01 ff";
+                TestEnv.Click(form, "btnDebug_token_rantoken");
                 string log = Text(form, "tDebugLog");
+                var bytes = new byte[] { 1, 0xFF, 0x77, 0x20 }.Concat(Encoding.UTF8.GetBytes("TOKEN_KEY_PLACEHOLDER")).ToArray();
+                Assert.Contains(BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(bytes)).Replace("-", "").ToLower(), log);
                 Assert.Contains("68 65 6C 6C 6F", log);
                 Assert.Contains("packet", log);
                 Assert.Contains("k=v1#38930", log);
