@@ -71,10 +71,10 @@ namespace melnonia
                 static Group()
                 {
                     GroupClass = new global::System.Collections.Generic.Dictionary<int, string>();
-                    GroupClass.Add(1, GameData.GameText.eh1msj65w(380934));
-                    GroupClass.Add(2, GameData.GameText.eh1msj65w(380942));
-                    GroupClass.Add(3, GameData.GameText.eh1msj65w(380950));
-                    GroupClass.Add(4, GameData.GameText.eh1msj65w(380958));
+                    GroupClass.Add(1, GameData.GameText.GetString(380934));
+                    GroupClass.Add(2, GameData.GameText.GetString(380942));
+                    GroupClass.Add(3, GameData.GameText.GetString(380950));
+                    GroupClass.Add(4, GameData.GameText.GetString(380958));
                 }
             }
             
@@ -308,13 +308,13 @@ namespace melnonia
                         // Five flags, indexed 0 to 4.
                         jiebiaopingzhi = new bool[5];
                         jiebiaowhiteliststr = "";
-                        yunbiaotime1end_Def = global::System.DateTime.Parse(GameData.GameText.eh1msj65w(380966));
+                        yunbiaotime1end_Def = global::System.DateTime.Parse(GameData.GameText.GetString(380966));
                         yunbiaotime1end = yunbiaotime1end_Def;
-                        yunbiaotime1start_Def = global::System.DateTime.Parse(GameData.GameText.eh1msj65w(380986));
+                        yunbiaotime1start_Def = global::System.DateTime.Parse(GameData.GameText.GetString(380986));
                         yunbiaotime1start = yunbiaotime1start_Def;
-                        yunbiaotime2end_Def = global::System.DateTime.Parse(GameData.GameText.eh1msj65w(381006));
+                        yunbiaotime2end_Def = global::System.DateTime.Parse(GameData.GameText.GetString(381006));
                         yunbiaotime2end = yunbiaotime2end_Def;
-                        yunbiaotime2start_Def = global::System.DateTime.Parse(GameData.GameText.eh1msj65w(381026));
+                        yunbiaotime2start_Def = global::System.DateTime.Parse(GameData.GameText.GetString(381026));
                         yunbiaotime2start = yunbiaotime2start_Def;
                     }
                 }
@@ -375,8 +375,8 @@ namespace melnonia
                     {
                         createroom_pwd = "";
                         notime = new bool[10];
-                        notime101 = global::System.DateTime.Parse(GameData.GameText.eh1msj65w(381046));
-                        notime102 = global::System.DateTime.Parse(GameData.GameText.eh1msj65w(381066));
+                        notime101 = global::System.DateTime.Parse(GameData.GameText.GetString(381046));
+                        notime102 = global::System.DateTime.Parse(GameData.GameText.GetString(381066));
                         room_id = new string[5];
                         room_name = new string[5];
                         room_pwd = new string[5];
@@ -526,7 +526,7 @@ namespace melnonia
                     /// </summary>
                     static TaskDay()
                     {
-                        timeout = global::System.DateTime.Parse(GameData.GameText.eh1msj65w(381086));
+                        timeout = global::System.DateTime.Parse(GameData.GameText.GetString(381086));
                         type_check = new int[30];
                     }
                 }
@@ -738,13 +738,13 @@ namespace melnonia
                 public static int nummax;
 
                 /// <summary>
-                /// boss_target starts from text returned by GameData.GameText.eh1msj65w, not "".
+                /// boss_target starts from text returned by GameData.GameText.GetString, not "".
                 /// nummax starts at 1 while num starts at 0.
                 /// </summary>
                 static Boss()
                 {
                     boss_name = "";
-                    boss_target = GameData.GameText.eh1msj65w(381106);
+                    boss_target = GameData.GameText.GetString(381106);
                     killboss_ret = "";
                     map_id = "";
                     nummax = 1;
@@ -973,8 +973,8 @@ namespace melnonia
                 sudu = "";
                 tili = "";
                 // This is the only field in this class that does not start as "". It takes text
-                // returned by GameData.GameText.eh1msj65w.
-                tili_max = GameData.GameText.eh1msj65w(381124);
+                // returned by GameData.GameText.GetString.
+                tili_max = GameData.GameText.GetString(381124);
                 tizhi = "";
                 uid = "";
                 username = "";
@@ -1667,14 +1667,14 @@ namespace melnonia
 
                 static Canbai()
                 {
-                    // name gets three entries from GameData.GameText.eh1msj65w, and its length
+                    // name gets three entries from GameData.GameText.GetString, and its length
                     // comes from this initializer. reward and xiaohao are sized 3 to match by
                     // index, so adding a name also means lengthening those two arrays.
                     name = new string[]
                     {
-                        GameData.GameText.eh1msj65w(381134),
-                        GameData.GameText.eh1msj65w(381146),
-                        GameData.GameText.eh1msj65w(381158)
+                        GameData.GameText.GetString(381134),
+                        GameData.GameText.GetString(381146),
+                        GameData.GameText.GetString(381158)
                     };
                     reward = new string[3];
                     xiaohao = new string[3];
@@ -2438,7 +2438,7 @@ namespace melnonia
         {
             /// <summary>
             /// The four classes Hufa, Mengzhu, Shenren and Tianwang share one layout. Each name
-            /// starts from text returned by GameData.GameText.eh1msj65w, and the other strings
+            /// starts from text returned by GameData.GameText.GetString, and the other strings
             /// start as "".
             /// </summary>
             public static class Hufa
@@ -2452,7 +2452,7 @@ namespace melnonia
                 public static string action2silver = "";
                 public static bool action3;
                 public static int action3num;
-                public static string name = GameData.GameText.eh1msj65w(381170);
+                public static string name = GameData.GameText.GetString(381170);
                 public static string renqi = "";
             }
             
@@ -2467,7 +2467,7 @@ namespace melnonia
                 public static string action2silver = "";
                 public static bool action3;
                 public static int action3num;
-                public static string name = GameData.GameText.eh1msj65w(381182);
+                public static string name = GameData.GameText.GetString(381182);
                 public static string renqi = "";
             }
             
@@ -2499,7 +2499,7 @@ namespace melnonia
                 public static string action2silver = "";
                 public static bool action3;
                 public static int action3num;
-                public static string name = GameData.GameText.eh1msj65w(381194);
+                public static string name = GameData.GameText.GetString(381194);
                 public static string renqi = "";
             }
             
@@ -2514,7 +2514,7 @@ namespace melnonia
                 public static string action2silver = "";
                 public static bool action3;
                 public static int action3num;
-                public static string name = GameData.GameText.eh1msj65w(381206);
+                public static string name = GameData.GameText.GetString(381206);
                 public static string renqi = "";
             }
         }

@@ -141,7 +141,7 @@ namespace melnonia
 			// its own here. It must begin with its own "&" or it becomes part of the session id.
 			// This is the only request in the file whose tail comes from that lookup rather than
 			// from a literal or an argument.
-			string paramsstr = "c=info&a=getHuayuan_Puyi_Start&systime=" + Util.getTimeStamp().ToString() + "&uid=" + DataGameUser.Base.uid + "&sid=" + DataGameUser.Base.sid + GameData.GameText.eh1msj65w(361698);
+			string paramsstr = "c=info&a=getHuayuan_Puyi_Start&systime=" + Util.getTimeStamp().ToString() + "&uid=" + DataGameUser.Base.uid + "&sid=" + DataGameUser.Base.sid + GameData.GameText.GetString(361698);
 			return globe.gameRequest(url,data,paramsstr);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -152,22 +152,22 @@ namespace melnonia
 			switch (this.cbDebugPlayer_Set_Bagbuyitemlist.SelectedIndex)
 			{
 				case 0:
-					text = GameData.GameText.eh1msj65w(55630);
+					text = GameData.GameText.GetString(55630);
 					break;
 				case 1:
-					text = GameData.GameText.eh1msj65w(55662);
+					text = GameData.GameText.GetString(55662);
 					break;
 				case 2:
-					text = GameData.GameText.eh1msj65w(55694);
+					text = GameData.GameText.GetString(55694);
 					break;
 				case 3:
-					text = GameData.GameText.eh1msj65w(55726);
+					text = GameData.GameText.GetString(55726);
 					break;
 				case 4:
-					text = GameData.GameText.eh1msj65w(55758);
+					text = GameData.GameText.GetString(55758);
 					break;
 				case 5:
-					text = GameData.GameText.eh1msj65w(55790);
+					text = GameData.GameText.GetString(55790);
 					break;
 			}
 			this.tDebugPlayer_Set_Bagbuyitemname.Text = text;
@@ -186,7 +186,7 @@ namespace melnonia
 				// Everything from the first occurrence of the marker to the end is kept, marker
 				// included. For a 30-character entry with the marker at index 12, Weburl gets the
 				// last 18 characters.
-				int num = text.IndexOf(GameData.GameText.eh1msj65w(55822));
+				int num = text.IndexOf(GameData.GameText.GetString(55822));
 				if (num >= 0)
 				{
 					text = text.Substring(num, text.Length - num);
@@ -440,7 +440,7 @@ namespace melnonia
 		{
 			// The whole handler runs only when this check passes. Otherwise toggling the box has
 			// no further effect.
-			if (GameData.GameText.e9hbgLJxU(1460))
+			if (GameData.GameText.Check(1460))
 			{
 				// The connection is started or stopped only while in game and not in the
 				// login-help state. When either check fails, the box keeps its new state but no
@@ -454,14 +454,14 @@ namespace melnonia
 						if (this.socketClient != null && !this.socketClient.stoped)
 						{
 							DataGameUser.Bed.Set.Show = true;
-							this.actionSocket_FaceStatus_Bed(GameData.GameText.eh1msj65w(55840));
+							this.actionSocket_FaceStatus_Bed(GameData.GameText.GetString(55840));
 						}
 						else
 						{
 							this.labBedInfoTxt2.Visible = true;
 							if (DataGame.login_token == "")
 							{
-								this.labBedInfoTxt2.Text = GameData.GameText.eh1msj65w(55858);
+								this.labBedInfoTxt2.Text = GameData.GameText.GetString(55858);
 								this.labBedInfoTxt2.ForeColor = System.Drawing.Color.Black;
 								// DoEvents lets the label repaint with the progress text before
 								// actionGameBase blocks the UI thread. The second DoEvents
@@ -474,7 +474,7 @@ namespace melnonia
 								// red.
 								if (DataGame.login_token == "")
 								{
-									this.labBedInfoTxt2.Text = GameData.GameText.eh1msj65w(55904);
+									this.labBedInfoTxt2.Text = GameData.GameText.GetString(55904);
 									this.labBedInfoTxt2.ForeColor = System.Drawing.Color.Red;
 									return;
 								}
@@ -484,14 +484,14 @@ namespace melnonia
 							// empty afterwards.
 							if (DataGame.Socket_Chat_Ip == "")
 							{
-								this.labBedInfoTxt2.Text = GameData.GameText.eh1msj65w(55942);
+								this.labBedInfoTxt2.Text = GameData.GameText.GetString(55942);
 								this.labBedInfoTxt2.ForeColor = System.Drawing.Color.Black;
 								System.Windows.Forms.Application.DoEvents();
 								this.actionGameSocketGetChatIp();
 								System.Windows.Forms.Application.DoEvents();
 								if (DataGame.Socket_Chat_Ip == "")
 								{
-									this.labBedInfoTxt2.Text = GameData.GameText.eh1msj65w(55988);
+									this.labBedInfoTxt2.Text = GameData.GameText.GetString(55988);
 									this.labBedInfoTxt2.ForeColor = System.Drawing.Color.Red;
 									return;
 								}
@@ -528,7 +528,7 @@ namespace melnonia
 		{
 			// Same sequence as chkBedSocket_CheckedChanged, applied to the chat connection and its
 			// labels, behind its own check.
-			if (GameData.GameText.e9hbgLJxU(1464))
+			if (GameData.GameText.Check(1464))
 			{
 				if (this.PD_ingame(this.labChatInfoTxt) && !this.PD_LoginHelp(this.labChatInfoTxt))
 				{
@@ -539,14 +539,14 @@ namespace melnonia
 						if (this.socketClient != null && !this.socketClient.stoped)
 						{
 							DataGameUser.Chat.Set.Show = true;
-							this.actionSocket_FaceStatus_Chat(GameData.GameText.eh1msj65w(56026));
+							this.actionSocket_FaceStatus_Chat(GameData.GameText.GetString(56026));
 						}
 						else
 						{
 							this.labChatInfoTxt.Visible = true;
 							if (DataGame.login_token == "")
 							{
-								this.labChatInfoTxt.Text = GameData.GameText.eh1msj65w(56044);
+								this.labChatInfoTxt.Text = GameData.GameText.GetString(56044);
 								this.labChatInfoTxt.ForeColor = System.Drawing.Color.Black;
 								System.Windows.Forms.Application.DoEvents();
 								this.actionGameBase();
@@ -555,14 +555,14 @@ namespace melnonia
 								// token.
 								if (DataGame.login_token == "")
 								{
-									this.labChatInfoTxt.Text = GameData.GameText.eh1msj65w(56090);
+									this.labChatInfoTxt.Text = GameData.GameText.GetString(56090);
 									this.labChatInfoTxt.ForeColor = System.Drawing.Color.Red;
 									return;
 								}
 							}
 							if (DataGame.Socket_Chat_Ip == "")
 							{
-								this.labChatInfoTxt.Text = GameData.GameText.eh1msj65w(56128);
+								this.labChatInfoTxt.Text = GameData.GameText.GetString(56128);
 								this.labChatInfoTxt.ForeColor = System.Drawing.Color.Black;
 								System.Windows.Forms.Application.DoEvents();
 								this.actionGameSocketGetChatIp();
@@ -571,7 +571,7 @@ namespace melnonia
 								// obtained.
 								if (DataGame.Socket_Chat_Ip == "")
 								{
-									this.labChatInfoTxt.Text = GameData.GameText.eh1msj65w(56174);
+									this.labChatInfoTxt.Text = GameData.GameText.GetString(56174);
 									this.labChatInfoTxt.ForeColor = System.Drawing.Color.Red;
 									return;
 								}
@@ -597,7 +597,7 @@ namespace melnonia
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void createWB()
 		{
-			this.createWB(GameData.GameText.eh1msj65w(56212));
+			this.createWB(GameData.GameText.GetString(56212));
 		}
 
 		/// <summary>
@@ -608,7 +608,7 @@ namespace melnonia
 		{
 			// When this check returns true, no browser is created and webBrowser keeps its
 			// previous value.
-			if (GameData.GameText.e9hbgLJxU(1468)) return;
+			if (GameData.GameText.Check(1468)) return;
 
 			// Any failure is swallowed. webBrowser may then hold a partly set-up control, which is
 			// already in panelWB if the failure came after it was added.
@@ -646,7 +646,7 @@ namespace melnonia
 		{
 			// Nothing is initialised unless this check passes. In that case all feature data keeps
 			// its previous values.
-			if (GameData.GameText.e9hbgLJxU(1472))
+			if (GameData.GameText.Check(1472))
 			{
 				this.DataInit_Base();
 				this.DataInit_AutoTask();

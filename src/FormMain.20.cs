@@ -15,9 +15,9 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void DateUpdate_AutoTask_List_Zhanxia(int ActionTime, int i, string id, int t)
         {
-			// The body runs only when GameData.GameText.e9hbgLJxU(1788) returns true. Otherwise
+			// The body runs only when GameData.GameText.Check(1788) returns true. Otherwise
 			// slot i keeps whatever it held before. The parameters id and t are not read here.
-			if (GameData.GameText.e9hbgLJxU(1788))
+			if (GameData.GameText.Check(1788))
             {
                 int num = 0;
                 int num2 = 0;
@@ -94,7 +94,7 @@ namespace melnonia
                     // With nothing left to kill, the task moves to the next day plus
                     // DelayTime_NextDay, and a fixed result text is shown.
                     DataGameUser.AutoTask.List.nextTime[i] = (int)Util.getNextDayTS() + DataCommon.Common.DelayTime_NextDay;
-                    DataGameUser.AutoTask.List.actionResult[i] = GameData.GameText.eh1msj65w(59498);
+                    DataGameUser.AutoTask.List.actionResult[i] = GameData.GameText.GetString(59498);
                 }
             }
 		}
@@ -146,26 +146,26 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_AutoTask_Stat()
         {
-            // The labels are reset only when e9hbgLJxU(1792) is true. Otherwise they keep their
+            // The labels are reset only when Check(1792) is true. Otherwise they keep their
             // last values.
-            if (GameData.GameText.e9hbgLJxU(1792))
+            if (GameData.GameText.Check(1792))
             {
-                this.labAutoTaskStatTime.Text = GameData.GameText.eh1msj65w(59512);
-                this.labAutoTaskStatExp.Text = GameData.GameText.eh1msj65w(59530);
-                this.labAutoTaskStatExpDay.Text = GameData.GameText.eh1msj65w(59536);
-                this.labAutoTaskStatSilver.Text = GameData.GameText.eh1msj65w(59542);
-                this.labAutoTaskStatSilverDay.Text = GameData.GameText.eh1msj65w(59548);
-                this.labAutoTaskStatGanwu.Text = GameData.GameText.eh1msj65w(59554);
-                this.labAutoTaskStatGanwuDay.Text = GameData.GameText.eh1msj65w(59560);
-                this.labAutoTaskStatGold.Text = GameData.GameText.eh1msj65w(59566);
-                this.labAutoTaskStatGoldDay.Text = GameData.GameText.eh1msj65w(59572);
+                this.labAutoTaskStatTime.Text = GameData.GameText.GetString(59512);
+                this.labAutoTaskStatExp.Text = GameData.GameText.GetString(59530);
+                this.labAutoTaskStatExpDay.Text = GameData.GameText.GetString(59536);
+                this.labAutoTaskStatSilver.Text = GameData.GameText.GetString(59542);
+                this.labAutoTaskStatSilverDay.Text = GameData.GameText.GetString(59548);
+                this.labAutoTaskStatGanwu.Text = GameData.GameText.GetString(59554);
+                this.labAutoTaskStatGanwuDay.Text = GameData.GameText.GetString(59560);
+                this.labAutoTaskStatGold.Text = GameData.GameText.GetString(59566);
+                this.labAutoTaskStatGoldDay.Text = GameData.GameText.GetString(59572);
             }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_Bag()
         {
-            this.labBagNum.Text = GameData.GameText.eh1msj65w(59578);
+            this.labBagNum.Text = GameData.GameText.GetString(59578);
             this.lvBagList.Items.Clear();
         }
 
@@ -173,7 +173,7 @@ namespace melnonia
         private void FaceClear_BangHui()
         {
             // This status label is cleared unconditionally, before the sub-panels. Some of those
-            // have their own e9hbgLJxU checks and may leave their labels untouched.
+            // have their own Check checks and may leave their labels untouched.
             this.labGetBangHuiInfo2.Text = "";
             this.FaceClear_BangHui_BaseInfo();
             this.FaceClear_BangHui_PlayerList();
@@ -190,16 +190,16 @@ namespace melnonia
         private void FaceClear_BangHui_BaseInfo()
         {
             // This check is inverted compared with most panels here. It returns early when
-            // e9hbgLJxU(1796) is true, so these labels reset only when it is false.
-            if (GameData.GameText.e9hbgLJxU(1796)) return;
-            this.labBangHuiInfoExp.Text = GameData.GameText.eh1msj65w(59584);
-            this.labBangHuiInfoLevel.Text = GameData.GameText.eh1msj65w(59598);
-            this.labBangHuiInfoMaster.Text = GameData.GameText.eh1msj65w(59604);
-            this.labBangHuiInfoMoney.Text = GameData.GameText.eh1msj65w(59610);
-            this.labBangHuiInfoName.Text = GameData.GameText.eh1msj65w(59616);
-            this.labBangHuiInfoNum.Text = GameData.GameText.eh1msj65w(59622);
-            this.labBangHuiInfoTop.Text = GameData.GameText.eh1msj65w(59636);
-            this.labBangHuiInfoGongxian.Text = GameData.GameText.eh1msj65w(59642);
+            // Check(1796) is true, so these labels reset only when it is false.
+            if (GameData.GameText.Check(1796)) return;
+            this.labBangHuiInfoExp.Text = GameData.GameText.GetString(59584);
+            this.labBangHuiInfoLevel.Text = GameData.GameText.GetString(59598);
+            this.labBangHuiInfoMaster.Text = GameData.GameText.GetString(59604);
+            this.labBangHuiInfoMoney.Text = GameData.GameText.GetString(59610);
+            this.labBangHuiInfoName.Text = GameData.GameText.GetString(59616);
+            this.labBangHuiInfoNum.Text = GameData.GameText.GetString(59622);
+            this.labBangHuiInfoTop.Text = GameData.GameText.GetString(59636);
+            this.labBangHuiInfoGongxian.Text = GameData.GameText.GetString(59642);
             this.tBangHuiInfoDesc.Clear();
         }
 
@@ -214,18 +214,18 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_BangHui_Boss_Base()
         {
-            // This is also inverted: the boss labels reset only when e9hbgLJxU(1800) is false.
-            if (GameData.GameText.e9hbgLJxU(1800)) return;
-            this.labBanghuiBossNum.Text = GameData.GameText.eh1msj65w(59648);
-            this.labBanghuiBossOpenTxt.Text = GameData.GameText.eh1msj65w(59662);
+            // This is also inverted: the boss labels reset only when Check(1800) is false.
+            if (GameData.GameText.Check(1800)) return;
+            this.labBanghuiBossNum.Text = GameData.GameText.GetString(59648);
+            this.labBanghuiBossOpenTxt.Text = GameData.GameText.GetString(59662);
             // The colour is reset together with the text so the label returns to its default black
             // look.
             this.labBanghuiBossOpenTxt.ForeColor = System.Drawing.Color.Black;
-            this.labBanghuiBossOpenMoney.Text = GameData.GameText.eh1msj65w(59668);
-            this.labBanghuiBossRewardTxt.Text = GameData.GameText.eh1msj65w(59674);
+            this.labBanghuiBossOpenMoney.Text = GameData.GameText.GetString(59668);
+            this.labBanghuiBossRewardTxt.Text = GameData.GameText.GetString(59674);
             this.labBanghuiBossRewardTxt.ForeColor = System.Drawing.Color.Black;
-            this.labBanghuiBossBackKillLastName.Text = GameData.GameText.eh1msj65w(59680);
-            this.labBanghuiBossBackKillLastZhiwu.Text = GameData.GameText.eh1msj65w(59686);
+            this.labBanghuiBossBackKillLastName.Text = GameData.GameText.GetString(59680);
+            this.labBanghuiBossBackKillLastZhiwu.Text = GameData.GameText.GetString(59686);
             this.lvBanghuiBossBackKillTopList.Items.Clear();
         }
 
@@ -239,20 +239,20 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_BangHui_Boss_Map()
         {
-            this.labBanghuiBossKillLasttime.Text = GameData.GameText.eh1msj65w(59692);
-            this.labBanghuiBossKillCd.Text = GameData.GameText.eh1msj65w(59698);
-            this.labBanghuiBossKillHp.Text = GameData.GameText.eh1msj65w(59704);
-            this.labBanghuiBossKillHp2.Text = GameData.GameText.eh1msj65w(59714);
-            this.labBanghuiBossKillRewardSilver.Text = GameData.GameText.eh1msj65w(59724);
-            this.labBanghuiBossKillRewardGanwu.Text = GameData.GameText.eh1msj65w(59730);
+            this.labBanghuiBossKillLasttime.Text = GameData.GameText.GetString(59692);
+            this.labBanghuiBossKillCd.Text = GameData.GameText.GetString(59698);
+            this.labBanghuiBossKillHp.Text = GameData.GameText.GetString(59704);
+            this.labBanghuiBossKillHp2.Text = GameData.GameText.GetString(59714);
+            this.labBanghuiBossKillRewardSilver.Text = GameData.GameText.GetString(59724);
+            this.labBanghuiBossKillRewardGanwu.Text = GameData.GameText.GetString(59730);
             this.lvBanghuiBossKillTopList.Items.Clear();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_BangHui_Ganwuchi()
         {
-            this.labBangHuiGanwuchiSize.Text = GameData.GameText.eh1msj65w(59736);
-            this.labBangHuiGanwuchiRewardNum.Text = GameData.GameText.eh1msj65w(59750);
+            this.labBangHuiGanwuchiSize.Text = GameData.GameText.GetString(59736);
+            this.labBangHuiGanwuchiRewardNum.Text = GameData.GameText.GetString(59750);
             this.labBangHuiGanwuchiRewardTxt.Text = "";
             this.labBangHuiGanwuchiRewardTxt.ForeColor = System.Drawing.Color.Black;
         }
@@ -260,22 +260,22 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_BangHui_Jubaopen()
         {
-            // The whole panel, including the combo box below, resets only when e9hbgLJxU(1804) is
+            // The whole panel, including the combo box below, resets only when Check(1804) is
             // true.
-            if (GameData.GameText.e9hbgLJxU(1804))
+            if (GameData.GameText.Check(1804))
             {
-                this.labBangHuiJubaopenLasttime.Text = GameData.GameText.eh1msj65w(59756);
+                this.labBangHuiJubaopenLasttime.Text = GameData.GameText.GetString(59756);
                 this.labBangHuiJubaopenLasttime.ForeColor = System.Drawing.Color.Black;
-                this.labBangHuiJubaopenLasttimeTxt.Text = GameData.GameText.eh1msj65w(59762);
+                this.labBangHuiJubaopenLasttimeTxt.Text = GameData.GameText.GetString(59762);
                 this.labBangHuiJubaopenLasttimeTxt.ForeColor = System.Drawing.Color.Black;
-                this.labBangHuiJubaopenNum.Text = GameData.GameText.eh1msj65w(59776);
-                this.labBangHuiJubaopenVS1.Text = GameData.GameText.eh1msj65w(59790);
-                this.labBangHuiJubaopenVS2.Text = GameData.GameText.eh1msj65w(59796);
+                this.labBangHuiJubaopenNum.Text = GameData.GameText.GetString(59776);
+                this.labBangHuiJubaopenVS1.Text = GameData.GameText.GetString(59790);
+                this.labBangHuiJubaopenVS2.Text = GameData.GameText.GetString(59796);
                 this.tBangHuiJubaopenDuobaoLog.Clear();
                 // Setting SelectedIndex to 0 requires the combo box to hold at least one item. On
                 // an empty list it throws ArgumentOutOfRangeException.
                 this.cbBangHuiJubaopenDuobaoType.SelectedIndex = 0;
-                this.labBangHuiJubaopenRewardTxt.Text = GameData.GameText.eh1msj65w(59802);
+                this.labBangHuiJubaopenRewardTxt.Text = GameData.GameText.GetString(59802);
             }
 		}
 
@@ -294,12 +294,12 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_BangHui_Task()
         {
-            this.labBangHuiTaskLasttime.Text = GameData.GameText.eh1msj65w(59808);
+            this.labBangHuiTaskLasttime.Text = GameData.GameText.GetString(59808);
             this.labBangHuiTaskLasttime.ForeColor = System.Drawing.Color.Black; 
-            this.labBangHuiTaskNum.Text = GameData.GameText.eh1msj65w(59814);
-            this.labBangHuiTaskScore.Text = GameData.GameText.eh1msj65w(59820);
-            this.labBangHuiTaskZhuti.Text = GameData.GameText.eh1msj65w(59826);
-            this.labBangHuiTaskScoreRewadTxt.Text = GameData.GameText.eh1msj65w(59832);
+            this.labBangHuiTaskNum.Text = GameData.GameText.GetString(59814);
+            this.labBangHuiTaskScore.Text = GameData.GameText.GetString(59820);
+            this.labBangHuiTaskZhuti.Text = GameData.GameText.GetString(59826);
+            this.labBangHuiTaskScoreRewadTxt.Text = GameData.GameText.GetString(59832);
             this.labBangHuiTaskScoreRewadTxt.ForeColor = System.Drawing.Color.Black;
             this.lvBangHuiTaskList.Items.Clear();
         }
@@ -323,45 +323,45 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_Base()
         {
-            // The base stat labels reset only when e9hbgLJxU(1808) is true. That includes
+            // The base stat labels reset only when Check(1808) is true. That includes
             // labGetBaseInfo2, unlike the other status labels that are cleared unconditionally.
-            if (GameData.GameText.e9hbgLJxU(1808))
+            if (GameData.GameText.Check(1808))
             {
                 this.labGetBaseInfo2.Text = "";
-                this.labBaseUsername.Text = GameData.GameText.eh1msj65w(59838);
-                this.labBaseLevel.Text = GameData.GameText.eh1msj65w(59844);
-                this.labBaseZhanli.Text = GameData.GameText.eh1msj65w(59850);
-                this.labBaseTili.Text = GameData.GameText.eh1msj65w(59856);
-                this.labBaseTiliMax.Text = GameData.GameText.eh1msj65w(59862);
-                this.labBaseVip.Text = GameData.GameText.eh1msj65w(59868);
-                this.labBaseZhiye.Text = GameData.GameText.eh1msj65w(59874);
-                this.labBaseBanghui.Text = GameData.GameText.eh1msj65w(59880);
-                this.labBaseXiaming.Text = GameData.GameText.eh1msj65w(59886);
-                this.labBaseChenghao.Text = GameData.GameText.eh1msj65w(59892);
-                this.labBaseJingjie.Text = GameData.GameText.eh1msj65w(59898);
-                this.labBaseExp.Text = GameData.GameText.eh1msj65w(59904);
-                this.labBaseGanwu.Text = GameData.GameText.eh1msj65w(59910);
-                this.labBaseDaoxin.Text = GameData.GameText.eh1msj65w(59916);
-                this.labBaseDaoxinMax.Text = GameData.GameText.eh1msj65w(59922);
-                this.labBaseSilver.Text = GameData.GameText.eh1msj65w(59928);
-                this.labBaseGold.Text = GameData.GameText.eh1msj65w(59934);
-                this.labBaseHp.Text = GameData.GameText.eh1msj65w(59940);
-                this.labBaseWaigongMin.Text = GameData.GameText.eh1msj65w(59946);
-                this.labBaseWaigongMax.Text = GameData.GameText.eh1msj65w(59952);
-                this.labBaseNeigongMin.Text = GameData.GameText.eh1msj65w(59958);
-                this.labBaseNeigongMax.Text = GameData.GameText.eh1msj65w(59964);
-                this.labBaseWaifang.Text = GameData.GameText.eh1msj65w(59970);
-                this.labBaseNeifang.Text = GameData.GameText.eh1msj65w(59976);
-                this.labBaseMingzhong.Text = GameData.GameText.eh1msj65w(59982);
-                this.labBaseBaoji.Text = GameData.GameText.eh1msj65w(59988);
-                this.labBaseSudu.Text = GameData.GameText.eh1msj65w(59994);
-                this.labBaseShanbi.Text = GameData.GameText.eh1msj65w(60000);
-                this.labBaseRenxing.Text = GameData.GameText.eh1msj65w(60006);
-                this.labBaseTizhi.Text = GameData.GameText.eh1msj65w(60012);
-                this.labBaseBili.Text = GameData.GameText.eh1msj65w(60018);
-                this.labBaseNeili.Text = GameData.GameText.eh1msj65w(60024);
-                this.labBaseGengu.Text = GameData.GameText.eh1msj65w(60030);
-                this.labBaseJingu.Text = GameData.GameText.eh1msj65w(60036);
+                this.labBaseUsername.Text = GameData.GameText.GetString(59838);
+                this.labBaseLevel.Text = GameData.GameText.GetString(59844);
+                this.labBaseZhanli.Text = GameData.GameText.GetString(59850);
+                this.labBaseTili.Text = GameData.GameText.GetString(59856);
+                this.labBaseTiliMax.Text = GameData.GameText.GetString(59862);
+                this.labBaseVip.Text = GameData.GameText.GetString(59868);
+                this.labBaseZhiye.Text = GameData.GameText.GetString(59874);
+                this.labBaseBanghui.Text = GameData.GameText.GetString(59880);
+                this.labBaseXiaming.Text = GameData.GameText.GetString(59886);
+                this.labBaseChenghao.Text = GameData.GameText.GetString(59892);
+                this.labBaseJingjie.Text = GameData.GameText.GetString(59898);
+                this.labBaseExp.Text = GameData.GameText.GetString(59904);
+                this.labBaseGanwu.Text = GameData.GameText.GetString(59910);
+                this.labBaseDaoxin.Text = GameData.GameText.GetString(59916);
+                this.labBaseDaoxinMax.Text = GameData.GameText.GetString(59922);
+                this.labBaseSilver.Text = GameData.GameText.GetString(59928);
+                this.labBaseGold.Text = GameData.GameText.GetString(59934);
+                this.labBaseHp.Text = GameData.GameText.GetString(59940);
+                this.labBaseWaigongMin.Text = GameData.GameText.GetString(59946);
+                this.labBaseWaigongMax.Text = GameData.GameText.GetString(59952);
+                this.labBaseNeigongMin.Text = GameData.GameText.GetString(59958);
+                this.labBaseNeigongMax.Text = GameData.GameText.GetString(59964);
+                this.labBaseWaifang.Text = GameData.GameText.GetString(59970);
+                this.labBaseNeifang.Text = GameData.GameText.GetString(59976);
+                this.labBaseMingzhong.Text = GameData.GameText.GetString(59982);
+                this.labBaseBaoji.Text = GameData.GameText.GetString(59988);
+                this.labBaseSudu.Text = GameData.GameText.GetString(59994);
+                this.labBaseShanbi.Text = GameData.GameText.GetString(60000);
+                this.labBaseRenxing.Text = GameData.GameText.GetString(60006);
+                this.labBaseTizhi.Text = GameData.GameText.GetString(60012);
+                this.labBaseBili.Text = GameData.GameText.GetString(60018);
+                this.labBaseNeili.Text = GameData.GameText.GetString(60024);
+                this.labBaseGengu.Text = GameData.GameText.GetString(60030);
+                this.labBaseJingu.Text = GameData.GameText.GetString(60036);
             }
 		}
 
@@ -384,21 +384,21 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_Bed_Room()
         {
-            // The room labels and the bed list reset only when e9hbgLJxU(1812) is true. The log
+            // The room labels and the bed list reset only when Check(1812) is true. The log
             // above this call is always cleared.
-            if (GameData.GameText.e9hbgLJxU(1812))
+            if (GameData.GameText.Check(1812))
             {
-                this.labBedRoomid.Text = GameData.GameText.eh1msj65w(60042);
-                this.labBedLevel.Text = GameData.GameText.eh1msj65w(60048);
-                this.labBedNum.Text = GameData.GameText.eh1msj65w(60054);
-                this.labBedJiachen1.Text = GameData.GameText.eh1msj65w(60060);
-                this.labBedJiachen2.Text = GameData.GameText.eh1msj65w(60066);
-                this.labBedLasttime.Text = GameData.GameText.eh1msj65w(60072);
-                this.labBedStatus.Text = GameData.GameText.eh1msj65w(60078);
-                this.labBedExp.Text = GameData.GameText.eh1msj65w(60084);
-                this.labBedExpMin.Text = GameData.GameText.eh1msj65w(60090);
-                this.labBedcdlasttime.Text = GameData.GameText.eh1msj65w(60096);
-                this.labBedZhushiLasttime.Text = GameData.GameText.eh1msj65w(60102);
+                this.labBedRoomid.Text = GameData.GameText.GetString(60042);
+                this.labBedLevel.Text = GameData.GameText.GetString(60048);
+                this.labBedNum.Text = GameData.GameText.GetString(60054);
+                this.labBedJiachen1.Text = GameData.GameText.GetString(60060);
+                this.labBedJiachen2.Text = GameData.GameText.GetString(60066);
+                this.labBedLasttime.Text = GameData.GameText.GetString(60072);
+                this.labBedStatus.Text = GameData.GameText.GetString(60078);
+                this.labBedExp.Text = GameData.GameText.GetString(60084);
+                this.labBedExpMin.Text = GameData.GameText.GetString(60090);
+                this.labBedcdlasttime.Text = GameData.GameText.GetString(60096);
+                this.labBedZhushiLasttime.Text = GameData.GameText.GetString(60102);
                 this.lvBedList.Items.Clear();
             }
 		}
@@ -423,25 +423,25 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_Escort()
         {
-            // Every escort field, including the status label, resets only when e9hbgLJxU(1816) is
+            // Every escort field, including the status label, resets only when Check(1816) is
             // true.
-            if (GameData.GameText.e9hbgLJxU(1816))
+            if (GameData.GameText.Check(1816))
             {
                 this.labGetEscortInfo2.Text = "";
-                this.labEscortNumYunbiao.Text = GameData.GameText.eh1msj65w(60108);
-                this.labEscortNumJiebiao.Text = GameData.GameText.eh1msj65w(60122);
-                this.labEscortNumHubiao.Text = GameData.GameText.eh1msj65w(60136);
-                this.labEscortYunbiaoStatus.Text = GameData.GameText.eh1msj65w(60150);
+                this.labEscortNumYunbiao.Text = GameData.GameText.GetString(60108);
+                this.labEscortNumJiebiao.Text = GameData.GameText.GetString(60122);
+                this.labEscortNumHubiao.Text = GameData.GameText.GetString(60136);
+                this.labEscortYunbiaoStatus.Text = GameData.GameText.GetString(60150);
                 this.labEscortYunbiaoStatus.ForeColor = System.Drawing.Color.Black;
-                this.labEscortSelectLevel.Text = GameData.GameText.eh1msj65w(60156);
+                this.labEscortSelectLevel.Text = GameData.GameText.GetString(60156);
                 this.labEscortSelectLevel.ForeColor = System.Drawing.Color.Black;
-                this.labEscortYunbiaoLastTime.Text = GameData.GameText.eh1msj65w(60162);
-                this.labEscortJiebiaoLastTime.Text = GameData.GameText.eh1msj65w(60168);
+                this.labEscortYunbiaoLastTime.Text = GameData.GameText.GetString(60162);
+                this.labEscortJiebiaoLastTime.Text = GameData.GameText.GetString(60168);
                 // A width of 0 collapses the progress bar panel, and the matching time text is
                 // blanked.
                 this.plEscortYunbiaoTimeForce.Width = 0;
                 this.labEscortYunbiaoTimeTxt.Text = "";
-                this.labEscortNumStatYunbiao.Text = GameData.GameText.eh1msj65w(60174);
+                this.labEscortNumStatYunbiao.Text = GameData.GameText.GetString(60174);
                 this.lvEscortJiebiaoObject.Items.Clear();
                 // These two combo boxes lose all their items. Any later SelectedIndex assignment
                 // on them needs the list refilled first.
@@ -463,29 +463,29 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_FB_Ing()
         {
-            this.labFBingName.Text = GameData.GameText.eh1msj65w(60180);
-            this.labFBinging.Text = GameData.GameText.eh1msj65w(60186);
+            this.labFBingName.Text = GameData.GameText.GetString(60180);
+            this.labFBinging.Text = GameData.GameText.GetString(60186);
             this.lvFBing.Items.Clear();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_FB_List()
         {
-            this.labFBNum.Text = GameData.GameText.eh1msj65w(60200);
+            this.labFBNum.Text = GameData.GameText.GetString(60200);
             this.lvFB.Items.Clear();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_Friend_Dongtai()
         {
-            this.labFriendDongtaiNum.Text = GameData.GameText.eh1msj65w(60214);
+            this.labFriendDongtaiNum.Text = GameData.GameText.GetString(60214);
             this.lvFriendDongtaiList.Items.Clear();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_Friend_Haoyouzhuhe()
         {
-            this.labFriendHaoyouzhuheNum.Text = GameData.GameText.eh1msj65w(60228);
+            this.labFriendHaoyouzhuheNum.Text = GameData.GameText.GetString(60228);
             this.labFriendHaoyouzhuheTxt.Text = "";
             this.lvFriendHaoyouzhuheList.Items.Clear();
         }
@@ -493,7 +493,7 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_Friend_List()
         {
-            this.labHouseFriendNum.Text = GameData.GameText.eh1msj65w(60242);
+            this.labHouseFriendNum.Text = GameData.GameText.GetString(60242);
             this.lvHouseFriendList.Items.Clear();
             // The mail recipient combo box is emptied together with the friend list.
             this.cbMailSendFriendList.Items.Clear();
@@ -509,10 +509,10 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FaceClear_GameAll()
         {
-            // Nothing is reset unless e9hbgLJxU(1820) is true. Even then, each panel with its own
+            // Nothing is reset unless Check(1820) is true. Even then, each panel with its own
             // check may still be skipped, so one call does not guarantee every panel returns to
             // defaults.
-            if (GameData.GameText.e9hbgLJxU(1820))
+            if (GameData.GameText.Check(1820))
             {
                 this.FaceClear_Base();
                 this.FaceClear_Shenbing();

@@ -8,12 +8,12 @@ namespace melnonia
 	public partial class FormMain : Form
 	{
         /// <summary>
-        /// Refreshes the Shenren panel of the event. When e9hbgLJxU(2324) returns true the method
+        /// Refreshes the Shenren panel of the event. When Check(2324) returns true the method
         /// leaves early, and every label and button keeps what it last showed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FaceShow_WulinShenghui_Shenren()
-		{	if(GameData.GameText.e9hbgLJxU(2324))return;
+		{	if(GameData.GameText.Check(2324))return;
 			labWulinShenghuiShenrenRenqi.Text = DataGameUser.WulinShenghui.Shenren.renqi;
 			labWulinShenghuiShenrenShenwang.Text = DataGameUser.WulinShenghui.Shenren.action1shenwang;
 			labWulinShenghuiShenrenExp.Text = DataGameUser.WulinShenghui.Shenren.action2exp;
@@ -22,12 +22,12 @@ namespace melnonia
 			// the text turns green and the button is disabled, so the action cannot be sent twice
 			// from here.
 			if(!DataGameUser.WulinShenghui.Shenren.action1)
-			{	labWulinShenghuiShenrenActionTxt.Text = GameData.GameText.eh1msj65w(67326);
+			{	labWulinShenghuiShenrenActionTxt.Text = GameData.GameText.GetString(67326);
 				labWulinShenghuiShenrenActionTxt.ForeColor = Color.Black;
 				btnWulinShenghuiShenrenAction.Enabled = true;
 			}
 			else
-			{	labWulinShenghuiShenrenActionTxt.Text = GameData.GameText.eh1msj65w(67336);
+			{	labWulinShenghuiShenrenActionTxt.Text = GameData.GameText.GetString(67336);
 				labWulinShenghuiShenrenActionTxt.ForeColor = Color.Green;
 				btnWulinShenghuiShenrenAction.Enabled = false;
 			}
@@ -35,17 +35,17 @@ namespace melnonia
 			// grey and disabled, whatever action2 holds. There are three states: no permission
 			// (grey, off), open (black, on), done (green, off).
 			if(!DataGameUser.WulinShenghui.Shenren.action2quanxian)
-			{	labWulinShenghuiShenrenActionTxt2.Text = GameData.GameText.eh1msj65w(67346);
+			{	labWulinShenghuiShenrenActionTxt2.Text = GameData.GameText.GetString(67346);
 				labWulinShenghuiShenrenActionTxt2.ForeColor = Color.DimGray;
 				btnWulinShenghuiShenrenAction2.Enabled = false;
 			}
 			else if(!DataGameUser.WulinShenghui.Shenren.action2)
-			{	labWulinShenghuiShenrenActionTxt2.Text = GameData.GameText.eh1msj65w(67356);
+			{	labWulinShenghuiShenrenActionTxt2.Text = GameData.GameText.GetString(67356);
 				labWulinShenghuiShenrenActionTxt2.ForeColor = Color.Black;
 				btnWulinShenghuiShenrenAction2.Enabled = true;
 			}
 			else
-			{	labWulinShenghuiShenrenActionTxt2.Text = GameData.GameText.eh1msj65w(67366);
+			{	labWulinShenghuiShenrenActionTxt2.Text = GameData.GameText.GetString(67366);
 				labWulinShenghuiShenrenActionTxt2.ForeColor = Color.Green;
 				btnWulinShenghuiShenrenAction2.Enabled = false;
 			}
@@ -64,33 +64,33 @@ namespace melnonia
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FaceShow_WulinShenghui_Tianwang()
-		{	if(GameData.GameText.e9hbgLJxU(2328))return;
+		{	if(GameData.GameText.Check(2328))return;
 			labWulinShenghuiTianwangRenqi.Text = DataGameUser.WulinShenghui.Tianwang.renqi;
 			labWulinShenghuiTianwangShenwang.Text = DataGameUser.WulinShenghui.Tianwang.action1shenwang;
 			labWulinShenghuiTianwangExp.Text = DataGameUser.WulinShenghui.Tianwang.action2exp;
 			labWulinShenghuiTianwangRewardNum.Text = DataGameUser.WulinShenghui.Tianwang.action3num.ToString();
 			if(!DataGameUser.WulinShenghui.Tianwang.action1)
-			{	labWulinShenghuiTianwangActionTxt.Text = GameData.GameText.eh1msj65w(67376);
+			{	labWulinShenghuiTianwangActionTxt.Text = GameData.GameText.GetString(67376);
 				labWulinShenghuiTianwangActionTxt.ForeColor = Color.Black;
 				btnWulinShenghuiTianwangAction.Enabled = true;
 			}
 			else
-			{	labWulinShenghuiTianwangActionTxt.Text = GameData.GameText.eh1msj65w(67386);
+			{	labWulinShenghuiTianwangActionTxt.Text = GameData.GameText.GetString(67386);
 				labWulinShenghuiTianwangActionTxt.ForeColor = Color.Green;
 				btnWulinShenghuiTianwangAction.Enabled = false;
 			}
 			if(!DataGameUser.WulinShenghui.Tianwang.action2quanxian)
-			{	labWulinShenghuiTianwangActionTxt2.Text = GameData.GameText.eh1msj65w(67396);
+			{	labWulinShenghuiTianwangActionTxt2.Text = GameData.GameText.GetString(67396);
 				labWulinShenghuiTianwangActionTxt2.ForeColor = Color.DimGray;
 				btnWulinShenghuiTianwangAction2.Enabled = false;
 			}
 			else if(!DataGameUser.WulinShenghui.Tianwang.action2)
-			{	labWulinShenghuiTianwangActionTxt2.Text = GameData.GameText.eh1msj65w(67406);
+			{	labWulinShenghuiTianwangActionTxt2.Text = GameData.GameText.GetString(67406);
 				labWulinShenghuiTianwangActionTxt2.ForeColor = Color.Black;
 				btnWulinShenghuiTianwangAction2.Enabled = true;
 			}
 			else
-			{	labWulinShenghuiTianwangActionTxt2.Text = GameData.GameText.eh1msj65w(67416);
+			{	labWulinShenghuiTianwangActionTxt2.Text = GameData.GameText.GetString(67416);
 				labWulinShenghuiTianwangActionTxt2.ForeColor = Color.Green;
 				btnWulinShenghuiTianwangAction2.Enabled = false;
 			}
@@ -108,7 +108,7 @@ namespace melnonia
 		}
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FaceShow_Xialv_Duanwei()
-		{	if(GameData.GameText.e9hbgLJxU(2332))return;
+		{	if(GameData.GameText.Check(2332))return;
 			labAutoTaskSetXialvDuanweiMoney1.Text = DataGameUser.Xialv.Duanwei.money1;
 			labAutoTaskSetXialvDuanweiMoney2.Text = DataGameUser.Xialv.Duanwei.money2;
 			labAutoTaskSetXialvDuanweiMoney3.Text = DataGameUser.Xialv.Duanwei.money3;
@@ -123,22 +123,22 @@ namespace melnonia
 			// quality 5 to index 4.
 			labXialvDuanweiXialvName.ForeColor = DataGameFx.Common.ToColor(DataGameUser.Xialv.Duanwei.xialv_pingzhi-1);
 			labXialvDuanweiXialvZhanli.Text = DataGameUser.Xialv.Duanwei.xialv_zhanli;
-			labXialvDuanweiJingjie.Text = DataGameUser.Xialv.Duanwei.jingjie + GameData.GameText.eh1msj65w(67426);
-			labXialvDuanweiLevel.Text = DataGameUser.Xialv.Duanwei.level + GameData.GameText.eh1msj65w(67432);
-			labXialvDuanweiChaoyue.Text = DataGameUser.Xialv.Duanwei.chaoyue + GameData.GameText.eh1msj65w(67438);
+			labXialvDuanweiJingjie.Text = DataGameUser.Xialv.Duanwei.jingjie + GameData.GameText.GetString(67426);
+			labXialvDuanweiLevel.Text = DataGameUser.Xialv.Duanwei.level + GameData.GameText.GetString(67432);
+			labXialvDuanweiChaoyue.Text = DataGameUser.Xialv.Duanwei.chaoyue + GameData.GameText.GetString(67438);
 			labXialvDuanweiScore.Text = DataGameUser.Xialv.Duanwei.score.ToString();
 			labXialvDuanweiShuxing_mingzhong.Text = DataGameUser.Xialv.Duanwei.shuxing_mingzhong.ToString();
 			// The max marker is added only when the value exactly equals its max field. A value
 			// above the max gets no marker.
-			if(DataGameUser.Xialv.Duanwei.shuxing_mingzhong==DataGameUser.Xialv.Duanwei.shuxing_mingzhong_max){ labXialvDuanweiShuxing_mingzhong.Text += GameData.GameText.eh1msj65w(67444); }
+			if(DataGameUser.Xialv.Duanwei.shuxing_mingzhong==DataGameUser.Xialv.Duanwei.shuxing_mingzhong_max){ labXialvDuanweiShuxing_mingzhong.Text += GameData.GameText.GetString(67444); }
 			labXialvDuanweiShuxing_baoji.Text = DataGameUser.Xialv.Duanwei.shuxing_baoji.ToString();
-			if(DataGameUser.Xialv.Duanwei.shuxing_baoji==DataGameUser.Xialv.Duanwei.shuxing_baoji_max){ labXialvDuanweiShuxing_baoji.Text += GameData.GameText.eh1msj65w(67454); }
+			if(DataGameUser.Xialv.Duanwei.shuxing_baoji==DataGameUser.Xialv.Duanwei.shuxing_baoji_max){ labXialvDuanweiShuxing_baoji.Text += GameData.GameText.GetString(67454); }
 			labXialvDuanweiShuxing_sudu.Text = DataGameUser.Xialv.Duanwei.shuxing_sudu.ToString();
-			if(DataGameUser.Xialv.Duanwei.shuxing_sudu==DataGameUser.Xialv.Duanwei.shuxing_sudu_max){ labXialvDuanweiShuxing_sudu.Text += GameData.GameText.eh1msj65w(67464); }
+			if(DataGameUser.Xialv.Duanwei.shuxing_sudu==DataGameUser.Xialv.Duanwei.shuxing_sudu_max){ labXialvDuanweiShuxing_sudu.Text += GameData.GameText.GetString(67464); }
 			labXialvDuanweiShuxing_shanbi.Text = DataGameUser.Xialv.Duanwei.shuxing_shanbi.ToString();
-			if(DataGameUser.Xialv.Duanwei.shuxing_shanbi==DataGameUser.Xialv.Duanwei.shuxing_shanbi_max){ labXialvDuanweiShuxing_shanbi.Text += GameData.GameText.eh1msj65w(67474); }
+			if(DataGameUser.Xialv.Duanwei.shuxing_shanbi==DataGameUser.Xialv.Duanwei.shuxing_shanbi_max){ labXialvDuanweiShuxing_shanbi.Text += GameData.GameText.GetString(67474); }
 			labXialvDuanweiShuxing_renxin.Text = DataGameUser.Xialv.Duanwei.shuxing_renxin.ToString();
-			if(DataGameUser.Xialv.Duanwei.shuxing_renxin==DataGameUser.Xialv.Duanwei.shuxing_renxin_max){ labXialvDuanweiShuxing_renxin.Text += GameData.GameText.eh1msj65w(67484); }
+			if(DataGameUser.Xialv.Duanwei.shuxing_renxin==DataGameUser.Xialv.Duanwei.shuxing_renxin_max){ labXialvDuanweiShuxing_renxin.Text += GameData.GameText.GetString(67484); }
 			labXialvDuanweiShuxing_score.Text = DataGameUser.Xialv.Duanwei.shuxing_score.ToString();
 			// A comparison value of -1 or less means there is nothing to compare, and the label is
 			// left untouched. It can therefore still hold text from an earlier refresh.
@@ -150,12 +150,12 @@ namespace melnonia
 				// number.
 				if(DataGameUser.Xialv.Duanwei.shuxing_mingzhong2 > DataGameUser.Xialv.Duanwei.shuxing_mingzhong)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_mingzhong2-DataGameUser.Xialv.Duanwei.shuxing_mingzhong;
-					labXialvDuanweiShuxing_mingzhong2.Text = labXialvDuanweiShuxing_mingzhong2.Text + GameData.GameText.eh1msj65w(67494) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67502);
+					labXialvDuanweiShuxing_mingzhong2.Text = labXialvDuanweiShuxing_mingzhong2.Text + GameData.GameText.GetString(67494) + tmpNum.ToString() + GameData.GameText.GetString(67502);
 					labXialvDuanweiShuxing_mingzhong2.ForeColor = Color.Green;
 				}
 				else if(DataGameUser.Xialv.Duanwei.shuxing_mingzhong2 < DataGameUser.Xialv.Duanwei.shuxing_mingzhong)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_mingzhong-DataGameUser.Xialv.Duanwei.shuxing_mingzhong2;
-					labXialvDuanweiShuxing_mingzhong2.Text = labXialvDuanweiShuxing_mingzhong2.Text + GameData.GameText.eh1msj65w(67510) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67518);
+					labXialvDuanweiShuxing_mingzhong2.Text = labXialvDuanweiShuxing_mingzhong2.Text + GameData.GameText.GetString(67510) + tmpNum.ToString() + GameData.GameText.GetString(67518);
 					labXialvDuanweiShuxing_mingzhong2.ForeColor = Color.Red;
 				}
 				else
@@ -163,75 +163,75 @@ namespace melnonia
 				}
 				// The max marker is appended after the difference text, so it always comes last on
 				// the label.
-				if(DataGameUser.Xialv.Duanwei.shuxing_mingzhong2==DataGameUser.Xialv.Duanwei.shuxing_mingzhong_max){ labXialvDuanweiShuxing_mingzhong2.Text +=GameData.GameText.eh1msj65w(67526); }
+				if(DataGameUser.Xialv.Duanwei.shuxing_mingzhong2==DataGameUser.Xialv.Duanwei.shuxing_mingzhong_max){ labXialvDuanweiShuxing_mingzhong2.Text +=GameData.GameText.GetString(67526); }
 			}
 			if(DataGameUser.Xialv.Duanwei.shuxing_baoji2>-1)
 			{	labXialvDuanweiShuxing_baoji2.Text = DataGameUser.Xialv.Duanwei.shuxing_baoji2.ToString();
 				if(DataGameUser.Xialv.Duanwei.shuxing_baoji2 > DataGameUser.Xialv.Duanwei.shuxing_baoji)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_baoji2-DataGameUser.Xialv.Duanwei.shuxing_baoji;
-					labXialvDuanweiShuxing_baoji2.Text = labXialvDuanweiShuxing_baoji2.Text + GameData.GameText.eh1msj65w(67536) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67544);
+					labXialvDuanweiShuxing_baoji2.Text = labXialvDuanweiShuxing_baoji2.Text + GameData.GameText.GetString(67536) + tmpNum.ToString() + GameData.GameText.GetString(67544);
 					labXialvDuanweiShuxing_baoji2.ForeColor = Color.Green;
 				}
 				else if(DataGameUser.Xialv.Duanwei.shuxing_baoji2 < DataGameUser.Xialv.Duanwei.shuxing_baoji)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_baoji-DataGameUser.Xialv.Duanwei.shuxing_baoji2;
-					labXialvDuanweiShuxing_baoji2.Text = labXialvDuanweiShuxing_baoji2.Text + GameData.GameText.eh1msj65w(67552) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67560);
+					labXialvDuanweiShuxing_baoji2.Text = labXialvDuanweiShuxing_baoji2.Text + GameData.GameText.GetString(67552) + tmpNum.ToString() + GameData.GameText.GetString(67560);
 					labXialvDuanweiShuxing_baoji2.ForeColor = Color.Red;
 				}
 				else
 				{	labXialvDuanweiShuxing_baoji2.ForeColor = Color.Black;
 				}
-				if(DataGameUser.Xialv.Duanwei.shuxing_baoji2==DataGameUser.Xialv.Duanwei.shuxing_baoji_max){ labXialvDuanweiShuxing_baoji2.Text +=GameData.GameText.eh1msj65w(67568); }
+				if(DataGameUser.Xialv.Duanwei.shuxing_baoji2==DataGameUser.Xialv.Duanwei.shuxing_baoji_max){ labXialvDuanweiShuxing_baoji2.Text +=GameData.GameText.GetString(67568); }
 			}
 			if(DataGameUser.Xialv.Duanwei.shuxing_sudu2>-1)
 			{	labXialvDuanweiShuxing_sudu2.Text = DataGameUser.Xialv.Duanwei.shuxing_sudu2.ToString();
 				if(DataGameUser.Xialv.Duanwei.shuxing_sudu2 > DataGameUser.Xialv.Duanwei.shuxing_sudu)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_sudu2-DataGameUser.Xialv.Duanwei.shuxing_sudu;
-					labXialvDuanweiShuxing_sudu2.Text = labXialvDuanweiShuxing_sudu2.Text + GameData.GameText.eh1msj65w(67578) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67586);
+					labXialvDuanweiShuxing_sudu2.Text = labXialvDuanweiShuxing_sudu2.Text + GameData.GameText.GetString(67578) + tmpNum.ToString() + GameData.GameText.GetString(67586);
 					labXialvDuanweiShuxing_sudu2.ForeColor = Color.Green;
 				}
 				else if(DataGameUser.Xialv.Duanwei.shuxing_sudu2 < DataGameUser.Xialv.Duanwei.shuxing_sudu)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_sudu-DataGameUser.Xialv.Duanwei.shuxing_sudu2;
-					labXialvDuanweiShuxing_sudu2.Text = labXialvDuanweiShuxing_sudu2.Text + GameData.GameText.eh1msj65w(67594) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67602);
+					labXialvDuanweiShuxing_sudu2.Text = labXialvDuanweiShuxing_sudu2.Text + GameData.GameText.GetString(67594) + tmpNum.ToString() + GameData.GameText.GetString(67602);
 					labXialvDuanweiShuxing_sudu2.ForeColor = Color.Red;
 				}
 				else
 				{	labXialvDuanweiShuxing_sudu2.ForeColor = Color.Black;
 				}
-				if(DataGameUser.Xialv.Duanwei.shuxing_sudu2==DataGameUser.Xialv.Duanwei.shuxing_sudu_max){ labXialvDuanweiShuxing_sudu2.Text +=GameData.GameText.eh1msj65w(67610); }
+				if(DataGameUser.Xialv.Duanwei.shuxing_sudu2==DataGameUser.Xialv.Duanwei.shuxing_sudu_max){ labXialvDuanweiShuxing_sudu2.Text +=GameData.GameText.GetString(67610); }
 			}
 			if(DataGameUser.Xialv.Duanwei.shuxing_shanbi2>-1)
 			{	labXialvDuanweiShuxing_shanbi2.Text = DataGameUser.Xialv.Duanwei.shuxing_shanbi2.ToString();
 				if(DataGameUser.Xialv.Duanwei.shuxing_shanbi2 > DataGameUser.Xialv.Duanwei.shuxing_shanbi)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_shanbi2-DataGameUser.Xialv.Duanwei.shuxing_shanbi;
-					labXialvDuanweiShuxing_shanbi2.Text = labXialvDuanweiShuxing_shanbi2.Text + GameData.GameText.eh1msj65w(67620) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67628);
+					labXialvDuanweiShuxing_shanbi2.Text = labXialvDuanweiShuxing_shanbi2.Text + GameData.GameText.GetString(67620) + tmpNum.ToString() + GameData.GameText.GetString(67628);
 					labXialvDuanweiShuxing_shanbi2.ForeColor = Color.Green;
 				}
 				else if(DataGameUser.Xialv.Duanwei.shuxing_shanbi2 < DataGameUser.Xialv.Duanwei.shuxing_shanbi)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_shanbi-DataGameUser.Xialv.Duanwei.shuxing_shanbi2;
-					labXialvDuanweiShuxing_shanbi2.Text = labXialvDuanweiShuxing_shanbi2.Text + GameData.GameText.eh1msj65w(67636) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67644);
+					labXialvDuanweiShuxing_shanbi2.Text = labXialvDuanweiShuxing_shanbi2.Text + GameData.GameText.GetString(67636) + tmpNum.ToString() + GameData.GameText.GetString(67644);
 					labXialvDuanweiShuxing_shanbi2.ForeColor = Color.Red;
 				}
 				else
 				{	labXialvDuanweiShuxing_shanbi2.ForeColor = Color.Black;
 				}
-				if(DataGameUser.Xialv.Duanwei.shuxing_shanbi2==DataGameUser.Xialv.Duanwei.shuxing_shanbi_max){ labXialvDuanweiShuxing_shanbi2.Text +=GameData.GameText.eh1msj65w(67652); }
+				if(DataGameUser.Xialv.Duanwei.shuxing_shanbi2==DataGameUser.Xialv.Duanwei.shuxing_shanbi_max){ labXialvDuanweiShuxing_shanbi2.Text +=GameData.GameText.GetString(67652); }
 			}
 			if(DataGameUser.Xialv.Duanwei.shuxing_renxin2>-1)
 			{	labXialvDuanweiShuxing_renxin2.Text = DataGameUser.Xialv.Duanwei.shuxing_renxin2.ToString();
 				if(DataGameUser.Xialv.Duanwei.shuxing_renxin2 > DataGameUser.Xialv.Duanwei.shuxing_renxin)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_renxin2-DataGameUser.Xialv.Duanwei.shuxing_renxin;
-					labXialvDuanweiShuxing_renxin2.Text = labXialvDuanweiShuxing_renxin2.Text + GameData.GameText.eh1msj65w(67662) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67670);
+					labXialvDuanweiShuxing_renxin2.Text = labXialvDuanweiShuxing_renxin2.Text + GameData.GameText.GetString(67662) + tmpNum.ToString() + GameData.GameText.GetString(67670);
 					labXialvDuanweiShuxing_renxin2.ForeColor = Color.Green;
 				}
 				else if(DataGameUser.Xialv.Duanwei.shuxing_renxin2 < DataGameUser.Xialv.Duanwei.shuxing_renxin)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_renxin-DataGameUser.Xialv.Duanwei.shuxing_renxin2;
-					labXialvDuanweiShuxing_renxin2.Text = labXialvDuanweiShuxing_renxin2.Text + GameData.GameText.eh1msj65w(67678) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67686);
+					labXialvDuanweiShuxing_renxin2.Text = labXialvDuanweiShuxing_renxin2.Text + GameData.GameText.GetString(67678) + tmpNum.ToString() + GameData.GameText.GetString(67686);
 					labXialvDuanweiShuxing_renxin2.ForeColor = Color.Red;
 				}
 				else
 				{	labXialvDuanweiShuxing_renxin2.ForeColor = Color.Black;
 				}
-				if(DataGameUser.Xialv.Duanwei.shuxing_renxin2==DataGameUser.Xialv.Duanwei.shuxing_renxin_max){ labXialvDuanweiShuxing_renxin2.Text +=GameData.GameText.eh1msj65w(67694); }
+				if(DataGameUser.Xialv.Duanwei.shuxing_renxin2==DataGameUser.Xialv.Duanwei.shuxing_renxin_max){ labXialvDuanweiShuxing_renxin2.Text +=GameData.GameText.GetString(67694); }
 			}
 			// Score has no max marker on either the base or the comparison label. Only the gain,
 			// loss or equal colouring applies.
@@ -239,12 +239,12 @@ namespace melnonia
 			{	labXialvDuanweiShuxing_score2.Text = DataGameUser.Xialv.Duanwei.shuxing_score2.ToString();
 				if(DataGameUser.Xialv.Duanwei.shuxing_score2 > DataGameUser.Xialv.Duanwei.shuxing_score)
 				{ 	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_score2-DataGameUser.Xialv.Duanwei.shuxing_score;
-					labXialvDuanweiShuxing_score2.Text = labXialvDuanweiShuxing_score2.Text + GameData.GameText.eh1msj65w(67704) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67712);
+					labXialvDuanweiShuxing_score2.Text = labXialvDuanweiShuxing_score2.Text + GameData.GameText.GetString(67704) + tmpNum.ToString() + GameData.GameText.GetString(67712);
 					labXialvDuanweiShuxing_score2.ForeColor = Color.Green;
 				}
 				else if(DataGameUser.Xialv.Duanwei.shuxing_score2 < DataGameUser.Xialv.Duanwei.shuxing_score)
 				{	int tmpNum=DataGameUser.Xialv.Duanwei.shuxing_score-DataGameUser.Xialv.Duanwei.shuxing_score2;
-					labXialvDuanweiShuxing_score2.Text = labXialvDuanweiShuxing_score2.Text + GameData.GameText.eh1msj65w(67720) + tmpNum.ToString() + GameData.GameText.eh1msj65w(67728);
+					labXialvDuanweiShuxing_score2.Text = labXialvDuanweiShuxing_score2.Text + GameData.GameText.GetString(67720) + tmpNum.ToString() + GameData.GameText.GetString(67728);
 					labXialvDuanweiShuxing_score2.ForeColor = Color.Red;
 				}
 				else
@@ -288,7 +288,7 @@ namespace melnonia
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FaceShow_Xialv_Hotel_List()
-		{	if(GameData.GameText.e9hbgLJxU(2336))return;
+		{	if(GameData.GameText.Check(2336))return;
 			// Clearing first makes the row counter j match each new item's index.
 			lvXialvHotelList.Items.Clear();
 			string[] items=new string[10];
@@ -312,13 +312,13 @@ namespace melnonia
 						// Status 1 to 3 each have their own text. Any other status shows an empty
 						// cell.
 						if(DataGameUser.Xialv.Hotel.List.status[i] == 1)
-						{ 	items[6] = GameData.GameText.eh1msj65w(67736);
+						{ 	items[6] = GameData.GameText.GetString(67736);
 						}
 						else if(DataGameUser.Xialv.Hotel.List.status[i] == 2)
-						{	items[6] = GameData.GameText.eh1msj65w(67746);
+						{	items[6] = GameData.GameText.GetString(67746);
 						}
 						else if(DataGameUser.Xialv.Hotel.List.status[i] == 3)
-						{	items[6] = GameData.GameText.eh1msj65w(67756);
+						{	items[6] = GameData.GameText.GetString(67756);
 						}
 						else
 						{	items[6] = "";

@@ -3441,9 +3441,9 @@ namespace melnonia
             this.cbChatSendType.Items.AddRange(new object[] { "频道1", "频道2", "频道3", "频道4", "频道5" });
             this.cbChatSetClearRow.Items.AddRange(new object[] { "不清除", "100行", "500行", "1000行" });
             this.cbDebugPlayer_Set_Bagbuyitemlist.Items.AddRange(new object[] {
-                GameData.GameText.eh1msj65w(55630), GameData.GameText.eh1msj65w(55662),
-                GameData.GameText.eh1msj65w(55694), GameData.GameText.eh1msj65w(55726),
-                GameData.GameText.eh1msj65w(55758), GameData.GameText.eh1msj65w(55790)
+                GameData.GameText.GetString(55630), GameData.GameText.GetString(55662),
+                GameData.GameText.GetString(55694), GameData.GameText.GetString(55726),
+                GameData.GameText.GetString(55758), GameData.GameText.GetString(55790)
             });
             this.cbDebugPlayer_Source_Type.Items.AddRange(new object[] { "默认", "UTF-8" });
             this.cbDebug_FxType0.Items.AddRange(new object[] { "角色信息（同时更新）", "角色信息（基本）" });

@@ -10,12 +10,12 @@ namespace melnonia
     {
         /// <summary>
         /// Fills the bag, sell, storage, decompose and sort settings. It returns at once, changing
-        /// nothing, when e9hbgLJxU(316) is true.
+        /// nothing, when Check(316) is true.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_Bag()
         {
-            if (StringTable.StringTable.e9hbgLJxU(316))
+            if (StringTable.StringTable.Check(316))
             {
                 return;
             }
@@ -39,35 +39,35 @@ namespace melnonia
             // The five comparisons are exclusive, so at most one of the Dao, Qiang, Jian, Shan and
             // Ren sell boxes is cleared. A profession that matches none of the five strings leaves
             // all five checked.
-            bool flag = DataGameUser.Base.zhiye == StringTable.StringTable.eh1msj65w(23238);
+            bool flag = DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23238);
             if (flag)
             {
                 this.chkAutoTaskSetBagSellItemClassMijiDao.Checked = false;
             }
             else
             {
-                flag = (DataGameUser.Base.zhiye == StringTable.StringTable.eh1msj65w(23246));
+                flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23246));
                 if (flag)
                 {
                     this.chkAutoTaskSetBagSellItemClassMijiQiang.Checked = false;
                 }
                 else
                 {
-                    flag = (DataGameUser.Base.zhiye == StringTable.StringTable.eh1msj65w(23254));
+                    flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23254));
                     if (flag)
                     {
                         this.chkAutoTaskSetBagSellItemClassMijiJian.Checked = false;
                     }
                     else
                     {
-                        flag = (DataGameUser.Base.zhiye == StringTable.StringTable.eh1msj65w(23262));
+                        flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23262));
                         if (flag)
                         {
                             this.chkAutoTaskSetBagSellItemClassMijiShan.Checked = false;
                         }
                         else
                         {
-                            flag = (DataGameUser.Base.zhiye == StringTable.StringTable.eh1msj65w(23270));
+                            flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23270));
                             if (flag)
                             {
                                 this.chkAutoTaskSetBagSellItemClassMijiRen.Checked = false;
@@ -103,13 +103,13 @@ namespace melnonia
         }
 
         /// <summary>
-        /// Runs only when e9hbgLJxU(320) is true. A runtime outside 0-2 leaves the task quality and
+        /// Runs only when Check(320) is true. A runtime outside 0-2 leaves the task quality and
         /// theme boxes as they were.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_Banghui()
         {
-            bool flag = StringTable.StringTable.e9hbgLJxU(320);
+            bool flag = StringTable.StringTable.Check(320);
             if (flag)
             {
                 this.cbAutoTaskSetBangHuiZhuxiangtaiType.SelectedIndex = 0;
@@ -203,13 +203,13 @@ namespace melnonia
         }
 
         /// <summary>
-        /// Runs only when e9hbgLJxU(324) is true. A runtime outside 0-2 leaves the jiebiao quality
+        /// Runs only when Check(324) is true. A runtime outside 0-2 leaves the jiebiao quality
         /// boxes as they were.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_Escort()
         {
-            bool flag = StringTable.StringTable.e9hbgLJxU(324);
+            bool flag = StringTable.StringTable.Check(324);
             if (flag)
             {
                 int playerLevel = 0;
@@ -370,13 +370,13 @@ namespace melnonia
         }
 
         /// <summary>
-        /// Runs only when e9hbgLJxU(328) is true. Playertype 0 fishes 5 times only when gettype is
+        /// Runs only when Check(328) is true. Playertype 0 fishes 5 times only when gettype is
         /// 1. Playertype 1 always fishes 5 times. Each 5-fish choice adds 10 to the gold tally.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Fish()
         {
-            bool flag = StringTable.StringTable.e9hbgLJxU(328);
+            bool flag = StringTable.StringTable.Check(328);
             if (flag)
             {
                 bool flag2 = DataGameUser.AutoTask.FastSet.playertype == 0;
@@ -429,7 +429,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Jidao()
         {
-            bool flag = StringTable.StringTable.e9hbgLJxU(332);
+            bool flag = StringTable.StringTable.Check(332);
             if (flag)
             {
                 int playerLevel = 0;
@@ -643,12 +643,12 @@ namespace melnonia
         }
 
         /// <summary>
-        /// Runs only when e9hbgLJxU(336) is false. With playertype 2 it adds 30 to the gold tally.
+        /// Runs only when Check(336) is false. With playertype 2 it adds 30 to the gold tally.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Jiepu()
         {
-            bool flag = StringTable.StringTable.e9hbgLJxU(336);
+            bool flag = StringTable.StringTable.Check(336);
             if (!flag)
             {
                 int playerLevel = 0;
@@ -708,13 +708,13 @@ namespace melnonia
         }
 
         /// <summary>
-        /// Runs only when e9hbgLJxU(340) is false, the reverse of the bag, guild, escort, fish and
+        /// Runs only when Check(340) is false, the reverse of the bag, guild, escort, fish and
         /// thief guards.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Tree()
         {
-            bool flag = StringTable.StringTable.e9hbgLJxU(340);
+            bool flag = StringTable.StringTable.Check(340);
             if (!flag)
             {
                 this.chkAutoTaskSetTreeGet1.Checked = true;
@@ -937,12 +937,12 @@ namespace melnonia
         }
 
         /// <summary>
-        /// Runs only when e9hbgLJxU(344) is true, because the negation is taken twice.
+        /// Runs only when Check(344) is true, because the negation is taken twice.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_Huayuan()
         {
-            bool flag = !StringTable.StringTable.e9hbgLJxU(344);
+            bool flag = !StringTable.StringTable.Check(344);
             if (!flag)
             {
                 this.chkAutoTaskSetHuayuanZuoqiAutoWeiyang.Checked = true;

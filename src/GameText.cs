@@ -1,5 +1,5 @@
 // The obfuscator's hidden string and flag table. The first commit reads it through
-// GameData.GameText, StringTable, StringTable.StringTable and the alias LE_; its data is not in
+// GameData.GameText, StringTable and StringTable.StringTable; its data is not in
 // the first commit, so nothing here decodes anything. One class, StringTable.StringTable, holds
 // every member; the other names derive from it so its static members are reachable through each.
 namespace StringTable
@@ -96,9 +96,6 @@ namespace StringTable
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Decode(int id) { return GetString(id); }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string eh1msj65w(int id) { return GetString(id); }
-
         /// <summary>A hidden flag. An id missing from the table is an unset flag (false).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool Check(int id)
@@ -106,9 +103,6 @@ namespace StringTable
             bool value;
             return Flags.TryGetValue(id, out value) && value;
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool e9hbgLJxU(int id) { return Check(id); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsValid(int id) { return Check(id); }

@@ -37,7 +37,7 @@ namespace melnonia
                     strLen = 0;
                     val = "";
                     // Each dumped entry is prefixed with its stream offset.
-                    log = log + GameData.GameText.eh1msj65w(308020) + ret.Position.ToString() + GameData.GameText.eh1msj65w(308026);
+                    log = log + GameData.GameText.GetString(308020) + ret.Position.ToString() + GameData.GameText.GetString(308026);
                     head = Util.ReadByte(ret);
                     // A head of 1 is followed by a one-byte key and a head of 2 by a two-byte key.
                     // Any other head has no key, and key stays 0.
@@ -86,13 +86,13 @@ namespace melnonia
                         // The row count is a single byte, so a table holds at most 255 rows. A
                         // count of 0 reads nothing more.
                         int count = (int)Util.ReadByte(ret);
-                        log = log + GameData.GameText.eh1msj65w(308032) + index.ToString() + GameData.GameText.eh1msj65w(308038) + System.Convert.ToString(index, 16) + GameData.GameText.eh1msj65w(308044) + key.ToString() + GameData.GameText.eh1msj65w(308050) + count.ToString() + GameData.GameText.eh1msj65w(308070);
+                        log = log + GameData.GameText.GetString(308032) + index.ToString() + GameData.GameText.GetString(308038) + System.Convert.ToString(index, 16) + GameData.GameText.GetString(308044) + key.ToString() + GameData.GameText.GetString(308050) + count.ToString() + GameData.GameText.GetString(308070);
                         for (int row = 0; row < count; row++)
                         {
                             done = false;
                             fieldIndex = 0;
                             fieldType = 0;
-                            log = log + GameData.GameText.eh1msj65w(308082) + ret.Position.ToString() + GameData.GameText.eh1msj65w(308088) + row.ToString() + GameData.GameText.eh1msj65w(308098);
+                            log = log + GameData.GameText.GetString(308082) + ret.Position.ToString() + GameData.GameText.GetString(308088) + row.ToString() + GameData.GameText.GetString(308098);
                             // Rows carry no length. A row ends only when the tag check below
                             // matches; otherwise this loop reads fields until the end of the
                             // stream.
@@ -104,7 +104,7 @@ namespace melnonia
                                 strLen = 0;
                                 val = "";
                                 tag = 0;
-                                log = log + GameData.GameText.eh1msj65w(308110) + ret.Position.ToString() + GameData.GameText.eh1msj65w(308116);
+                                log = log + GameData.GameText.GetString(308110) + ret.Position.ToString() + GameData.GameText.GetString(308116);
                                 head = Util.ReadByte(ret);
                                 // These two seeks move forward head bytes and then back one, so
                                 // the tag is read head bytes past the head byte. With head 1 the
@@ -144,7 +144,7 @@ namespace melnonia
 
                                 if (fieldType != 5)
                                 {
-                                    log = log + GameData.GameText.eh1msj65w(308122) + fieldIndex.ToString() + GameData.GameText.eh1msj65w(308136) + System.Convert.ToString(fieldIndex, 16) + GameData.GameText.eh1msj65w(308142) + System.Convert.ToString(tag, 16) + GameData.GameText.eh1msj65w(308148) + fieldType.ToString() + GameData.GameText.eh1msj65w(308172) + strLen.ToString() + GameData.GameText.eh1msj65w(308190) + val + GameData.GameText.eh1msj65w(308206);
+                                    log = log + GameData.GameText.GetString(308122) + fieldIndex.ToString() + GameData.GameText.GetString(308136) + System.Convert.ToString(fieldIndex, 16) + GameData.GameText.GetString(308142) + System.Convert.ToString(tag, 16) + GameData.GameText.GetString(308148) + fieldType.ToString() + GameData.GameText.GetString(308172) + strLen.ToString() + GameData.GameText.GetString(308190) + val + GameData.GameText.GetString(308206);
                                 }
 
                                 fieldIndex++;
@@ -169,7 +169,7 @@ namespace melnonia
 
                     if (type != 5)
                     {
-                        log = log + GameData.GameText.eh1msj65w(308216) + index.ToString() + GameData.GameText.eh1msj65w(308222) + System.Convert.ToString(index, 16) + GameData.GameText.eh1msj65w(308228) + key.ToString() + GameData.GameText.eh1msj65w(308234) + head.ToString() + GameData.GameText.eh1msj65w(308258) + key.ToString() + GameData.GameText.eh1msj65w(308274) + type.ToString() + GameData.GameText.eh1msj65w(308292) + strLen.ToString() + GameData.GameText.eh1msj65w(308310) + val + GameData.GameText.eh1msj65w(308326);
+                        log = log + GameData.GameText.GetString(308216) + index.ToString() + GameData.GameText.GetString(308222) + System.Convert.ToString(index, 16) + GameData.GameText.GetString(308228) + key.ToString() + GameData.GameText.GetString(308234) + head.ToString() + GameData.GameText.GetString(308258) + key.ToString() + GameData.GameText.GetString(308274) + type.ToString() + GameData.GameText.GetString(308292) + strLen.ToString() + GameData.GameText.GetString(308310) + val + GameData.GameText.GetString(308326);
                     }
 
                     // The value from the entry at index 1 is kept. It stays empty if the reply has
@@ -254,7 +254,7 @@ namespace melnonia
                     type = 0;
                     strLen = 0;
                     val = "";
-                    log = log + GameData.GameText.eh1msj65w(308336) + ret.Position.ToString() + GameData.GameText.eh1msj65w(308342);
+                    log = log + GameData.GameText.GetString(308336) + ret.Position.ToString() + GameData.GameText.GetString(308342);
                     head = Util.ReadByte(ret);
                     switch (head)
                     {
@@ -295,13 +295,13 @@ namespace melnonia
                         int fieldIndex = 0;
                         bool done = false;
                         int count = (int)Util.ReadByte(ret);
-                        log = log + GameData.GameText.eh1msj65w(308348) + index.ToString() + GameData.GameText.eh1msj65w(308354) + System.Convert.ToString(index, 16) + GameData.GameText.eh1msj65w(308360) + key.ToString() + GameData.GameText.eh1msj65w(308366) + count.ToString() + GameData.GameText.eh1msj65w(308386);
+                        log = log + GameData.GameText.GetString(308348) + index.ToString() + GameData.GameText.GetString(308354) + System.Convert.ToString(index, 16) + GameData.GameText.GetString(308360) + key.ToString() + GameData.GameText.GetString(308366) + count.ToString() + GameData.GameText.GetString(308386);
                         for (int row = 0; row < count; row++)
                         {
                             done = false;
                             fieldIndex = 0;
                             fieldType = 0;
-                            log = log + GameData.GameText.eh1msj65w(308398) + ret.Position.ToString() + GameData.GameText.eh1msj65w(308404) + row.ToString() + GameData.GameText.eh1msj65w(308414);
+                            log = log + GameData.GameText.GetString(308398) + ret.Position.ToString() + GameData.GameText.GetString(308404) + row.ToString() + GameData.GameText.GetString(308414);
                             while (ret.Position < ret.Length)
                             {
                                 head = 0;
@@ -310,7 +310,7 @@ namespace melnonia
                                 strLen = 0;
                                 val = "";
                                 tag = 0;
-                                log = log + GameData.GameText.eh1msj65w(308426) + ret.Position.ToString() + GameData.GameText.eh1msj65w(308432);
+                                log = log + GameData.GameText.GetString(308426) + ret.Position.ToString() + GameData.GameText.GetString(308432);
                                 head = Util.ReadByte(ret);
                                 // As in the escort parser, the tag is the byte head positions
                                 // after the head byte.
@@ -324,7 +324,7 @@ namespace melnonia
                                 // below.
                                 if (index == 1 && fieldIndex == 2)
                                 {
-                                    log = log + GameData.GameText.eh1msj65w(308438) + fieldIndex.ToString() + GameData.GameText.eh1msj65w(308452) + System.Convert.ToString(fieldIndex, 16) + GameData.GameText.eh1msj65w(308458) + System.Convert.ToString(tag, 16) + GameData.GameText.eh1msj65w(308464);
+                                    log = log + GameData.GameText.GetString(308438) + fieldIndex.ToString() + GameData.GameText.GetString(308452) + System.Convert.ToString(fieldIndex, 16) + GameData.GameText.GetString(308458) + System.Convert.ToString(tag, 16) + GameData.GameText.GetString(308464);
                                     // The last row searches for the marker 1,2,1,0. Earlier rows
                                     // search for 4,1,row+1,0xFF,0, so after row 0 the search is
                                     // for 4,1,1,0xFF,0. Since count is one byte, row + 1 is at
@@ -394,7 +394,7 @@ namespace melnonia
                                 // so the leaderboard positions below include them.
                                 if (fieldType != 5)
                                 {
-                                    log = log + GameData.GameText.eh1msj65w(308506) + fieldIndex.ToString() + GameData.GameText.eh1msj65w(308520) + System.Convert.ToString(fieldIndex, 16) + GameData.GameText.eh1msj65w(308526) + System.Convert.ToString(tag, 16) + GameData.GameText.eh1msj65w(308532) + fieldType.ToString() + GameData.GameText.eh1msj65w(308556) + strLen.ToString() + GameData.GameText.eh1msj65w(308574) + val + GameData.GameText.eh1msj65w(308590);
+                                    log = log + GameData.GameText.GetString(308506) + fieldIndex.ToString() + GameData.GameText.GetString(308520) + System.Convert.ToString(fieldIndex, 16) + GameData.GameText.GetString(308526) + System.Convert.ToString(tag, 16) + GameData.GameText.GetString(308532) + fieldType.ToString() + GameData.GameText.GetString(308556) + strLen.ToString() + GameData.GameText.GetString(308574) + val + GameData.GameText.GetString(308590);
                                 }
 
                                 if (smode == 1)
@@ -462,7 +462,7 @@ namespace melnonia
 
                     if (type != 5)
                     {
-                        log = log + GameData.GameText.eh1msj65w(308600) + index.ToString() + GameData.GameText.eh1msj65w(308606) + System.Convert.ToString(index, 16) + GameData.GameText.eh1msj65w(308612) + key.ToString() + GameData.GameText.eh1msj65w(308618) + head.ToString() + GameData.GameText.eh1msj65w(308642) + key.ToString() + GameData.GameText.eh1msj65w(308658) + type.ToString() + GameData.GameText.eh1msj65w(308676) + strLen.ToString() + GameData.GameText.eh1msj65w(308694) + val + GameData.GameText.eh1msj65w(308710);
+                        log = log + GameData.GameText.GetString(308600) + index.ToString() + GameData.GameText.GetString(308606) + System.Convert.ToString(index, 16) + GameData.GameText.GetString(308612) + key.ToString() + GameData.GameText.GetString(308618) + head.ToString() + GameData.GameText.GetString(308642) + key.ToString() + GameData.GameText.GetString(308658) + type.ToString() + GameData.GameText.GetString(308676) + strLen.ToString() + GameData.GameText.GetString(308694) + val + GameData.GameText.GetString(308710);
                     }
 
                     // This block must follow the dump line above, which prints head, because the

@@ -41,7 +41,7 @@ namespace melnonia
 					num7 = 0;
 					num8 = 0;
 					empty3 = "";
-					code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(308720) + ret.Position.ToString() + "-含子类型块 : ";
+					code_fx_fb_list = code_fx_fb_list + StringTable.GetString(308720) + ret.Position.ToString() + "-含子类型块 : ";
 					// The marker byte says how wide the length is: 1 means one byte, 2 means
 					// Int16. Any other marker reads no length.
 					num5 = Util.ReadByte(ret);
@@ -101,7 +101,7 @@ namespace melnonia
 								num8 = 0;
 								empty3 = "";
 								num11 = 0;
-								code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(308810) + ret.Position.ToString() + StringTable.eh1msj65w(308816);
+								code_fx_fb_list = code_fx_fb_list + StringTable.GetString(308810) + ret.Position.ToString() + StringTable.GetString(308816);
 								num5 = Util.ReadByte(ret);
 								// This skips num5 bytes and steps back one, so the last skipped
 								// byte becomes the field key. For example, prefix 3 at position p
@@ -138,14 +138,14 @@ namespace melnonia
 									bool flag3 = false;
 									int num16 = 0;
 									int num17 = Util.ReadByte(ret);
-									code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(308822) + num10.ToString() + StringTable.eh1msj65w(308836) + Convert.ToString(value: num10, toBase: 16) + StringTable.eh1msj65w(308842) + Convert.ToString(value: num11, toBase: 16) + StringTable.eh1msj65w(308848) + num17.ToString() + StringTable.eh1msj65w(308868);
+									code_fx_fb_list = code_fx_fb_list + StringTable.GetString(308822) + num10.ToString() + StringTable.GetString(308836) + Convert.ToString(value: num10, toBase: 16) + StringTable.GetString(308842) + Convert.ToString(value: num11, toBase: 16) + StringTable.GetString(308848) + num17.ToString() + StringTable.GetString(308868);
 
 									for (int index20 = 0; index20 < num17; ++index20)
 									{
 										flag3 = false;
 										num14 = 0;
 										num16 = 0;
-										code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(308880) + ret.Position.ToString() + StringTable.eh1msj65w(308886) + index20.ToString() + StringTable.eh1msj65w(308896);
+										code_fx_fb_list = code_fx_fb_list + StringTable.GetString(308880) + ret.Position.ToString() + StringTable.GetString(308886) + index20.ToString() + StringTable.GetString(308896);
 										while (!flag3 && ret.Position < ret.Length)
 										{
 											num5 = 0;
@@ -154,7 +154,7 @@ namespace melnonia
 											num8 = 0;
 											empty3 = "";
 											num15 = 0;
-											code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(308908) + ret.Position.ToString() + StringTable.eh1msj65w(308914);
+											code_fx_fb_list = code_fx_fb_list + StringTable.GetString(308908) + ret.Position.ToString() + StringTable.GetString(308914);
 											num5 = Util.ReadByte(ret);
 											ret.Seek(ret.Position + num5, System.IO.SeekOrigin.Begin);
 											ret.Seek(ret.Position - 1L, System.IO.SeekOrigin.Begin);
@@ -184,7 +184,7 @@ namespace melnonia
 											{
 												Util.ReadByte(ret);
 											}
-											code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(308920) + num14.ToString() + StringTable.eh1msj65w(308934) + Convert.ToString(value: num14, toBase: 16) + StringTable.eh1msj65w(308940) + Convert.ToString(value: num15, toBase: 16) + StringTable.eh1msj65w(308946) + num16.ToString() + StringTable.eh1msj65w(308968) + num8.ToString() + StringTable.eh1msj65w(308986) + empty3 + StringTable.eh1msj65w(309002);
+											code_fx_fb_list = code_fx_fb_list + StringTable.GetString(308920) + num14.ToString() + StringTable.GetString(308934) + Convert.ToString(value: num14, toBase: 16) + StringTable.GetString(308940) + Convert.ToString(value: num15, toBase: 16) + StringTable.GetString(308946) + num16.ToString() + StringTable.GetString(308968) + num8.ToString() + StringTable.GetString(308986) + empty3 + StringTable.GetString(309002);
 
 											// The fourth field of each nested item is a reward.
 											// Rewards accumulate in one string, each followed by
@@ -210,7 +210,7 @@ namespace melnonia
 								}
 								if (num9 != 5)
 								{
-									code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(309018) + num10.ToString() + StringTable.eh1msj65w(309032) + Convert.ToString(value: num10, toBase: 16) + StringTable.eh1msj65w(309038) + Convert.ToString(value: num11, toBase: 16) + StringTable.eh1msj65w(309044) + num9.ToString() + StringTable.eh1msj65w(309068) + num8.ToString() + StringTable.eh1msj65w(309086) + empty3 + StringTable.eh1msj65w(309102);
+									code_fx_fb_list = code_fx_fb_list + StringTable.GetString(309018) + num10.ToString() + StringTable.GetString(309032) + Convert.ToString(value: num10, toBase: 16) + StringTable.GetString(309038) + Convert.ToString(value: num11, toBase: 16) + StringTable.GetString(309044) + num9.ToString() + StringTable.GetString(309068) + num8.ToString() + StringTable.GetString(309086) + empty3 + StringTable.GetString(309102);
 								}
 								// In record 3, field positions map as 0 id, 1 cid, 2 name, 4
 								// status and 12 description.
@@ -264,7 +264,7 @@ namespace melnonia
 								}
 							}
 							// Every dungeon gets the same direction text, the value of record 0.
-							text = text + str + StringTable.eh1msj65w(309130);
+							text = text + str + StringTable.GetString(309130);
 							if (index3 < DataGameUser.FB.map_dire.Length)
 								DataGameUser.FB.map_dire[index3] = str;
 							++index3;
@@ -273,7 +273,7 @@ namespace melnonia
 
 					if (num7 != 5)
 					{
-						code_fx_fb_list = code_fx_fb_list + StringTable.eh1msj65w(309136) + index17.ToString() + StringTable.eh1msj65w(309142) + Convert.ToString(value: index17, toBase: 16) + StringTable.eh1msj65w(309148) + num6.ToString() + StringTable.eh1msj65w(309154) + num5.ToString() + StringTable.eh1msj65w(309178) + num6.ToString() + StringTable.eh1msj65w(309194) + num7.ToString() + StringTable.eh1msj65w(309212) + num8.ToString() + StringTable.eh1msj65w(309230) + empty3 + StringTable.eh1msj65w(309246);
+						code_fx_fb_list = code_fx_fb_list + StringTable.GetString(309136) + index17.ToString() + StringTable.GetString(309142) + Convert.ToString(value: index17, toBase: 16) + StringTable.GetString(309148) + num6.ToString() + StringTable.GetString(309154) + num5.ToString() + StringTable.GetString(309178) + num6.ToString() + StringTable.GetString(309194) + num7.ToString() + StringTable.GetString(309212) + num8.ToString() + StringTable.GetString(309230) + empty3 + StringTable.GetString(309246);
 					}
 					if (smode == 1)
 					{

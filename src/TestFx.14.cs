@@ -52,7 +52,7 @@ namespace melnonia
                     nValue = 0;
                     sValue = "";
 
-                    ret_str += GameData.GameText.eh1msj65w(310282) + ret.Position.ToString() + GameData.GameText.eh1msj65w(310288);
+                    ret_str += GameData.GameText.GetString(310282) + ret.Position.ToString() + GameData.GameText.GetString(310288);
 
                     // Key-size tag: 1 means a one-byte key and 2 a two-byte key. Any other tag
                     // leaves the key at 0 and reads nothing more for it.
@@ -102,14 +102,14 @@ namespace melnonia
                         bool nexit = false;
                         // The element count is one byte, so a list has at most 255 elements.
                         int nsize = Util.ReadByte(ret);
-                        ret_str += GameData.GameText.eh1msj65w(310294) + i + GameData.GameText.eh1msj65w(310300) + Convert.ToString(i, 16) + GameData.GameText.eh1msj65w(310306) + value[1] + GameData.GameText.eh1msj65w(310312) + nsize + GameData.GameText.eh1msj65w(310332);
+                        ret_str += GameData.GameText.GetString(310294) + i + GameData.GameText.GetString(310300) + Convert.ToString(i, 16) + GameData.GameText.GetString(310306) + value[1] + GameData.GameText.GetString(310312) + nsize + GameData.GameText.GetString(310332);
 
                         for (int n = 0; n < nsize; n++)
                         {
                             nexit = false;
                             nValue = 0;
                             value[4] = 0;
-                            ret_str += GameData.GameText.eh1msj65w(310344) + ret.Position.ToString() + GameData.GameText.eh1msj65w(310350) + n + GameData.GameText.eh1msj65w(310360);
+                            ret_str += GameData.GameText.GetString(310344) + ret.Position.ToString() + GameData.GameText.GetString(310350) + n + GameData.GameText.GetString(310360);
 
                             while (!nexit && ret.Position < ret.Length)
                             {
@@ -121,7 +121,7 @@ namespace melnonia
                                 value[5] = 0;
                                 r0pos = 0;
                                 sValue = "";
-                                ret_str += GameData.GameText.eh1msj65w(310372) + ret.Position.ToString() + GameData.GameText.eh1msj65w(310378);
+                                ret_str += GameData.GameText.GetString(310372) + ret.Position.ToString() + GameData.GameText.GetString(310378);
 
                                 value[0] = Util.ReadByte(ret);
 
@@ -144,7 +144,7 @@ namespace melnonia
                                 // repeats on the next pass.
                                 if (i == 2 && nValue == 15)
                                 {
-                                    ret_str += GameData.GameText.eh1msj65w(310384) + nValue + GameData.GameText.eh1msj65w(310398) + Convert.ToString(nValue, 16) + GameData.GameText.eh1msj65w(310404) + Convert.ToString(r0pos, 16) + GameData.GameText.eh1msj65w(310410);
+                                    ret_str += GameData.GameText.GetString(310384) + nValue + GameData.GameText.GetString(310398) + Convert.ToString(nValue, 16) + GameData.GameText.GetString(310404) + Convert.ToString(r0pos, 16) + GameData.GameText.GetString(310410);
 
                                     bytArr[0] = 04;
                                     bytArr[1] = 00;
@@ -194,7 +194,7 @@ namespace melnonia
 
                                     if (value[4] != 5)
                                     {
-                                        ret_str += GameData.GameText.eh1msj65w(310452) + nValue + GameData.GameText.eh1msj65w(310466) + Convert.ToString(nValue, 16) + GameData.GameText.eh1msj65w(310472) + Convert.ToString(r0pos, 16) + GameData.GameText.eh1msj65w(310478) + value[4] + GameData.GameText.eh1msj65w(310502) + value[5] + GameData.GameText.eh1msj65w(310520) + sValue + GameData.GameText.eh1msj65w(310536);
+                                        ret_str += GameData.GameText.GetString(310452) + nValue + GameData.GameText.GetString(310466) + Convert.ToString(nValue, 16) + GameData.GameText.GetString(310472) + Convert.ToString(r0pos, 16) + GameData.GameText.GetString(310478) + value[4] + GameData.GameText.GetString(310502) + value[5] + GameData.GameText.GetString(310520) + sValue + GameData.GameText.GetString(310536);
                                     }
 
                                     // The reward is the first sub-field of the first element of
@@ -234,7 +234,7 @@ namespace melnonia
                     // summary line.
                     if (value[2] != 5)
                     {
-                        ret_str += GameData.GameText.eh1msj65w(310546) + i + GameData.GameText.eh1msj65w(310552) + Convert.ToString(i, 16) + GameData.GameText.eh1msj65w(310558) + value[1] + GameData.GameText.eh1msj65w(310564) + value[0] + GameData.GameText.eh1msj65w(310588) + value[1] + GameData.GameText.eh1msj65w(310604) + value[2] + GameData.GameText.eh1msj65w(310622) + value[3] + GameData.GameText.eh1msj65w(310640) + sValue + GameData.GameText.eh1msj65w(310656);
+                        ret_str += GameData.GameText.GetString(310546) + i + GameData.GameText.GetString(310552) + Convert.ToString(i, 16) + GameData.GameText.GetString(310558) + value[1] + GameData.GameText.GetString(310564) + value[0] + GameData.GameText.GetString(310588) + value[1] + GameData.GameText.GetString(310604) + value[2] + GameData.GameText.GetString(310622) + value[3] + GameData.GameText.GetString(310640) + sValue + GameData.GameText.GetString(310656);
                     }
 
                     if (ret.Position < ret.Length)
@@ -311,7 +311,7 @@ namespace melnonia
                     nDx = 0;
                     sValue = "";
 
-                    ret_str += GameData.GameText.eh1msj65w(310666) + ret.Position.ToString() + GameData.GameText.eh1msj65w(310672);
+                    ret_str += GameData.GameText.GetString(310666) + ret.Position.ToString() + GameData.GameText.GetString(310672);
 
                     value[0] = Util.ReadByte(ret);
                     if (value[0] == 1)
@@ -356,13 +356,13 @@ namespace melnonia
                         int r0pos = 0;
                         bool nexit = false;
                         int nsize = nDx;
-                        ret_str += GameData.GameText.eh1msj65w(310678) + i + GameData.GameText.eh1msj65w(310684) + Convert.ToString(i, 16) + GameData.GameText.eh1msj65w(310690) + value[1] + GameData.GameText.eh1msj65w(310696) + nsize + GameData.GameText.eh1msj65w(310716);
+                        ret_str += GameData.GameText.GetString(310678) + i + GameData.GameText.GetString(310684) + Convert.ToString(i, 16) + GameData.GameText.GetString(310690) + value[1] + GameData.GameText.GetString(310696) + nsize + GameData.GameText.GetString(310716);
                         for (int n = 0; n < nsize; n++)
                         {
                             nexit = false;
                             nValue = 0;
                             value[4] = 0;
-                            ret_str += GameData.GameText.eh1msj65w(310728) + ret.Position.ToString() + GameData.GameText.eh1msj65w(310734) + n + GameData.GameText.eh1msj65w(310744);
+                            ret_str += GameData.GameText.GetString(310728) + ret.Position.ToString() + GameData.GameText.GetString(310734) + n + GameData.GameText.GetString(310744);
 
                             while (!nexit && ret.Position < ret.Length)
                             {
@@ -372,7 +372,7 @@ namespace melnonia
                                 value[5] = 0;
                                 r0pos = 0;
                                 sValue = "";
-                                ret_str += GameData.GameText.eh1msj65w(310756) + ret.Position.ToString() + GameData.GameText.eh1msj65w(310762);
+                                ret_str += GameData.GameText.GetString(310756) + ret.Position.ToString() + GameData.GameText.GetString(310762);
 
                                 value[0] = Util.ReadByte(ret);
 
@@ -392,7 +392,7 @@ namespace melnonia
                                 // the element whether or not the marker is found.
                                 if (i == 1 && nValue == 2)
                                 {
-                                    ret_str += GameData.GameText.eh1msj65w(310768) + nValue + GameData.GameText.eh1msj65w(310782) + Convert.ToString(nValue, 16) + GameData.GameText.eh1msj65w(310788) + Convert.ToString(r0pos, 16) + GameData.GameText.eh1msj65w(310794);
+                                    ret_str += GameData.GameText.GetString(310768) + nValue + GameData.GameText.GetString(310782) + Convert.ToString(nValue, 16) + GameData.GameText.GetString(310788) + Convert.ToString(r0pos, 16) + GameData.GameText.GetString(310794);
 
                                     // The last element has no following element number, so a
                                     // separate four-byte pattern is searched and the stream is
@@ -451,7 +451,7 @@ namespace melnonia
 
                                 if (value[4] != 5)
                                 {
-                                    ret_str += GameData.GameText.eh1msj65w(310836) + nValue + GameData.GameText.eh1msj65w(310850) + Convert.ToString(nValue, 16) + GameData.GameText.eh1msj65w(310856) + Convert.ToString(r0pos, 16) + GameData.GameText.eh1msj65w(310862) + value[4] + GameData.GameText.eh1msj65w(310886) + value[5] + GameData.GameText.eh1msj65w(310904) + sValue + GameData.GameText.eh1msj65w(310920);
+                                    ret_str += GameData.GameText.GetString(310836) + nValue + GameData.GameText.GetString(310850) + Convert.ToString(nValue, 16) + GameData.GameText.GetString(310856) + Convert.ToString(r0pos, 16) + GameData.GameText.GetString(310862) + value[4] + GameData.GameText.GetString(310886) + value[5] + GameData.GameText.GetString(310904) + sValue + GameData.GameText.GetString(310920);
                                 }
 
                                 if (smode == 1)
@@ -507,7 +507,7 @@ namespace melnonia
                     // summary line.
                     if (value[2] != 5)
                     {
-                        ret_str += GameData.GameText.eh1msj65w(310930) + i + GameData.GameText.eh1msj65w(310936) + Convert.ToString(i, 16) + GameData.GameText.eh1msj65w(310942) + value[1] + GameData.GameText.eh1msj65w(310948) + value[0] + GameData.GameText.eh1msj65w(310972) + value[1] + GameData.GameText.eh1msj65w(310988) + value[2] + GameData.GameText.eh1msj65w(311006) + value[3] + GameData.GameText.eh1msj65w(311024) + sValue + GameData.GameText.eh1msj65w(311040);
+                        ret_str += GameData.GameText.GetString(310930) + i + GameData.GameText.GetString(310936) + Convert.ToString(i, 16) + GameData.GameText.GetString(310942) + value[1] + GameData.GameText.GetString(310948) + value[0] + GameData.GameText.GetString(310972) + value[1] + GameData.GameText.GetString(310988) + value[2] + GameData.GameText.GetString(311006) + value[3] + GameData.GameText.GetString(311024) + sValue + GameData.GameText.GetString(311040);
                     }
 
                     if (smode == 1)

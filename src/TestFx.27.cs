@@ -39,9 +39,9 @@ namespace melnonia
 					num5 = 0;
 					num7 = 0;
 					text = "";
-					str += GameData.GameText.eh1msj65w(323020);
+					str += GameData.GameText.GetString(323020);
 					str += ret.Position.ToString();
-					str += GameData.GameText.eh1msj65w(323026);
+					str += GameData.GameText.GetString(323026);
 					// Key tag: 1 means a one-byte key and 2 a two-byte key. Any other tag reads no
 					// key, and num4 stays 0.
 					num3 = Util.ReadByte(ret);
@@ -85,25 +85,25 @@ namespace melnonia
 						num10 = 0;
 						flag4 = false;
 						int num11 = Util.ReadByte(ret);
-						str += GameData.GameText.eh1msj65w(323032);
+						str += GameData.GameText.GetString(323032);
 						str += num2;
-						str += GameData.GameText.eh1msj65w(323038);
+						str += GameData.GameText.GetString(323038);
 						str += Convert.ToString(num2, 16);
-						str += GameData.GameText.eh1msj65w(323044);
+						str += GameData.GameText.GetString(323044);
 						str += num4;
-						str += GameData.GameText.eh1msj65w(323050);
+						str += GameData.GameText.GetString(323050);
 						str += num11;
-						str += GameData.GameText.eh1msj65w(323070);
+						str += GameData.GameText.GetString(323070);
 						for (int num13 = 0; num13 < num11; num13++)
 						{
 							flag4 = false;
 							num6 = 0;
 							num14 = 0;
-							str += GameData.GameText.eh1msj65w(323082);
+							str += GameData.GameText.GetString(323082);
 							str += ret.Position.ToString();
-							str += GameData.GameText.eh1msj65w(323088);
+							str += GameData.GameText.GetString(323088);
 							str += num13.ToString();
-							str += GameData.GameText.eh1msj65w(323098);
+							str += GameData.GameText.GetString(323098);
 							while (!flag4 && ret.Position < ret.Length)
 							{
 								num3 = 0;
@@ -112,9 +112,9 @@ namespace melnonia
 								num7 = 0;
 								text = "";
 								num10 = 0;
-								str += GameData.GameText.eh1msj65w(323110);
+								str += GameData.GameText.GetString(323110);
 								str += ret.Position.ToString();
-								str += GameData.GameText.eh1msj65w(323116);
+								str += GameData.GameText.GetString(323116);
 								num3 = Util.ReadByte(ret);
 								// This skips num3 bytes and steps back one, so the last byte of
 								// that run becomes the entry key. For example, num3 = 3 read at
@@ -153,19 +153,19 @@ namespace melnonia
 								bool flag6 = num14 != 5;
 								if (flag6)
 								{
-									str += GameData.GameText.eh1msj65w(323122);
+									str += GameData.GameText.GetString(323122);
 									str += num6;
-									str += GameData.GameText.eh1msj65w(323136);
+									str += GameData.GameText.GetString(323136);
 									str += Convert.ToString(num6, 16);
-									str += GameData.GameText.eh1msj65w(323142);
+									str += GameData.GameText.GetString(323142);
 									str += Convert.ToString(num10, 16);
-									str += GameData.GameText.eh1msj65w(323148);
+									str += GameData.GameText.GetString(323148);
 									str += num14.ToString();
-									str += GameData.GameText.eh1msj65w(323172);
+									str += GameData.GameText.GetString(323172);
 									str += num7;
-									str += GameData.GameText.eh1msj65w(323190);
+									str += GameData.GameText.GetString(323190);
 									str += text;
-									str += GameData.GameText.eh1msj65w(323206);
+									str += GameData.GameText.GetString(323206);
 								}
 								num6++;
 								// Only field 6 ends an entry early, on key 2. For other fields
@@ -182,23 +182,23 @@ namespace melnonia
 					bool flag10 = num5 != 5;
 					if (flag10)
 					{
-						str += GameData.GameText.eh1msj65w(323216);
+						str += GameData.GameText.GetString(323216);
 						str += num2;
-						str += GameData.GameText.eh1msj65w(323222);
+						str += GameData.GameText.GetString(323222);
 						str += Convert.ToString(num2, 16);
-						str += GameData.GameText.eh1msj65w(323228);
+						str += GameData.GameText.GetString(323228);
 						str += num4;
-						str += GameData.GameText.eh1msj65w(323234);
+						str += GameData.GameText.GetString(323234);
 						str += num3;
-						str += GameData.GameText.eh1msj65w(323258);
+						str += GameData.GameText.GetString(323258);
 						str += num4;
-						str += GameData.GameText.eh1msj65w(323274);
+						str += GameData.GameText.GetString(323274);
 						str += num5;
-						str += GameData.GameText.eh1msj65w(323292);
+						str += GameData.GameText.GetString(323292);
 						str += num7;
-						str += GameData.GameText.eh1msj65w(323310);
+						str += GameData.GameText.GetString(323310);
 						str += text;
-						str += GameData.GameText.eh1msj65w(323326);
+						str += GameData.GameText.GetString(323326);
 					}
 					bool flag11 = smode == 1;
 					if (flag11)
@@ -309,9 +309,9 @@ namespace melnonia
 					num5 = 0;
 					num7 = 0;
 					text = "";
-					str += GameData.GameText.eh1msj65w(323336);
+					str += GameData.GameText.GetString(323336);
 					str += ret.Position.ToString();
-					str += GameData.GameText.eh1msj65w(323342);
+					str += GameData.GameText.GetString(323342);
 					num3 = Util.ReadByte(ret);
 					switch (num3)
 					{
@@ -351,26 +351,26 @@ namespace melnonia
 						num10 = 0;
 						flag4 = false;
 						int num11 = (int)Util.ReadByte(ret);
-						str += GameData.GameText.eh1msj65w(323348);
+						str += GameData.GameText.GetString(323348);
 						str += num2;
-						str += GameData.GameText.eh1msj65w(323354);
+						str += GameData.GameText.GetString(323354);
 						str += Convert.ToString(num2, 16);
-						str += GameData.GameText.eh1msj65w(323360);
+						str += GameData.GameText.GetString(323360);
 						str += num4;
-						str += GameData.GameText.eh1msj65w(323366);
+						str += GameData.GameText.GetString(323366);
 						str += num11;
-						str += GameData.GameText.eh1msj65w(323386);
+						str += GameData.GameText.GetString(323386);
 						int num13 = 0;
 						while (num13 < num11)
 						{
 							flag4 = false;
 							num6 = 0;
 							num14 = 0;
-							str += GameData.GameText.eh1msj65w(323398);
+							str += GameData.GameText.GetString(323398);
 							str += ret.Position.ToString();
-							str += GameData.GameText.eh1msj65w(323404);
+							str += GameData.GameText.GetString(323404);
 							str += num13.ToString();
-							str += GameData.GameText.eh1msj65w(323414);
+							str += GameData.GameText.GetString(323414);
 							// Nothing in this loop ends an entry early, so the first list element
 							// reads to the end of the stream.
 							while (!flag4 && ret.Position < ret.Length)
@@ -381,9 +381,9 @@ namespace melnonia
 								num7 = 0;
 								text = "";
 								num10 = 0;
-								str += GameData.GameText.eh1msj65w(323426);
+								str += GameData.GameText.GetString(323426);
 								str += ret.Position.ToString();
-								str += GameData.GameText.eh1msj65w(323432);
+								str += GameData.GameText.GetString(323432);
 								num3 = Util.ReadByte(ret);
 								ret.Seek(ret.Position + (long)num3, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
@@ -418,19 +418,19 @@ namespace melnonia
 								bool flag6 = num14 != 5;
 								if (flag6)
 								{
-									str += GameData.GameText.eh1msj65w(323438);
+									str += GameData.GameText.GetString(323438);
 									str += num6;
-									str += GameData.GameText.eh1msj65w(323452);
+									str += GameData.GameText.GetString(323452);
 									str += Convert.ToString(num6, 16);
-									str += GameData.GameText.eh1msj65w(323458);
+									str += GameData.GameText.GetString(323458);
 									str += Convert.ToString(num10, 16);
-									str += GameData.GameText.eh1msj65w(323464);
+									str += GameData.GameText.GetString(323464);
 									str += num14.ToString();
-									str += GameData.GameText.eh1msj65w(323488);
+									str += GameData.GameText.GetString(323488);
 									str += num7;
-									str += GameData.GameText.eh1msj65w(323506);
+									str += GameData.GameText.GetString(323506);
 									str += text;
-									str += GameData.GameText.eh1msj65w(323522);
+									str += GameData.GameText.GetString(323522);
 								}
 								num6++;
 							}
@@ -440,23 +440,23 @@ namespace melnonia
 					bool flag10 = num5 != 5;
 					if (flag10)
 					{
-						str += GameData.GameText.eh1msj65w(323532);
+						str += GameData.GameText.GetString(323532);
 						str += num2;
-						str += GameData.GameText.eh1msj65w(323538);
+						str += GameData.GameText.GetString(323538);
 						str += Convert.ToString(num2, 16);
-						str += GameData.GameText.eh1msj65w(323544);
+						str += GameData.GameText.GetString(323544);
 						str += num4;
-						str += GameData.GameText.eh1msj65w(323550);
+						str += GameData.GameText.GetString(323550);
 						str += num3;
-						str += GameData.GameText.eh1msj65w(323574);
+						str += GameData.GameText.GetString(323574);
 						str += num4;
-						str += GameData.GameText.eh1msj65w(323590);
+						str += GameData.GameText.GetString(323590);
 						str += num5;
-						str += GameData.GameText.eh1msj65w(323608);
+						str += GameData.GameText.GetString(323608);
 						str += num7;
-						str += GameData.GameText.eh1msj65w(323626);
+						str += GameData.GameText.GetString(323626);
 						str += text;
-						str += GameData.GameText.eh1msj65w(323642);
+						str += GameData.GameText.GetString(323642);
 					}
 					bool flag11 = smode == 1;
 					if (flag11)

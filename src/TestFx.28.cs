@@ -60,7 +60,7 @@ namespace melnonia
                 c1 = 0;
                 e1 = 0;
                 f1 = "";
-                str = str + GameData.GameText.eh1msj65w(323652) + ret.Position.ToString() + GameData.GameText.eh1msj65w(323658);
+                str = str + GameData.GameText.GetString(323652) + ret.Position.ToString() + GameData.GameText.GetString(323658);
                 a1 = Util.ReadByte(ret);
                 // Key width 1 reads a byte and 2 an int16. Any other width means the field has no
                 // key, and b1 stays 0 in the dump.
@@ -103,14 +103,14 @@ namespace melnonia
                     // The element count is a single byte, so j stays below 256. j also indexes the
                     // target arrays.
                     i = Util.ReadByte(ret);
-                    str = str + GameData.GameText.eh1msj65w(323664) + k.ToString() + GameData.GameText.eh1msj65w(323670) + Convert.ToString(k, 16) + GameData.GameText.eh1msj65w(323676) + b1.ToString() + GameData.GameText.eh1msj65w(323682) + i.ToString() + GameData.GameText.eh1msj65w(323702);
+                    str = str + GameData.GameText.GetString(323664) + k.ToString() + GameData.GameText.GetString(323670) + Convert.ToString(k, 16) + GameData.GameText.GetString(323676) + b1.ToString() + GameData.GameText.GetString(323682) + i.ToString() + GameData.GameText.GetString(323702);
                     j = 0;
                     while (j < i)
                     {
                         h = false;
                         l = 0;
                         d1 = 0;
-                        str = str + GameData.GameText.eh1msj65w(323714) + ret.Position.ToString() + GameData.GameText.eh1msj65w(323720) + j.ToString() + GameData.GameText.eh1msj65w(323730);
+                        str = str + GameData.GameText.GetString(323714) + ret.Position.ToString() + GameData.GameText.GetString(323720) + j.ToString() + GameData.GameText.GetString(323730);
                         // An element ends on its closing key or at end of stream. For arrays at
                         // field indexes other than 4 or 5, h is never set, so the first element
                         // consumes the rest of the reply and the field loop then ends.
@@ -122,7 +122,7 @@ namespace melnonia
                             e1 = 0;
                             f1 = "";
                             m = 0;
-                            str = str + GameData.GameText.eh1msj65w(323742) + ret.Position.ToString() + GameData.GameText.eh1msj65w(323748);
+                            str = str + GameData.GameText.GetString(323742) + ret.Position.ToString() + GameData.GameText.GetString(323748);
                             a1 = Util.ReadByte(ret);
                             // Each sub-field starts with a length byte a1, and the net move here
                             // is a1 - 1 bytes, so the last byte of that prefix becomes the key m
@@ -164,7 +164,7 @@ namespace melnonia
                             }
                             if (d1 != 5)
                             {
-                                str = str + GameData.GameText.eh1msj65w(323754) + l.ToString() + GameData.GameText.eh1msj65w(323768) + Convert.ToString(l, 16) + GameData.GameText.eh1msj65w(323774) + Convert.ToString(m, 16) + GameData.GameText.eh1msj65w(323780) + d1.ToString() + GameData.GameText.eh1msj65w(323804) + e1.ToString() + GameData.GameText.eh1msj65w(323822) + f1 + GameData.GameText.eh1msj65w(323838);
+                                str = str + GameData.GameText.GetString(323754) + l.ToString() + GameData.GameText.GetString(323768) + Convert.ToString(l, 16) + GameData.GameText.GetString(323774) + Convert.ToString(m, 16) + GameData.GameText.GetString(323780) + d1.ToString() + GameData.GameText.GetString(323804) + e1.ToString() + GameData.GameText.GetString(323822) + f1 + GameData.GameText.GetString(323838);
                             }
                             if (smode == 1)
                             {
@@ -255,7 +255,7 @@ namespace melnonia
                 }
                 if (c1 != 5)
                 {
-                    str = str + GameData.GameText.eh1msj65w(323848) + k.ToString() + GameData.GameText.eh1msj65w(323854) + Convert.ToString(k, 16) + GameData.GameText.eh1msj65w(323860) + b1.ToString() + GameData.GameText.eh1msj65w(323866) + a1.ToString() + GameData.GameText.eh1msj65w(323890) + b1.ToString() + GameData.GameText.eh1msj65w(323906) + c1.ToString() + GameData.GameText.eh1msj65w(323924) + e1.ToString() + GameData.GameText.eh1msj65w(323942) + f1 + GameData.GameText.eh1msj65w(323958);
+                    str = str + GameData.GameText.GetString(323848) + k.ToString() + GameData.GameText.GetString(323854) + Convert.ToString(k, 16) + GameData.GameText.GetString(323860) + b1.ToString() + GameData.GameText.GetString(323866) + a1.ToString() + GameData.GameText.GetString(323890) + b1.ToString() + GameData.GameText.GetString(323906) + c1.ToString() + GameData.GameText.GetString(323924) + e1.ToString() + GameData.GameText.GetString(323942) + f1 + GameData.GameText.GetString(323958);
                 }
                 // Top-level values are stored by field position k, and arrays at 4 and 5 are
                 // handled above. After an array field, f1 still holds its last sub-field's value,
@@ -371,7 +371,7 @@ namespace melnonia
                 c1 = 0;
                 e1 = 0;
                 f1 = "";
-                ret2 = ret2 + GameData.GameText.eh1msj65w(323968) + ret.Position.ToString() + GameData.GameText.eh1msj65w(323974);
+                ret2 = ret2 + GameData.GameText.GetString(323968) + ret.Position.ToString() + GameData.GameText.GetString(323974);
                 a1 = Util.ReadByte(ret);
                 if (a1 == 1)
                 {
@@ -408,14 +408,14 @@ namespace melnonia
                     m = 0;
                     h = false;
                     i = Util.ReadByte(ret);
-                    ret2 = ret2 + GameData.GameText.eh1msj65w(323980) + k.ToString() + GameData.GameText.eh1msj65w(323986) + Convert.ToString(k, 16) + GameData.GameText.eh1msj65w(323992) + b1.ToString() + GameData.GameText.eh1msj65w(323998) + i.ToString() + GameData.GameText.eh1msj65w(324018);
+                    ret2 = ret2 + GameData.GameText.GetString(323980) + k.ToString() + GameData.GameText.GetString(323986) + Convert.ToString(k, 16) + GameData.GameText.GetString(323992) + b1.ToString() + GameData.GameText.GetString(323998) + i.ToString() + GameData.GameText.GetString(324018);
                     j = 0;
                     while (j < i)
                     {
                         h = false;
                         l = 0;
                         d1 = 0;
-                        ret2 = ret2 + GameData.GameText.eh1msj65w(324030) + ret.Position.ToString() + GameData.GameText.eh1msj65w(324036) + j.ToString() + GameData.GameText.eh1msj65w(324046);
+                        ret2 = ret2 + GameData.GameText.GetString(324030) + ret.Position.ToString() + GameData.GameText.GetString(324036) + j.ToString() + GameData.GameText.GetString(324046);
                         while (!(h == true || ret.Position >= ret.Length))
                         {
                             a1 = 0;
@@ -424,7 +424,7 @@ namespace melnonia
                             e1 = 0;
                             f1 = "";
                             m = 0;
-                            ret2 = ret2 + GameData.GameText.eh1msj65w(324058) + ret.Position.ToString() + GameData.GameText.eh1msj65w(324064);
+                            ret2 = ret2 + GameData.GameText.GetString(324058) + ret.Position.ToString() + GameData.GameText.GetString(324064);
                             a1 = Util.ReadByte(ret);
                             ret.Seek((long)(ret.Position + a1), SeekOrigin.Begin);
                             ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
@@ -456,7 +456,7 @@ namespace melnonia
                             }
                             if (d1 != 5)
                             {
-                                ret2 = ret2 + GameData.GameText.eh1msj65w(324070) + l.ToString() + GameData.GameText.eh1msj65w(324084) + Convert.ToString(l, 16) + GameData.GameText.eh1msj65w(324090) + Convert.ToString(m, 16) + GameData.GameText.eh1msj65w(324096) + d1.ToString() + GameData.GameText.eh1msj65w(324120) + e1.ToString() + GameData.GameText.eh1msj65w(324138) + f1 + GameData.GameText.eh1msj65w(324154);
+                                ret2 = ret2 + GameData.GameText.GetString(324070) + l.ToString() + GameData.GameText.GetString(324084) + Convert.ToString(l, 16) + GameData.GameText.GetString(324090) + Convert.ToString(m, 16) + GameData.GameText.GetString(324096) + d1.ToString() + GameData.GameText.GetString(324120) + e1.ToString() + GameData.GameText.GetString(324138) + f1 + GameData.GameText.GetString(324154);
                             }
                             if (smode == 1)
                             {
@@ -482,7 +482,7 @@ namespace melnonia
                 }
                 if (c1 != 5)
                 {
-                    ret2 = ret2 + GameData.GameText.eh1msj65w(324164) + k.ToString() + GameData.GameText.eh1msj65w(324170) + Convert.ToString(k, 16) + GameData.GameText.eh1msj65w(324176) + b1.ToString() + GameData.GameText.eh1msj65w(324182) + a1.ToString() + GameData.GameText.eh1msj65w(324206) + b1.ToString() + GameData.GameText.eh1msj65w(324222) + c1.ToString() + GameData.GameText.eh1msj65w(324240) + e1.ToString() + GameData.GameText.eh1msj65w(324258) + f1 + GameData.GameText.eh1msj65w(324274);
+                    ret2 = ret2 + GameData.GameText.GetString(324164) + k.ToString() + GameData.GameText.GetString(324170) + Convert.ToString(k, 16) + GameData.GameText.GetString(324176) + b1.ToString() + GameData.GameText.GetString(324182) + a1.ToString() + GameData.GameText.GetString(324206) + b1.ToString() + GameData.GameText.GetString(324222) + c1.ToString() + GameData.GameText.GetString(324240) + e1.ToString() + GameData.GameText.GetString(324258) + f1 + GameData.GameText.GetString(324274);
                 }
                 if (smode == 1)
                 {
@@ -508,7 +508,7 @@ namespace melnonia
                         // copies the lasttime just stored only when f1 equals the marker text;
                         // otherwise it is cleared to 0.
                         case 8:
-                            if (f1 == GameData.GameText.eh1msj65w(324284))
+                            if (f1 == GameData.GameText.GetString(324284))
                             {
                                 DataGameUser.Huayuan.Zuoqi.Jiaohu.lasttimeRed = DataGameUser.Huayuan.Zuoqi.Jiaohu.lasttime;
                             }
@@ -589,7 +589,7 @@ namespace melnonia
                 c1 = 0;
                 d1 = 0;
                 e1 = "";
-                ret2 = ret2 + GameData.GameText.eh1msj65w(324290) + ret.Position.ToString() + GameData.GameText.eh1msj65w(324296);
+                ret2 = ret2 + GameData.GameText.GetString(324290) + ret.Position.ToString() + GameData.GameText.GetString(324296);
                 a1 = Util.ReadByte(ret);
                 if (a1 == 1)
                 {
@@ -627,7 +627,7 @@ namespace melnonia
                 }
                 if (c1 != 5)
                 {
-                    ret2 = ret2 + GameData.GameText.eh1msj65w(324302) + k.ToString() + GameData.GameText.eh1msj65w(324308) + Convert.ToString(k, 16) + GameData.GameText.eh1msj65w(324314) + b1.ToString() + GameData.GameText.eh1msj65w(324320) + a1.ToString() + GameData.GameText.eh1msj65w(324344) + b1.ToString() + GameData.GameText.eh1msj65w(324360) + c1.ToString() + GameData.GameText.eh1msj65w(324378) + d1.ToString() + GameData.GameText.eh1msj65w(324396) + e1 + GameData.GameText.eh1msj65w(324412);
+                    ret2 = ret2 + GameData.GameText.GetString(324302) + k.ToString() + GameData.GameText.GetString(324308) + Convert.ToString(k, 16) + GameData.GameText.GetString(324314) + b1.ToString() + GameData.GameText.GetString(324320) + a1.ToString() + GameData.GameText.GetString(324344) + b1.ToString() + GameData.GameText.GetString(324360) + c1.ToString() + GameData.GameText.GetString(324378) + d1.ToString() + GameData.GameText.GetString(324396) + e1 + GameData.GameText.GetString(324412);
                 }
                 if (smode == 1)
                 {

@@ -48,7 +48,7 @@ namespace melnonia
 				valueType = 0;
 				stringLength = 0;
 				value = "";
-				log = log + GameData.GameText.eh1msj65w(331640) + ret.Position.ToString() + GameData.GameText.eh1msj65w(331646);
+				log = log + GameData.GameText.GetString(331640) + ret.Position.ToString() + GameData.GameText.GetString(331646);
 				// The length byte gives the key width. Width 1 reads a byte and width 2 an Int16;
 				// any other width reads no key and leaves blockNo at 0.
 				lengthType = (int)Util.ReadByte(ret);
@@ -93,15 +93,15 @@ namespace melnonia
 					log = string.Concat(new string[]
 					{
 						log,
-						GameData.GameText.eh1msj65w(331652),
+						GameData.GameText.GetString(331652),
 						scriptId.ToString(),
-						GameData.GameText.eh1msj65w(331658),
+						GameData.GameText.GetString(331658),
 						Convert.ToString(scriptId, 16),
-						GameData.GameText.eh1msj65w(331664),
+						GameData.GameText.GetString(331664),
 						blockNo.ToString(),
-						GameData.GameText.eh1msj65w(331670),
+						GameData.GameText.GetString(331670),
 						rowCount.ToString(),
-						GameData.GameText.eh1msj65w(331690)
+						GameData.GameText.GetString(331690)
 					});
 					for (int row = 0; row < rowCount; row++)
 					{
@@ -111,11 +111,11 @@ namespace melnonia
 						log = string.Concat(new string[]
 						{
 							log,
-							GameData.GameText.eh1msj65w(331702),
+							GameData.GameText.GetString(331702),
 							ret.Position.ToString(),
-							GameData.GameText.eh1msj65w(331708),
+							GameData.GameText.GetString(331708),
 							row.ToString(),
-							GameData.GameText.eh1msj65w(331718)
+							GameData.GameText.GetString(331718)
 						});
 						while (!subDone && ret.Position < ret.Length)
 						{
@@ -125,7 +125,7 @@ namespace melnonia
 							stringLength = 0;
 							value = "";
 							subKey = 0;
-							log = log + GameData.GameText.eh1msj65w(331730) + ret.Position.ToString() + GameData.GameText.eh1msj65w(331736);
+							log = log + GameData.GameText.GetString(331730) + ret.Position.ToString() + GameData.GameText.GetString(331736);
 							lengthType = (int)Util.ReadByte(ret);
 							// These two seeks together move lengthType - 1 bytes, so only the last
 							// key byte becomes subKey. With width 2 one byte is skipped; with
@@ -166,19 +166,19 @@ namespace melnonia
 								log = string.Concat(new string[]
 								{
 									log,
-									GameData.GameText.eh1msj65w(331742),
+									GameData.GameText.GetString(331742),
 									subIndex.ToString(),
-									GameData.GameText.eh1msj65w(331756),
+									GameData.GameText.GetString(331756),
 									Convert.ToString(subIndex, 16),
-									GameData.GameText.eh1msj65w(331762),
+									GameData.GameText.GetString(331762),
 									Convert.ToString(subKey, 16),
-									GameData.GameText.eh1msj65w(331768),
+									GameData.GameText.GetString(331768),
 									subType.ToString(),
-									GameData.GameText.eh1msj65w(331792),
+									GameData.GameText.GetString(331792),
 									stringLength.ToString(),
-									GameData.GameText.eh1msj65w(331810),
+									GameData.GameText.GetString(331810),
 									value,
-									GameData.GameText.eh1msj65w(331826)
+									GameData.GameText.GetString(331826)
 								});
 							}
 							// In the third field (scriptId 2), key 1 of row 0 and key 1 of row 1
@@ -186,28 +186,28 @@ namespace melnonia
 							// the comparison at the end; the others append them to display.
 							if (scriptId == 2 && row == 0 && subKey == 1)
 							{
-								if (showtype == GameData.GameText.eh1msj65w(331836))
+								if (showtype == GameData.GameText.GetString(331836))
 								{
 									int.TryParse(value, out scores[0]);
 								}
-								else if (showtype == GameData.GameText.eh1msj65w(331854))
+								else if (showtype == GameData.GameText.GetString(331854))
 								{
-									display = display + GameData.GameText.eh1msj65w(331882) + value + GameData.GameText.eh1msj65w(331894);
+									display = display + GameData.GameText.GetString(331882) + value + GameData.GameText.GetString(331894);
 								}
 								else
 								{
-									display = display + GameData.GameText.eh1msj65w(331900) + value + GameData.GameText.eh1msj65w(331912);
+									display = display + GameData.GameText.GetString(331900) + value + GameData.GameText.GetString(331912);
 								}
 							}
 							else if (scriptId == 2 && row == 1 && subKey == 1)
 							{
-								if (showtype == GameData.GameText.eh1msj65w(331918))
+								if (showtype == GameData.GameText.GetString(331918))
 								{
 									int.TryParse(value, out scores[1]);
 								}
-								else if (showtype != GameData.GameText.eh1msj65w(331936))
+								else if (showtype != GameData.GameText.GetString(331936))
 								{
-									display = display + GameData.GameText.eh1msj65w(331964) + value + GameData.GameText.eh1msj65w(331976);
+									display = display + GameData.GameText.GetString(331964) + value + GameData.GameText.GetString(331976);
 								}
 							}
 							subIndex++;
@@ -230,30 +230,30 @@ namespace melnonia
 					log = string.Concat(new string[]
 					{
 						log,
-						GameData.GameText.eh1msj65w(331982),
+						GameData.GameText.GetString(331982),
 						scriptId.ToString(),
-						GameData.GameText.eh1msj65w(331988),
+						GameData.GameText.GetString(331988),
 						Convert.ToString(scriptId, 16),
-						GameData.GameText.eh1msj65w(331994),
+						GameData.GameText.GetString(331994),
 						blockNo.ToString(),
-						GameData.GameText.eh1msj65w(332000),
+						GameData.GameText.GetString(332000),
 						lengthType.ToString(),
-						GameData.GameText.eh1msj65w(332024),
+						GameData.GameText.GetString(332024),
 						blockNo.ToString(),
-						GameData.GameText.eh1msj65w(332040),
+						GameData.GameText.GetString(332040),
 						valueType.ToString(),
-						GameData.GameText.eh1msj65w(332058),
+						GameData.GameText.GetString(332058),
 						stringLength.ToString(),
-						GameData.GameText.eh1msj65w(332076),
+						GameData.GameText.GetString(332076),
 						value,
-						GameData.GameText.eh1msj65w(332092)
+						GameData.GameText.GetString(332092)
 					});
 				}
 				// The first field decides pk_win. If that field is a list, value still holds the
 				// last entry read from it.
 				if (smode == 1 && scriptId == 0)
 				{
-					if (value == GameData.GameText.eh1msj65w(332102))
+					if (value == GameData.GameText.GetString(332102))
 					{
 						DataGameUser.Base.pk_win = true;
 					}
@@ -278,7 +278,7 @@ namespace melnonia
 				}
 				scriptId++;
 			}
-			if (smode == 1 && showtype == GameData.GameText.eh1msj65w(332108))
+			if (smode == 1 && showtype == GameData.GameText.GetString(332108))
 			{
 				// Ties take the else branch, so scores[1] is printed first. Scores that failed to
 				// parse count as 0.
@@ -287,11 +287,11 @@ namespace melnonia
 					display = string.Concat(new string[]
 					{
 						display,
-						GameData.GameText.eh1msj65w(332126),
+						GameData.GameText.GetString(332126),
 						scores[0].ToString(),
-						GameData.GameText.eh1msj65w(332136),
+						GameData.GameText.GetString(332136),
 						scores[1].ToString(),
-						GameData.GameText.eh1msj65w(332148)
+						GameData.GameText.GetString(332148)
 					});
 				}
 				else
@@ -299,11 +299,11 @@ namespace melnonia
 					display = string.Concat(new string[]
 					{
 						display,
-						GameData.GameText.eh1msj65w(332154),
+						GameData.GameText.GetString(332154),
 						scores[1].ToString(),
-						GameData.GameText.eh1msj65w(332164),
+						GameData.GameText.GetString(332164),
 						scores[0].ToString(),
-						GameData.GameText.eh1msj65w(332176)
+						GameData.GameText.GetString(332176)
 					});
 				}
 			}
@@ -354,7 +354,7 @@ namespace melnonia
 				valueType = 0;
 				stringLength = 0;
 				value = "";
-				log = log + GameData.GameText.eh1msj65w(332182) + ret.Position.ToString() + GameData.GameText.eh1msj65w(332188);
+				log = log + GameData.GameText.GetString(332182) + ret.Position.ToString() + GameData.GameText.GetString(332188);
 				lengthType = (int)Util.ReadByte(ret);
 				if (lengthType == 1)
 				{
@@ -393,17 +393,17 @@ namespace melnonia
 					log = string.Concat(new string[]
 					{
 						log,
-						GameData.GameText.eh1msj65w(332194),
+						GameData.GameText.GetString(332194),
 						ret.Position.ToString(),
-						GameData.GameText.eh1msj65w(332200),
+						GameData.GameText.GetString(332200),
 						scriptId.ToString(),
-						GameData.GameText.eh1msj65w(332208),
+						GameData.GameText.GetString(332208),
 						Convert.ToString(scriptId, 16),
-						GameData.GameText.eh1msj65w(332214),
+						GameData.GameText.GetString(332214),
 						blockNo.ToString(),
-						GameData.GameText.eh1msj65w(332220),
+						GameData.GameText.GetString(332220),
 						rowCount.ToString(),
-						GameData.GameText.eh1msj65w(332240)
+						GameData.GameText.GetString(332240)
 					});
 					for (int row = 0; row < rowCount; row++)
 					{
@@ -413,11 +413,11 @@ namespace melnonia
 						log = string.Concat(new string[]
 						{
 							log,
-							GameData.GameText.eh1msj65w(332252),
+							GameData.GameText.GetString(332252),
 							ret.Position.ToString(),
-							GameData.GameText.eh1msj65w(332258),
+							GameData.GameText.GetString(332258),
 							row.ToString(),
-							GameData.GameText.eh1msj65w(332268)
+							GameData.GameText.GetString(332268)
 						});
 						while (!subDone && ret.Position < ret.Length)
 						{
@@ -428,7 +428,7 @@ namespace melnonia
 							value = "";
 							innerType = 0;
 							subKey = 0;
-							log = log + GameData.GameText.eh1msj65w(332280) + ret.Position.ToString() + GameData.GameText.eh1msj65w(332286);
+							log = log + GameData.GameText.GetString(332280) + ret.Position.ToString() + GameData.GameText.GetString(332286);
 							lengthType = (int)Util.ReadByte(ret);
 							ret.Seek(ret.Position + lengthType, SeekOrigin.Begin);
 							ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
@@ -465,15 +465,15 @@ namespace melnonia
 								log = string.Concat(new string[]
 								{
 									log,
-									GameData.GameText.eh1msj65w(332292),
+									GameData.GameText.GetString(332292),
 									ret.Position.ToString(),
-									GameData.GameText.eh1msj65w(332298),
+									GameData.GameText.GetString(332298),
 									subIndex.ToString(),
-									GameData.GameText.eh1msj65w(332316),
+									GameData.GameText.GetString(332316),
 									Convert.ToString(subKey, 16),
-									GameData.GameText.eh1msj65w(332322),
+									GameData.GameText.GetString(332322),
 									innerCount.ToString(),
-									GameData.GameText.eh1msj65w(332344)
+									GameData.GameText.GetString(332344)
 								});
 								for (int innerRow = 0; innerRow < innerCount; innerRow++)
 								{
@@ -483,11 +483,11 @@ namespace melnonia
 									log = string.Concat(new string[]
 									{
 										log,
-										GameData.GameText.eh1msj65w(332356),
+										GameData.GameText.GetString(332356),
 										ret.Position.ToString(),
-										GameData.GameText.eh1msj65w(332362),
+										GameData.GameText.GetString(332362),
 										innerRow.ToString(),
-										GameData.GameText.eh1msj65w(332386)
+										GameData.GameText.GetString(332386)
 									});
 									while (!innerDone && ret.Position < ret.Length)
 									{
@@ -497,7 +497,7 @@ namespace melnonia
 										stringLength = 0;
 										value = "";
 										innerKey = 0;
-										log = log + GameData.GameText.eh1msj65w(332398) + ret.Position.ToString() + GameData.GameText.eh1msj65w(332404);
+										log = log + GameData.GameText.GetString(332398) + ret.Position.ToString() + GameData.GameText.GetString(332404);
 										lengthType = (int)Util.ReadByte(ret);
 										ret.Seek(ret.Position + lengthType, SeekOrigin.Begin);
 										ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
@@ -526,15 +526,15 @@ namespace melnonia
 										log = string.Concat(new string[]
 										{
 											log,
-											GameData.GameText.eh1msj65w(332410),
+											GameData.GameText.GetString(332410),
 											innerIndex.ToString(),
-											GameData.GameText.eh1msj65w(332432),
+											GameData.GameText.GetString(332432),
 											innerType.ToString(),
-											GameData.GameText.eh1msj65w(332452),
+											GameData.GameText.GetString(332452),
 											stringLength.ToString(),
-											GameData.GameText.eh1msj65w(332470),
+											GameData.GameText.GetString(332470),
 											value,
-											GameData.GameText.eh1msj65w(332486)
+											GameData.GameText.GetString(332486)
 										});
 										innerIndex++;
 										// The inner terminator depends on the enclosing entry's
@@ -560,15 +560,15 @@ namespace melnonia
 								log = string.Concat(new string[]
 								{
 									log,
-									GameData.GameText.eh1msj65w(332496),
+									GameData.GameText.GetString(332496),
 									subIndex.ToString(),
-									GameData.GameText.eh1msj65w(332508),
+									GameData.GameText.GetString(332508),
 									subType.ToString(),
-									GameData.GameText.eh1msj65w(332528),
+									GameData.GameText.GetString(332528),
 									stringLength.ToString(),
-									GameData.GameText.eh1msj65w(332546),
+									GameData.GameText.GetString(332546),
 									value,
-									GameData.GameText.eh1msj65w(332562)
+									GameData.GameText.GetString(332562)
 								});
 							}
 							subIndex++;
@@ -586,23 +586,23 @@ namespace melnonia
 					log = string.Concat(new string[]
 					{
 						log,
-						GameData.GameText.eh1msj65w(332572),
+						GameData.GameText.GetString(332572),
 						scriptId.ToString(),
-						GameData.GameText.eh1msj65w(332578),
+						GameData.GameText.GetString(332578),
 						Convert.ToString(scriptId, 16),
-						GameData.GameText.eh1msj65w(332584),
+						GameData.GameText.GetString(332584),
 						blockNo.ToString(),
-						GameData.GameText.eh1msj65w(332590),
+						GameData.GameText.GetString(332590),
 						lengthType.ToString(),
-						GameData.GameText.eh1msj65w(332614),
+						GameData.GameText.GetString(332614),
 						blockNo.ToString(),
-						GameData.GameText.eh1msj65w(332630),
+						GameData.GameText.GetString(332630),
 						valueType.ToString(),
-						GameData.GameText.eh1msj65w(332648),
+						GameData.GameText.GetString(332648),
 						stringLength.ToString(),
-						GameData.GameText.eh1msj65w(332666),
+						GameData.GameText.GetString(332666),
 						value,
-						GameData.GameText.eh1msj65w(332682)
+						GameData.GameText.GetString(332682)
 					});
 				}
 				if (smode == 1)
@@ -738,7 +738,7 @@ namespace melnonia
 						// The text from the marker onward is cut off before parsing. The number is
 						// then truncated, not rounded: 1234.9 becomes 1234, and a failed parse
 						// gives 0.
-						int cut = value.IndexOf(GameData.GameText.eh1msj65w(332692));
+						int cut = value.IndexOf(GameData.GameText.GetString(332692));
 						if (cut >= 0)
 						{
 							value = value.Substring(0, cut);
@@ -792,7 +792,7 @@ namespace melnonia
 				// When fields 80 to 82 all equal these fixed texts, idle training is treated as
 				// inactive and its counters are zeroed. Otherwise fields 79 to 81 are parsed, each
 				// failure giving 0.
-				if (onlineHook[1] == GameData.GameText.eh1msj65w(332698) && onlineHook[2] == GameData.GameText.eh1msj65w(332704) && onlineHook[3] == GameData.GameText.eh1msj65w(332710))
+				if (onlineHook[1] == GameData.GameText.GetString(332698) && onlineHook[2] == GameData.GameText.GetString(332704) && onlineHook[3] == GameData.GameText.GetString(332710))
 				{
 					DataGameUser.GHookOnline.exp = 0;
 					DataGameUser.GHookOnline.ganwu = 0;
@@ -814,7 +814,7 @@ namespace melnonia
 				int.TryParse(DataGameUser.Base.city_id, out number);
 				if (number != 70 && number < 950)
 				{
-					DataGameUser.Base.city_id = GameData.GameText.eh1msj65w(332716);
+					DataGameUser.Base.city_id = GameData.GameText.GetString(332716);
 				}
 			}
 			return log;

@@ -3,8 +3,6 @@ using System.IO;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 
-using LE_ = StringTable.StringTable;
-
 
 namespace melnonia
 {
@@ -17,7 +15,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_banghui(MemoryStream ret)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(334810), "", 0, 0);
+            return code_fx_rank(ret, StringTable.GetString(334810), "", 0, 0);
         }
 
         /// <summary>
@@ -36,7 +34,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_banghui_level(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(334828), LE_.eh1msj65w(334846), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(334828), StringTable.GetString(334846), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,7 +46,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_banghui_money(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(334860), LE_.eh1msj65w(334878), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(334860), StringTable.GetString(334878), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,13 +58,13 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_banghui_num(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(334892), LE_.eh1msj65w(334910), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(334892), StringTable.GetString(334910), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_bangzhan(MemoryStream ret)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(334920), "", 0, 0);
+            return code_fx_rank(ret, StringTable.GetString(334920), "", 0, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,7 +76,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_bangzhan_linan(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(334940), LE_.eh1msj65w(334960), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(334940), StringTable.GetString(334960), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,7 +88,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_bangzhan_luoyang(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(334974), LE_.eh1msj65w(334994), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(334974), StringTable.GetString(334994), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,7 +100,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_bangzhan_xiangyang(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335012), LE_.eh1msj65w(335032), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335012), StringTable.GetString(335032), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -116,13 +114,13 @@ namespace melnonia
         {
             // Unlike the other paged rankings, this one passes an empty second string while still
             // forwarding smode and page.
-            return code_fx_rank(ret, LE_.eh1msj65w(335054), "", smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335054), "", smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_player(MemoryStream ret)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335070), "", 0, 0);
+            return code_fx_rank(ret, StringTable.GetString(335070), "", 0, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,7 +132,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_player_level(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335086), LE_.eh1msj65w(335102), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335086), StringTable.GetString(335102), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -146,7 +144,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_player_shenwang(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335116), LE_.eh1msj65w(335132), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335116), StringTable.GetString(335132), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -158,7 +156,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_player_toplist(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335152), LE_.eh1msj65w(335168), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335152), StringTable.GetString(335168), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -170,7 +168,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_player_vip(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335186), LE_.eh1msj65w(335202), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335186), StringTable.GetString(335202), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,7 +180,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_player_xianhua(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335212), LE_.eh1msj65w(335228), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335212), StringTable.GetString(335228), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -194,13 +192,13 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_player_zhanxia(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335246), LE_.eh1msj65w(335262), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335246), StringTable.GetString(335262), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_zhanli(MemoryStream ret)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335280), "", 0, 0);
+            return code_fx_rank(ret, StringTable.GetString(335280), "", 0, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -212,7 +210,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_zhanli_all(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335296), LE_.eh1msj65w(335312), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335296), StringTable.GetString(335312), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,7 +222,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_zhanli_beast(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335322), LE_.eh1msj65w(335338), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335322), StringTable.GetString(335338), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -236,7 +234,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_zhanli_kungfu(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335352), LE_.eh1msj65w(335368), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335352), StringTable.GetString(335368), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -248,7 +246,7 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String code_fx_rank_zhanli_xialv(MemoryStream ret, int smode, int page)
         {
-            return code_fx_rank(ret, LE_.eh1msj65w(335384), LE_.eh1msj65w(335400), smode, page);
+            return code_fx_rank(ret, StringTable.GetString(335384), StringTable.GetString(335400), smode, page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -290,7 +288,7 @@ namespace melnonia
                     text3 = "";
                     // The offset is taken before the record is read, so each dump entry shows
                     // where its record starts.
-                    num = num + LE_.eh1msj65w(335414) + ret.Position.ToString() + LE_.eh1msj65w(335420);
+                    num = num + StringTable.GetString(335414) + ret.Position.ToString() + StringTable.GetString(335420);
                     // Key width tag: 1 means a one-byte key and 2 a two-byte key. Any other tag
                     // reads no key and num4 stays 0.
                     num3 = Util.ReadByte(ret);
@@ -336,7 +334,7 @@ namespace melnonia
                     // 1 still stores them.
                     if (num5 != 5)
                     {
-                        num = num + LE_.eh1msj65w(335426) + i.ToString() + LE_.eh1msj65w(335432) + Convert.ToString(i, 16) + LE_.eh1msj65w(335438) + num4.ToString() + LE_.eh1msj65w(335444) + num3.ToString() + LE_.eh1msj65w(335468) + num4.ToString() + LE_.eh1msj65w(335484) + num5.ToString() + LE_.eh1msj65w(335502) + num6.ToString() + LE_.eh1msj65w(335520) + text3 + LE_.eh1msj65w(335536);
+                        num = num + StringTable.GetString(335426) + i.ToString() + StringTable.GetString(335432) + Convert.ToString(i, 16) + StringTable.GetString(335438) + num4.ToString() + StringTable.GetString(335444) + num3.ToString() + StringTable.GetString(335468) + num4.ToString() + StringTable.GetString(335484) + num5.ToString() + StringTable.GetString(335502) + num6.ToString() + StringTable.GetString(335520) + text3 + StringTable.GetString(335536);
                     }
                     if (smode == 1)
                     {
@@ -418,8 +416,7 @@ namespace melnonia
                         num2 = Util.ReadByte(ret);
                         // The length check is strict. With exactly five bytes after the peeked
                         // byte, nothing is skipped and that byte is re-read as a key tag.
-                        bool bLE_ = num2 != 1 && num2 != 2 && ((ret.Position + 5L) < ret.Length);
-                        if (bLE_)
+                        if (num2 != 1 && num2 != 2 && ((ret.Position + 5L) < ret.Length))
                         {
                             ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
                         }

@@ -48,7 +48,7 @@ namespace melnonia
                 typecode = 0;
                 vallen = 0;
                 val = "";
-                str = str + StringTable.StringTable.eh1msj65w(343098) + ret.Position.ToString() + StringTable.StringTable.eh1msj65w(343104);
+                str = str + StringTable.StringTable.GetString(343098) + ret.Position.ToString() + StringTable.StringTable.GetString(343104);
                 // This is a top-level key marker. A marker of 1 means a one-byte key follows and 2
                 // means a 16-bit key follows. Any other marker reads no key and leaves lenextend
                 // at 0, so the trace shows key 0.
@@ -97,7 +97,7 @@ namespace melnonia
                     // The companion count is a single byte, so a list holds at most 255 companions
                     // and zero skips the loop entirely.
                     index2 = Util.ReadByte(ret);
-                    str = str + StringTable.StringTable.eh1msj65w(343110) + index.ToString() + StringTable.StringTable.eh1msj65w(343116) + Convert.ToString(index, 16) + StringTable.StringTable.eh1msj65w(343122) + lenextend.ToString() + StringTable.StringTable.eh1msj65w(343128) + index2.ToString() + StringTable.StringTable.eh1msj65w(343148);
+                    str = str + StringTable.StringTable.GetString(343110) + index.ToString() + StringTable.StringTable.GetString(343116) + Convert.ToString(index, 16) + StringTable.StringTable.GetString(343122) + lenextend.ToString() + StringTable.StringTable.GetString(343128) + index2.ToString() + StringTable.StringTable.GetString(343148);
                     // Each pass parses one companion. The count only bounds the number of
                     // companions; the number of fields in each companion is decided by the
                     // terminator checks further down, not by any length.
@@ -107,7 +107,7 @@ namespace melnonia
                         index2extend = 0;
                         typecode2 = 0;
                         index2abc = 0;
-                        str = str + StringTable.StringTable.eh1msj65w(343160) + ret.Position.ToString() + StringTable.StringTable.eh1msj65w(343166) + i.ToString() + StringTable.StringTable.eh1msj65w(343176);
+                        str = str + StringTable.StringTable.GetString(343160) + ret.Position.ToString() + StringTable.StringTable.GetString(343166) + i.ToString() + StringTable.StringTable.GetString(343176);
                         // Only record 0 has a terminator for a companion's field list (key 0x30).
                         // For any other record this loop runs to the end of the stream on the
                         // first companion.
@@ -121,7 +121,7 @@ namespace melnonia
                             vallen = 0;
                             val = "";
                             index2abc = 0;
-                            str = str + StringTable.StringTable.eh1msj65w(343188) + ret.Position.ToString() + StringTable.StringTable.eh1msj65w(343194);
+                            str = str + StringTable.StringTable.GetString(343188) + ret.Position.ToString() + StringTable.StringTable.GetString(343194);
                             // Keys at this level and the next are length-prefixed, and only the
                             // last of the len bytes is kept as the key. The two seeks skip the
                             // first len - 1 bytes. Example: len 3 read at position 50 leaves the
@@ -165,7 +165,7 @@ namespace melnonia
                                 // byte is still consumed, but its value is replaced by 1.
                                 if (index2abc == 26)
                                     iType = 1;
-                                str = str + StringTable.StringTable.eh1msj65w(343200) + index2extend.ToString() + StringTable.StringTable.eh1msj65w(343214) + Convert.ToString(index2extend, 16) + StringTable.StringTable.eh1msj65w(343220) + Convert.ToString(index2abc, 16) + StringTable.StringTable.eh1msj65w(343226) + iType.ToString() + StringTable.StringTable.eh1msj65w(343246);
+                                str = str + StringTable.StringTable.GetString(343200) + index2extend.ToString() + StringTable.StringTable.GetString(343214) + Convert.ToString(index2extend, 16) + StringTable.StringTable.GetString(343220) + Convert.ToString(index2abc, 16) + StringTable.StringTable.GetString(343226) + iType.ToString() + StringTable.StringTable.GetString(343246);
                                 #region data
                                 // j is the entry index inside the nested list. For key 27 it
                                 // selects the skill slot.
@@ -175,12 +175,12 @@ namespace melnonia
                                     //data
                                     vb = 0;
                                     typecode3 = 0;
-                                    str = str + StringTable.StringTable.eh1msj65w(343258) + ret.Position.ToString() + StringTable.StringTable.eh1msj65w(343264) + j.ToString() + StringTable.StringTable.eh1msj65w(343274);
+                                    str = str + StringTable.StringTable.GetString(343258) + ret.Position.ToString() + StringTable.StringTable.GetString(343264) + j.ToString() + StringTable.StringTable.GetString(343274);
                                     // Each entry ends only at a terminator key checked at the
                                     // bottom of this loop, or at the end of the stream.
                                     while (ret.Position < ret.Length)
                                     {
-                                        str = str + StringTable.StringTable.eh1msj65w(343286) + ret.Position.ToString() + StringTable.StringTable.eh1msj65w(343292);
+                                        str = str + StringTable.StringTable.GetString(343286) + ret.Position.ToString() + StringTable.StringTable.GetString(343292);
                                         len = 0;
                                         lenextend = 0;
                                         typecode3 = 0;
@@ -207,7 +207,7 @@ namespace melnonia
                                             && (index2abc== 0x25 || index2abc == 0x26 || index2abc == 0x27) 
                                             && index3abc == 15)
                                         {
-                                            str = str + StringTable.StringTable.eh1msj65w(343298) + vb.ToString() + StringTable.StringTable.eh1msj65w(343312) + Convert.ToString(vb, 16) + StringTable.StringTable.eh1msj65w(343318) + Convert.ToString(index3abc, 16) + StringTable.StringTable.eh1msj65w(343324);
+                                            str = str + StringTable.StringTable.GetString(343298) + vb.ToString() + StringTable.StringTable.GetString(343312) + Convert.ToString(vb, 16) + StringTable.StringTable.GetString(343318) + Convert.ToString(index3abc, 16) + StringTable.StringTable.GetString(343324);
                                             // ToArray copies the whole buffer on every search. The
                                             // search covers the range from the current position to
                                             // the end of the stream.
@@ -253,7 +253,7 @@ namespace melnonia
                                             val = "";
                                         }
                                         if(typecode3 != 5)
-                                        str = str + StringTable.StringTable.eh1msj65w(343366) + vb.ToString() + StringTable.StringTable.eh1msj65w(343380) + Convert.ToString(vb, 16) + StringTable.StringTable.eh1msj65w(343386) + Convert.ToString(index3abc, 16) + StringTable.StringTable.eh1msj65w(343392) + typecode3.ToString() + StringTable.StringTable.eh1msj65w(343414) + vallen.ToString() + StringTable.StringTable.eh1msj65w(343432) + val + StringTable.StringTable.eh1msj65w(343448);
+                                        str = str + StringTable.StringTable.GetString(343366) + vb.ToString() + StringTable.StringTable.GetString(343380) + Convert.ToString(vb, 16) + StringTable.StringTable.GetString(343386) + Convert.ToString(index3abc, 16) + StringTable.StringTable.GetString(343392) + typecode3.ToString() + StringTable.StringTable.GetString(343414) + vallen.ToString() + StringTable.StringTable.GetString(343432) + val + StringTable.StringTable.GetString(343448);
                                  
                                         //person
                                         if (smode == 1 && i < DataGameUser.Xialv.List.id.Length)
@@ -607,7 +607,7 @@ namespace melnonia
                             // A list-valued field already printed its own header, so only scalar
                             // fields get a line here.
                             if (typecode2 != 5)
-                                str = str + StringTable.StringTable.eh1msj65w(343458) + index2extend.ToString() + StringTable.StringTable.eh1msj65w(343472) + Convert.ToString(index2extend, 16) + StringTable.StringTable.eh1msj65w(343478) + Convert.ToString(index2abc, 16) + StringTable.StringTable.eh1msj65w(343484) + typecode2.ToString() + StringTable.StringTable.eh1msj65w(343508) + vallen.ToString() + StringTable.StringTable.eh1msj65w(343526) + val + StringTable.StringTable.eh1msj65w(343542);
+                                str = str + StringTable.StringTable.GetString(343458) + index2extend.ToString() + StringTable.StringTable.GetString(343472) + Convert.ToString(index2extend, 16) + StringTable.StringTable.GetString(343478) + Convert.ToString(index2abc, 16) + StringTable.StringTable.GetString(343484) + typecode2.ToString() + StringTable.StringTable.GetString(343508) + vallen.ToString() + StringTable.StringTable.GetString(343526) + val + StringTable.StringTable.GetString(343542);
 
                             
                             //person
@@ -755,7 +755,7 @@ namespace melnonia
                 // List records were traced by their header, so only scalar top-level records get a
                 // line here.
                 if (typecode != 5)
-                    str = str + StringTable.StringTable.eh1msj65w(343552) + index.ToString() + StringTable.StringTable.eh1msj65w(343558) + Convert.ToString(index, 16) + StringTable.StringTable.eh1msj65w(343564) + lenextend.ToString() + StringTable.StringTable.eh1msj65w(343570) + len.ToString() + StringTable.StringTable.eh1msj65w(343594) + lenextend.ToString() + StringTable.StringTable.eh1msj65w(343610) + typecode.ToString() + StringTable.StringTable.eh1msj65w(343628) + vallen.ToString() + StringTable.StringTable.eh1msj65w(343646) + val + StringTable.StringTable.eh1msj65w(343662);
+                    str = str + StringTable.StringTable.GetString(343552) + index.ToString() + StringTable.StringTable.GetString(343558) + Convert.ToString(index, 16) + StringTable.StringTable.GetString(343564) + lenextend.ToString() + StringTable.StringTable.GetString(343570) + len.ToString() + StringTable.StringTable.GetString(343594) + lenextend.ToString() + StringTable.StringTable.GetString(343610) + typecode.ToString() + StringTable.StringTable.GetString(343628) + vallen.ToString() + StringTable.StringTable.GetString(343646) + val + StringTable.StringTable.GetString(343662);
 
                 //skip
                 if (ret.Position < ret.Length)

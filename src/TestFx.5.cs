@@ -37,7 +37,7 @@ namespace melnonia
 					valueType = 0;
 					length = 0;
 					value = "";
-					log = log + GameData.GameText.eh1msj65w(300890) + ret.Position.ToString() + GameData.GameText.eh1msj65w(300896);
+					log = log + GameData.GameText.GetString(300890) + ret.Position.ToString() + GameData.GameText.GetString(300896);
 					int header = Util.ReadByte(ret);
 					int number;
 					// A header of 1 means a one-byte key and 2 means a two-byte key. Any other
@@ -86,15 +86,15 @@ namespace melnonia
 						log = string.Concat(new string[]
 						{
 							log,
-							GameData.GameText.eh1msj65w(300902),
+							GameData.GameText.GetString(300902),
 							i.ToString(),
-							GameData.GameText.eh1msj65w(300908),
+							GameData.GameText.GetString(300908),
 							Convert.ToString(i, 16),
-							GameData.GameText.eh1msj65w(300914),
+							GameData.GameText.GetString(300914),
 							key.ToString(),
-							GameData.GameText.eh1msj65w(300920),
+							GameData.GameText.GetString(300920),
 							count.ToString(),
-							GameData.GameText.eh1msj65w(300940)
+							GameData.GameText.GetString(300940)
 						});
 						for (int j = 0; j < count; j++)
 						{
@@ -104,11 +104,11 @@ namespace melnonia
 							log = string.Concat(new string[]
 							{
 								log,
-								GameData.GameText.eh1msj65w(300952),
+								GameData.GameText.GetString(300952),
 								ret.Position.ToString(),
-								GameData.GameText.eh1msj65w(300958),
+								GameData.GameText.GetString(300958),
 								j.ToString(),
-								GameData.GameText.eh1msj65w(300968)
+								GameData.GameText.GetString(300968)
 							});
 							// Each entry runs until the stop condition below. Without it, the
 							// entry consumes everything to the end of the stream.
@@ -122,9 +122,9 @@ namespace melnonia
 								log = string.Concat(new string[]
 								{
 									log,
-									GameData.GameText.eh1msj65w(300980),
+									GameData.GameText.GetString(300980),
 									ret.Position.ToString(),
-									GameData.GameText.eh1msj65w(300986)
+									GameData.GameText.GetString(300986)
 								});
 								// The first byte acts as a key width, and only the last byte of
 								// the key is kept. For example, a 2 at position p gives the
@@ -166,19 +166,19 @@ namespace melnonia
 									log = string.Concat(new string[]
 									{
 										log,
-										GameData.GameText.eh1msj65w(300992),
+										GameData.GameText.GetString(300992),
 										subIndex.ToString(),
-										GameData.GameText.eh1msj65w(301006),
+										GameData.GameText.GetString(301006),
 										Convert.ToString(subIndex, 16),
-										GameData.GameText.eh1msj65w(301012),
+										GameData.GameText.GetString(301012),
 										Convert.ToString(subKey, 16),
-										GameData.GameText.eh1msj65w(301018),
+										GameData.GameText.GetString(301018),
 										subType.ToString(),
-										GameData.GameText.eh1msj65w(301042),
+										GameData.GameText.GetString(301042),
 										length.ToString(),
-										GameData.GameText.eh1msj65w(301060),
+										GameData.GameText.GetString(301060),
 										value,
-										GameData.GameText.eh1msj65w(301076)
+										GameData.GameText.GetString(301076)
 									});
 								}
 								subIndex++;
@@ -195,23 +195,23 @@ namespace melnonia
 						log = string.Concat(new string[]
 						{
 							log,
-							GameData.GameText.eh1msj65w(301086),
+							GameData.GameText.GetString(301086),
 							i.ToString(),
-							GameData.GameText.eh1msj65w(301092),
+							GameData.GameText.GetString(301092),
 							Convert.ToString(i, 16),
-							GameData.GameText.eh1msj65w(301098),
+							GameData.GameText.GetString(301098),
 							key.ToString(),
-							GameData.GameText.eh1msj65w(301104),
+							GameData.GameText.GetString(301104),
 							header.ToString(),
-							GameData.GameText.eh1msj65w(301128),
+							GameData.GameText.GetString(301128),
 							key.ToString(),
-							GameData.GameText.eh1msj65w(301144),
+							GameData.GameText.GetString(301144),
 							valueType.ToString(),
-							GameData.GameText.eh1msj65w(301162),
+							GameData.GameText.GetString(301162),
 							length.ToString(),
-							GameData.GameText.eh1msj65w(301180),
+							GameData.GameText.GetString(301180),
 							value,
-							GameData.GameText.eh1msj65w(301196)
+							GameData.GameText.GetString(301196)
 						});
 					}
 					// For a type 5 field, value holds the last sub-field read. A value that does
@@ -329,7 +329,7 @@ namespace melnonia
 					valueType = 0;
 					length = 0;
 					value = "";
-					log = log + GameData.GameText.eh1msj65w(301206) + ret.Position.ToString() + GameData.GameText.eh1msj65w(301212);
+					log = log + GameData.GameText.GetString(301206) + ret.Position.ToString() + GameData.GameText.GetString(301212);
 					int header = Util.ReadByte(ret);
 					if (header != 1)
 					{
@@ -372,15 +372,15 @@ namespace melnonia
 						log = string.Concat(new string[]
 						{
 							log,
-							GameData.GameText.eh1msj65w(301218),
+							GameData.GameText.GetString(301218),
 							i.ToString(),
-							GameData.GameText.eh1msj65w(301224),
+							GameData.GameText.GetString(301224),
 							Convert.ToString(i, 16),
-							GameData.GameText.eh1msj65w(301230),
+							GameData.GameText.GetString(301230),
 							key.ToString(),
-							GameData.GameText.eh1msj65w(301236),
+							GameData.GameText.GetString(301236),
 							count.ToString(),
-							GameData.GameText.eh1msj65w(301256)
+							GameData.GameText.GetString(301256)
 						});
 						for (int j = 0; j < count; j++)
 						{
@@ -390,11 +390,11 @@ namespace melnonia
 							log = string.Concat(new string[]
 							{
 								log,
-								GameData.GameText.eh1msj65w(301268),
+								GameData.GameText.GetString(301268),
 								ret.Position.ToString(),
-								GameData.GameText.eh1msj65w(301274),
+								GameData.GameText.GetString(301274),
 								j.ToString(),
-								GameData.GameText.eh1msj65w(301284)
+								GameData.GameText.GetString(301284)
 							});
 							while (!done && ret.Position < ret.Length)
 							{
@@ -406,9 +406,9 @@ namespace melnonia
 								log = string.Concat(new string[]
 								{
 									log,
-									GameData.GameText.eh1msj65w(301296),
+									GameData.GameText.GetString(301296),
 									ret.Position.ToString(),
-									GameData.GameText.eh1msj65w(301302)
+									GameData.GameText.GetString(301302)
 								});
 								int skip = Util.ReadByte(ret);
 								ret.Seek(ret.Position + skip, SeekOrigin.Begin);
@@ -444,19 +444,19 @@ namespace melnonia
 									log = string.Concat(new string[]
 									{
 										log,
-										GameData.GameText.eh1msj65w(301308),
+										GameData.GameText.GetString(301308),
 										subIndex.ToString(),
-										GameData.GameText.eh1msj65w(301322),
+										GameData.GameText.GetString(301322),
 										Convert.ToString(subIndex, 16),
-										GameData.GameText.eh1msj65w(301328),
+										GameData.GameText.GetString(301328),
 										Convert.ToString(subKey, 16),
-										GameData.GameText.eh1msj65w(301334),
+										GameData.GameText.GetString(301334),
 										subType.ToString(),
-										GameData.GameText.eh1msj65w(301358),
+										GameData.GameText.GetString(301358),
 										length.ToString(),
-										GameData.GameText.eh1msj65w(301376),
+										GameData.GameText.GetString(301376),
 										value,
-										GameData.GameText.eh1msj65w(301392)
+										GameData.GameText.GetString(301392)
 									});
 								}
 								// This runs after field 3 has set result, so the output is field
@@ -464,7 +464,7 @@ namespace melnonia
 								// 4's first entry.
 								if (smode == 1 && i == 4 && j == 0 && subIndex == 1)
 								{
-									result = result + GameData.GameText.eh1msj65w(301402) + value;
+									result = result + GameData.GameText.GetString(301402) + value;
 								}
 								subIndex++;
 								// Field 0 stops at sub-key 1 and field 4 at sub-key 2. Entries of
@@ -491,23 +491,23 @@ namespace melnonia
 						log = string.Concat(new string[]
 						{
 							log,
-							GameData.GameText.eh1msj65w(301412),
+							GameData.GameText.GetString(301412),
 							i.ToString(),
-							GameData.GameText.eh1msj65w(301418),
+							GameData.GameText.GetString(301418),
 							Convert.ToString(i, 16),
-							GameData.GameText.eh1msj65w(301424),
+							GameData.GameText.GetString(301424),
 							key.ToString(),
-							GameData.GameText.eh1msj65w(301430),
+							GameData.GameText.GetString(301430),
 							header.ToString(),
-							GameData.GameText.eh1msj65w(301454),
+							GameData.GameText.GetString(301454),
 							key.ToString(),
-							GameData.GameText.eh1msj65w(301470),
+							GameData.GameText.GetString(301470),
 							valueType.ToString(),
-							GameData.GameText.eh1msj65w(301488),
+							GameData.GameText.GetString(301488),
 							length.ToString(),
-							GameData.GameText.eh1msj65w(301506),
+							GameData.GameText.GetString(301506),
 							value,
-							GameData.GameText.eh1msj65w(301522)
+							GameData.GameText.GetString(301522)
 						});
 					}
 					if (ret.Position < ret.Length)

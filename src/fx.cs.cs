@@ -52,7 +52,7 @@ namespace melnonia
                 num4 = 0;
                 num6 = 0;
                 str3 = "";
-                str = str + GameData.GameText.eh1msj65w(344442) + ret.Position.ToString() + GameData.GameText.eh1msj65w(344448);
+                str = str + GameData.GameText.GetString(344442) + ret.Position.ToString() + GameData.GameText.GetString(344448);
                 // The tag byte says how the key is stored. 1 means a one-byte key follows and 2
                 // means a two-byte key. Any other tag reads no key, and num3 stays 0.
                 num2 = Util.ReadByte(ret);
@@ -106,15 +106,15 @@ namespace melnonia
                     strArray = new string[]
                     {
                     str,
-                    GameData.GameText.eh1msj65w(344454),
+                    GameData.GameText.GetString(344454),
                     num7.ToString(),
-                    GameData.GameText.eh1msj65w(344460),
+                    GameData.GameText.GetString(344460),
                     Convert.ToString(num7, 16),
-                    GameData.GameText.eh1msj65w(344466),
+                    GameData.GameText.GetString(344466),
                     num3.ToString(),
-                    GameData.GameText.eh1msj65w(344472),
+                    GameData.GameText.GetString(344472),
                     num10.ToString(),
-                    GameData.GameText.eh1msj65w(344492)
+                    GameData.GameText.GetString(344492)
                     };
                     str = string.Concat(strArray);
                     for (num9 = 0; num9 < num10; num9++)
@@ -125,11 +125,11 @@ namespace melnonia
                         strArray = new string[]
                         {
                         str,
-                        GameData.GameText.eh1msj65w(344504),
+                        GameData.GameText.GetString(344504),
                         ret.Position.ToString(),
-                        GameData.GameText.eh1msj65w(344510),
+                        GameData.GameText.GetString(344510),
                         num9.ToString(),
-                        GameData.GameText.eh1msj65w(344520)
+                        GameData.GameText.GetString(344520)
                         };
                         str = string.Concat(strArray);
                         // The end-of-stream test keeps an element without its terminator from
@@ -142,7 +142,7 @@ namespace melnonia
                             num6 = 0;
                             str3 = "";
                             num8 = 0;
-                            str = str + GameData.GameText.eh1msj65w(344532) + ret.Position.ToString() + GameData.GameText.eh1msj65w(344538);
+                            str = str + GameData.GameText.GetString(344532) + ret.Position.ToString() + GameData.GameText.GetString(344538);
                             // The two seeks move the reader num2 - 1 bytes, onto the last key
                             // byte. With tag 1 that byte is the key itself, and with tag 2 the
                             // first key byte is skipped. For example, tag 2 read at position 100
@@ -183,19 +183,19 @@ namespace melnonia
                                 strArray = new string[]
                                 {
                                 str,
-                                GameData.GameText.eh1msj65w(344544),
+                                GameData.GameText.GetString(344544),
                                 num5.ToString(),
-                                GameData.GameText.eh1msj65w(344558),
+                                GameData.GameText.GetString(344558),
                                 Convert.ToString(num5, 16),
-                                GameData.GameText.eh1msj65w(344564),
+                                GameData.GameText.GetString(344564),
                                 Convert.ToString(num8, 16),
-                                GameData.GameText.eh1msj65w(344570),
+                                GameData.GameText.GetString(344570),
                                 num11.ToString(),
-                                GameData.GameText.eh1msj65w(344594),
+                                GameData.GameText.GetString(344594),
                                 num6.ToString(),
-                                GameData.GameText.eh1msj65w(344612),
+                                GameData.GameText.GetString(344612),
                                 str3,
-                                GameData.GameText.eh1msj65w(344628)
+                                GameData.GameText.GetString(344628)
                                 };
                                 str = string.Concat(strArray);
                             }
@@ -287,7 +287,7 @@ namespace melnonia
                                     // method never clears batzhaomuinfo, so repeated calls keep
                                     // adding to it. Only the first sub-field of each element is
                                     // used.
-                                    DataGameUser.Xialv.Hotel.batzhaomuinfo = DataGameUser.Xialv.Hotel.batzhaomuinfo + str3 + GameData.GameText.eh1msj65w(344638);
+                                    DataGameUser.Xialv.Hotel.batzhaomuinfo = DataGameUser.Xialv.Hotel.batzhaomuinfo + str3 + GameData.GameText.GetString(344638);
                                 }
                             }
                             // The counter advances after storing, so the first sub-field is
@@ -314,23 +314,23 @@ namespace melnonia
                     strArray = new string[]
                     {
                         str,
-                        GameData.GameText.eh1msj65w(344644),
+                        GameData.GameText.GetString(344644),
                         num7.ToString(),
-                        GameData.GameText.eh1msj65w(344650),
+                        GameData.GameText.GetString(344650),
                         Convert.ToString(num7, 16),
-                        GameData.GameText.eh1msj65w(344656),
+                        GameData.GameText.GetString(344656),
                         num3.ToString(),
-                        GameData.GameText.eh1msj65w(344662),
+                        GameData.GameText.GetString(344662),
                         num2.ToString(),
-                        GameData.GameText.eh1msj65w(344686),
+                        GameData.GameText.GetString(344686),
                         num3.ToString(),
-                        GameData.GameText.eh1msj65w(344702),
+                        GameData.GameText.GetString(344702),
                         num4.ToString(),
-                        GameData.GameText.eh1msj65w(344720),
+                        GameData.GameText.GetString(344720),
                         num6.ToString(),
-                        GameData.GameText.eh1msj65w(344738),
+                        GameData.GameText.GetString(344738),
                         str3,
-                        GameData.GameText.eh1msj65w(344754)
+                        GameData.GameText.GetString(344754)
                     };
                     str = string.Concat(strArray);
                 }
@@ -441,7 +441,7 @@ namespace melnonia
                 num4 = 0;
                 num5 = 0;
                 str3 = "";
-                str = str + GameData.GameText.eh1msj65w(344764) + ret.Position.ToString() + GameData.GameText.eh1msj65w(344770);
+                str = str + GameData.GameText.GetString(344764) + ret.Position.ToString() + GameData.GameText.GetString(344770);
                 num2 = Util.ReadByte(ret);
                 switch (num2)
                 {
@@ -491,23 +491,23 @@ namespace melnonia
                     strArray = new string[]
                     {
                     str,
-                    GameData.GameText.eh1msj65w(344776),
+                    GameData.GameText.GetString(344776),
                     num6.ToString(),
-                    GameData.GameText.eh1msj65w(344782),
+                    GameData.GameText.GetString(344782),
                     Convert.ToString(num6, 16),
-                    GameData.GameText.eh1msj65w(344788),
+                    GameData.GameText.GetString(344788),
                     num3.ToString(),
-                    GameData.GameText.eh1msj65w(344794),
+                    GameData.GameText.GetString(344794),
                     num2.ToString(),
-                    GameData.GameText.eh1msj65w(344818),
+                    GameData.GameText.GetString(344818),
                     num3.ToString(),
-                    GameData.GameText.eh1msj65w(344834),
+                    GameData.GameText.GetString(344834),
                     num4.ToString(),
-                    GameData.GameText.eh1msj65w(344852),
+                    GameData.GameText.GetString(344852),
                     num5.ToString(),
-                    GameData.GameText.eh1msj65w(344870),
+                    GameData.GameText.GetString(344870),
                     str3,
-                    GameData.GameText.eh1msj65w(344886)
+                    GameData.GameText.GetString(344886)
                     };
                     str = string.Concat(strArray);
                 }
@@ -633,7 +633,7 @@ namespace melnonia
                 num4 = 0;
                 num6 = 0;
                 str5 = "";
-                str2 = str2 + GameData.GameText.eh1msj65w(344896) + ret.Position.ToString() + GameData.GameText.eh1msj65w(344902);
+                str2 = str2 + GameData.GameText.GetString(344896) + ret.Position.ToString() + GameData.GameText.GetString(344902);
                 num2 = Util.ReadByte(ret);
                 switch (num2)
                 {
@@ -681,15 +681,15 @@ namespace melnonia
                     strArray = new string[]
                     {
                         str2,
-                        GameData.GameText.eh1msj65w(344908),
+                        GameData.GameText.GetString(344908),
                         num7.ToString(),
-                        GameData.GameText.eh1msj65w(344914),
+                        GameData.GameText.GetString(344914),
                         Convert.ToString(num7, 16),
-                        GameData.GameText.eh1msj65w(344920),
+                        GameData.GameText.GetString(344920),
                         num3.ToString(),
-                        GameData.GameText.eh1msj65w(344926),
+                        GameData.GameText.GetString(344926),
                         num9.ToString(),
-                        GameData.GameText.eh1msj65w(344946)
+                        GameData.GameText.GetString(344946)
                     };
                     str2 = string.Concat(strArray);
                     for (num10 = 0; num10 < num9; num10++)
@@ -700,11 +700,11 @@ namespace melnonia
                         strArray = new string[]
                         {
                             str2,
-                            GameData.GameText.eh1msj65w(344958),
+                            GameData.GameText.GetString(344958),
                             ret.Position.ToString(),
-                            GameData.GameText.eh1msj65w(344964),
+                            GameData.GameText.GetString(344964),
                             num10.ToString(),
-                            GameData.GameText.eh1msj65w(344974)
+                            GameData.GameText.GetString(344974)
                         };
                         str2 = string.Concat(strArray);
                         while (!flag && ret.Position < ret.Length)
@@ -715,7 +715,7 @@ namespace melnonia
                             num6 = 0;
                             str5 = "";
                             num8 = 0;
-                            str2 = str2 + GameData.GameText.eh1msj65w(344986) + ret.Position.ToString() + GameData.GameText.eh1msj65w(344992);
+                            str2 = str2 + GameData.GameText.GetString(344986) + ret.Position.ToString() + GameData.GameText.GetString(344992);
                             num2 = Util.ReadByte(ret);
                             ret.Seek(ret.Position + num2, SeekOrigin.Begin);
                             ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
@@ -750,19 +750,19 @@ namespace melnonia
                                 strArray = new string[]
                                 {
                                     str2,
-                                    GameData.GameText.eh1msj65w(344998),
+                                    GameData.GameText.GetString(344998),
                                     num12.ToString(),
-                                    GameData.GameText.eh1msj65w(345012),
+                                    GameData.GameText.GetString(345012),
                                     Convert.ToString(num12, 16),
-                                    GameData.GameText.eh1msj65w(345018),
+                                    GameData.GameText.GetString(345018),
                                     Convert.ToString(num8, 16),
-                                    GameData.GameText.eh1msj65w(345024),
+                                    GameData.GameText.GetString(345024),
                                     num5.ToString(),
-                                    GameData.GameText.eh1msj65w(345048),
+                                    GameData.GameText.GetString(345048),
                                     num6.ToString(),
-                                    GameData.GameText.eh1msj65w(345066),
+                                    GameData.GameText.GetString(345066),
                                     str5,
-                                    GameData.GameText.eh1msj65w(345082)
+                                    GameData.GameText.GetString(345082)
                                 };
                                 str2 = string.Concat(strArray);
                             }
@@ -854,23 +854,23 @@ namespace melnonia
                     strArray = new string[]
                     {
                         str2,
-                        GameData.GameText.eh1msj65w(345092),
+                        GameData.GameText.GetString(345092),
                         num7.ToString(),
-                        GameData.GameText.eh1msj65w(345098),
+                        GameData.GameText.GetString(345098),
                         Convert.ToString(num7, 16),
-                        GameData.GameText.eh1msj65w(345104),
+                        GameData.GameText.GetString(345104),
                         num3.ToString(),
-                        GameData.GameText.eh1msj65w(345110),
+                        GameData.GameText.GetString(345110),
                         num2.ToString(),
-                        GameData.GameText.eh1msj65w(345134),
+                        GameData.GameText.GetString(345134),
                         num3.ToString(),
-                        GameData.GameText.eh1msj65w(345150),
+                        GameData.GameText.GetString(345150),
                         num4.ToString(),
-                        GameData.GameText.eh1msj65w(345168),
+                        GameData.GameText.GetString(345168),
                         num6.ToString(),
-                        GameData.GameText.eh1msj65w(345186),
+                        GameData.GameText.GetString(345186),
                         str5,
-                        GameData.GameText.eh1msj65w(345202)
+                        GameData.GameText.GetString(345202)
                     };
                     str2 = string.Concat(strArray);
                 }

@@ -44,9 +44,9 @@ namespace melnonia
                     text = string.Concat(new object[]
                     {
                         text,
-                        GameData.GameText.eh1msj65w(338834),
+                        GameData.GameText.GetString(338834),
                         ret.Position,
-                        GameData.GameText.eh1msj65w(338840)
+                        GameData.GameText.GetString(338840)
                     });
                     // Key-width byte. 1 means a 1-byte key and 2 means an Int16 key. Any other
                     // value reads no key bytes and leaves the key at 0.
@@ -93,13 +93,13 @@ namespace melnonia
                         // Element count, one byte, so at most 255 elements per list.
                         int num10 = Util.ReadByte(ret);
                         int num11;
-                        text = text + GameData.GameText.eh1msj65w(338846) + num7.ToString() + GameData.GameText.eh1msj65w(338852) + Convert.ToString(num7, 16) + GameData.GameText.eh1msj65w(338858) + num3.ToString() + GameData.GameText.eh1msj65w(338864) + num10.ToString() + GameData.GameText.eh1msj65w(338884);
+                        text = text + GameData.GameText.GetString(338846) + num7.ToString() + GameData.GameText.GetString(338852) + Convert.ToString(num7, 16) + GameData.GameText.GetString(338858) + num3.ToString() + GameData.GameText.GetString(338864) + num10.ToString() + GameData.GameText.GetString(338884);
                         for (int i = 0; i < num10; i++)
                         {
                             flag = false;
                             num8 = 0;
                             num5 = 0;
-                            text = text + GameData.GameText.eh1msj65w(338896) + ret.Position.ToString() + GameData.GameText.eh1msj65w(338902) + i.ToString() + GameData.GameText.eh1msj65w(338912);
+                            text = text + GameData.GameText.GetString(338896) + ret.Position.ToString() + GameData.GameText.GetString(338902) + i.ToString() + GameData.GameText.GetString(338912);
                             // Reads the fields of one element until its end key or the end of the
                             // stream. If the stream runs out early, the remaining elements read
                             // nothing.
@@ -111,7 +111,7 @@ namespace melnonia
                                 num6 = 0;
                                 text3 = "";
                                 num9 = 0;
-                                text = text + GameData.GameText.eh1msj65w(338924) + ret.Position.ToString() + GameData.GameText.eh1msj65w(338930);
+                                text = text + GameData.GameText.GetString(338924) + ret.Position.ToString() + GameData.GameText.GetString(338930);
                                 // Field key block length. The two seeks skip num2 - 1 bytes and
                                 // then read the last byte of the block as the key. Example: the
                                 // length byte at 10 holds 3, so bytes 11 and 12 are skipped and
@@ -152,14 +152,14 @@ namespace melnonia
                                     int i2 = 0;
                                     int num14 = 0;
                                     num11 = Util.ReadByte(ret);
-                                    text = text + GameData.GameText.eh1msj65w(338936) + num8.ToString() + GameData.GameText.eh1msj65w(338950) + Convert.ToString(num8, 16) + GameData.GameText.eh1msj65w(338956) + Convert.ToString(num9, 16) + GameData.GameText.eh1msj65w(338962) + num11.ToString() + GameData.GameText.eh1msj65w(338982);
+                                    text = text + GameData.GameText.GetString(338936) + num8.ToString() + GameData.GameText.GetString(338950) + Convert.ToString(num8, 16) + GameData.GameText.GetString(338956) + Convert.ToString(num9, 16) + GameData.GameText.GetString(338962) + num11.ToString() + GameData.GameText.GetString(338982);
                                     num13 = 0;
                                     while (num13 < num11)
                                     {
                                         flag2 = false;
                                         num12 = 0;
                                         num14 = 0;
-                                        text = text + GameData.GameText.eh1msj65w(338994) + ret.Position.ToString() + GameData.GameText.eh1msj65w(339000) + num13.ToString() + GameData.GameText.eh1msj65w(339014);
+                                        text = text + GameData.GameText.GetString(338994) + ret.Position.ToString() + GameData.GameText.GetString(339000) + num13.ToString() + GameData.GameText.GetString(339014);
                                         // A nested element ends only on the index-11 / key-2 /
                                         // inner-key-52 match or at the end of the stream. In any
                                         // other record, one nested element consumes the rest of
@@ -172,7 +172,7 @@ namespace melnonia
                                             num6 = 0;
                                             text3 = "";
                                             i2 = 0;
-                                            text = text + GameData.GameText.eh1msj65w(339026) + ret.Position.ToString() + GameData.GameText.eh1msj65w(339032);
+                                            text = text + GameData.GameText.GetString(339026) + ret.Position.ToString() + GameData.GameText.GetString(339032);
                                             num2 = Util.ReadByte(ret);
                                             ret.Seek(ret.Position + (long)num2, SeekOrigin.Begin);
                                             ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
@@ -207,19 +207,19 @@ namespace melnonia
                                             text = string.Concat(new string[]
                                             {
                                                 text,
-                                                GameData.GameText.eh1msj65w(339038),
+                                                GameData.GameText.GetString(339038),
                                                 num12.ToString(),
-                                                GameData.GameText.eh1msj65w(339056),
+                                                GameData.GameText.GetString(339056),
                                                 Convert.ToString(num12, 16),
-                                                GameData.GameText.eh1msj65w(339062),
+                                                GameData.GameText.GetString(339062),
                                                 Convert.ToString(i2, 16),
-                                                GameData.GameText.eh1msj65w(339068),
+                                                GameData.GameText.GetString(339068),
                                                 num14.ToString(),
-                                                GameData.GameText.eh1msj65w(339090),
+                                                GameData.GameText.GetString(339090),
                                                 num6.ToString(),
-                                                GameData.GameText.eh1msj65w(339108),
+                                                GameData.GameText.GetString(339108),
                                                 text3,
-                                                GameData.GameText.eh1msj65w(339124)
+                                                GameData.GameText.GetString(339124)
                                             });
                                             num12++;
                                             if (num7 == 11 && num9 == 2 && i2 == 52)
@@ -241,19 +241,19 @@ namespace melnonia
                                     text = string.Concat(new string[]
                                     {
                                         text,
-                                        GameData.GameText.eh1msj65w(339134),
+                                        GameData.GameText.GetString(339134),
                                         num8.ToString(),
-                                        GameData.GameText.eh1msj65w(339148),
+                                        GameData.GameText.GetString(339148),
                                         Convert.ToString(num8, 16),
-                                        GameData.GameText.eh1msj65w(339154),
+                                        GameData.GameText.GetString(339154),
                                         Convert.ToString(num9, 16),
-                                        GameData.GameText.eh1msj65w(339160),
+                                        GameData.GameText.GetString(339160),
                                         num5.ToString(),
-                                        GameData.GameText.eh1msj65w(339184),
+                                        GameData.GameText.GetString(339184),
                                         num6.ToString(),
-                                        GameData.GameText.eh1msj65w(339202),
+                                        GameData.GameText.GetString(339202),
                                         text3,
-                                        GameData.GameText.eh1msj65w(339218)
+                                        GameData.GameText.GetString(339218)
                                     });
                                 }
                                 // Fields are stored by their position in the element (num8), not
@@ -323,23 +323,23 @@ namespace melnonia
                         text = string.Concat(new string[]
                         {
                             text,
-                            GameData.GameText.eh1msj65w(339228),
+                            GameData.GameText.GetString(339228),
                             num7.ToString(),
-                            GameData.GameText.eh1msj65w(339234),
+                            GameData.GameText.GetString(339234),
                             Convert.ToString(num7, 16),
-                            GameData.GameText.eh1msj65w(339240),
+                            GameData.GameText.GetString(339240),
                             num3.ToString(),
-                            GameData.GameText.eh1msj65w(339246),
+                            GameData.GameText.GetString(339246),
                             num2.ToString(),
-                            GameData.GameText.eh1msj65w(339270),
+                            GameData.GameText.GetString(339270),
                             num3.ToString(),
-                            GameData.GameText.eh1msj65w(339286),
+                            GameData.GameText.GetString(339286),
                             num4.ToString(),
-                            GameData.GameText.eh1msj65w(339304),
+                            GameData.GameText.GetString(339304),
                             num6.ToString(),
-                            GameData.GameText.eh1msj65w(339322),
+                            GameData.GameText.GetString(339322),
                             text3,
-                            GameData.GameText.eh1msj65w(339338)
+                            GameData.GameText.GetString(339338)
                         });
                     }
                     // Separator check between records. A byte that is not 1 or 2, with more than 5
@@ -415,9 +415,9 @@ namespace melnonia
                     text = string.Concat(new object[]
                     {
                         text,
-                        GameData.GameText.eh1msj65w(339348),
+                        GameData.GameText.GetString(339348),
                         ret.Position,
-                        GameData.GameText.eh1msj65w(339354)
+                        GameData.GameText.GetString(339354)
                     });
                     num2 = Util.ReadByte(ret);
                     switch (num2)
@@ -457,13 +457,13 @@ namespace melnonia
                         bool flag = false;
                         // One-byte element count, so at most 255 quests per reply.
                         int num10 = Util.ReadByte(ret);
-                        text = text + GameData.GameText.eh1msj65w(339360) + num7.ToString() + GameData.GameText.eh1msj65w(339366) + Convert.ToString(num7, 16) + GameData.GameText.eh1msj65w(339372) + num3.ToString() + GameData.GameText.eh1msj65w(339378) + num10.ToString() + GameData.GameText.eh1msj65w(339398);
+                        text = text + GameData.GameText.GetString(339360) + num7.ToString() + GameData.GameText.GetString(339366) + Convert.ToString(num7, 16) + GameData.GameText.GetString(339372) + num3.ToString() + GameData.GameText.GetString(339378) + num10.ToString() + GameData.GameText.GetString(339398);
                         for (int i = 0; i < num10; i++)
                         {
                             flag = false;
                             num8 = 0;
                             num5 = 0;
-                            text = text + GameData.GameText.eh1msj65w(339410) + ret.Position.ToString() + GameData.GameText.eh1msj65w(339416) + i.ToString() + GameData.GameText.eh1msj65w(339426);
+                            text = text + GameData.GameText.GetString(339410) + ret.Position.ToString() + GameData.GameText.GetString(339416) + i.ToString() + GameData.GameText.GetString(339426);
                             // Reads the fields of one quest until key 8 in record 6. In any other
                             // record an element runs to the end of the stream.
                             while (ret.Position < ret.Length)
@@ -474,7 +474,7 @@ namespace melnonia
                                 num6 = 0;
                                 text3 = "";
                                 num9 = 0;
-                                text = text + GameData.GameText.eh1msj65w(339438) + ret.Position.ToString() + GameData.GameText.eh1msj65w(339444);
+                                text = text + GameData.GameText.GetString(339438) + ret.Position.ToString() + GameData.GameText.GetString(339444);
                                 num2 = Util.ReadByte(ret);
                                 // The key is the last byte of a num2-byte block, so num2 - 1 bytes
                                 // are skipped first. With a length of 0, the length byte is read
@@ -514,19 +514,19 @@ namespace melnonia
                                     text = string.Concat(new string[]
                                     {
                                         text,
-                                        GameData.GameText.eh1msj65w(339450),
+                                        GameData.GameText.GetString(339450),
                                         num8.ToString(),
-                                        GameData.GameText.eh1msj65w(339464),
+                                        GameData.GameText.GetString(339464),
                                         Convert.ToString(num8, 16),
-                                        GameData.GameText.eh1msj65w(339470),
+                                        GameData.GameText.GetString(339470),
                                         Convert.ToString(num9, 16),
-                                        GameData.GameText.eh1msj65w(339476),
+                                        GameData.GameText.GetString(339476),
                                         num5.ToString(),
-                                        GameData.GameText.eh1msj65w(339500),
+                                        GameData.GameText.GetString(339500),
                                         num6.ToString(),
-                                        GameData.GameText.eh1msj65w(339518),
+                                        GameData.GameText.GetString(339518),
                                         text3,
-                                        GameData.GameText.eh1msj65w(339534)
+                                        GameData.GameText.GetString(339534)
                                     });
                                 }
                                 // Fields are stored by position in the element (num8), not by key.
@@ -567,7 +567,7 @@ namespace melnonia
                                         case 7:
                                             // The reward text is passed through a substitution of
                                             // one fixed string for another before it is stored.
-                                            DataGameUser.Task.List.task_reward[i] = text3.Replace(GameData.GameText.eh1msj65w(339544), GameData.GameText.eh1msj65w(339550));
+                                            DataGameUser.Task.List.task_reward[i] = text3.Replace(GameData.GameText.GetString(339544), GameData.GameText.GetString(339550));
                                             break;
                                         case 8:
                                             int.TryParse(text3, out num);
@@ -594,23 +594,23 @@ namespace melnonia
                         text = string.Concat(new string[]
                         {
                             text,
-                            GameData.GameText.eh1msj65w(339556),
+                            GameData.GameText.GetString(339556),
                             num7.ToString(),
-                            GameData.GameText.eh1msj65w(339562),
+                            GameData.GameText.GetString(339562),
                             Convert.ToString(num7, 16),
-                            GameData.GameText.eh1msj65w(339568),
+                            GameData.GameText.GetString(339568),
                             num3.ToString(),
-                            GameData.GameText.eh1msj65w(339574),
+                            GameData.GameText.GetString(339574),
                             num2.ToString(),
-                            GameData.GameText.eh1msj65w(339598),
+                            GameData.GameText.GetString(339598),
                             num3.ToString(),
-                            GameData.GameText.eh1msj65w(339614),
+                            GameData.GameText.GetString(339614),
                             num4.ToString(),
-                            GameData.GameText.eh1msj65w(339632),
+                            GameData.GameText.GetString(339632),
                             num6.ToString(),
-                            GameData.GameText.eh1msj65w(339650),
+                            GameData.GameText.GetString(339650),
                             text3,
-                            GameData.GameText.eh1msj65w(339666)
+                            GameData.GameText.GetString(339666)
                         });
                     }
                     // Header records 1 to 5 store the scalar value of the record just read. A
