@@ -16,7 +16,7 @@ namespace melnonia
     {
         [MethodImpl(MethodImplOptions.NoInlining)] public static void WebBase(string ret) { TestFx.code_fx_webbest(ret); }
         // The profile reply: the positional reader fills the player and the server time (the pairing the
-        // debug tool uses in FormMain.15.cs), the keyed one login_token.
+        // debug tool uses in FormMain.Buttons.WulinShenghuiToChatKeyPress.cs), the keyed one login_token.
         [MethodImpl(MethodImplOptions.NoInlining)] public static void GameBase(MemoryStream ms) { TestFx.code_fx_player_me_update(ms, 1); TestFx.code_fx_playerupdate(ms); }
         [MethodImpl(MethodImplOptions.NoInlining)] public static void GameBaseAll(MemoryStream ms) { TestFx.code_fx_player_me_update(ms, 1); }
         [MethodImpl(MethodImplOptions.NoInlining)] public static void SocketChatIp(string ret) { TestFx.code_fx_sockchatip(ret); }

@@ -6,9 +6,9 @@ namespace melnonia
     /// <summary>
     /// The requests that the game-area actions of FormMain (bed, city, guild altar and task start,
     /// house servants and thief reward, mail lists, rankings) send and no other DataGamePost file
-    /// holds. They take the shape of DataGamePost.4.cs: the PageCommon page, "ac=" plus the
+    /// holds. They take the shape of DataGamePost.ShenbingToTianguan.cs: the PageCommon page, "ac=" plus the
     /// lower-case name without "get", stamp, device_id, uid and sid, then the arguments as given.
-    /// The two house requests take the shape of their house neighbours in DataGamePost.2.cs
+    /// The two house requests take the shape of their house neighbours in DataGamePost.HouseToHunshiBao.cs
     /// ("c=info&amp;a=" plus the method name).
     /// </summary>
     internal partial class DataGamePost

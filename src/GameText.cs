@@ -20,65 +20,65 @@ namespace StringTable
             // FormMain.cs
             { 316, false }, { 320, true }, { 324, true }, { 328, true }, { 332, true }, { 336, false },
             { 340, false }, { 344, true },
-            // FormMain.9.cs
+            // FormMain.Buttons.BangHuiToDebugCookies.cs
             { 816, false }, { 820, true }, { 824, false }, { 828, false }, { 832, true }, { 836, false },
             { 840, true }, { 844, true }, { 848, true },
-            // FormMain.13.cs
+            // FormMain.Buttons.GhookToHouseFriend.cs
             { 1092, false }, { 1096, false }, { 1100, false }, { 1104, false }, { 1108, true },
             { 1112, true }, { 1116, true }, { 1120, false }, { 1124, false }, { 1128, false }, { 1132, true },
             { 1136, true }, { 1140, true }, { 1144, false }, { 1148, false }, { 1152, false }, { 1156, true },
-            // FormMain.14.cs
+            // FormMain.Buttons.HouseXianhuaToLoginReward.cs
             { 1160, true }, { 1164, false }, { 1168, true }, { 1172, false }, { 1176, false }, { 1180, true },
             { 1184, true }, { 1188, true }, { 1192, false }, { 1196, true }, { 1200, false }, { 1204, true },
             { 1208, true }, { 1212, true }, { 1216, false }, { 1220, false }, { 1224, false },
             { 1228, false }, { 1232, true },
-            // FormMain.16.cs
+            // FormMain.Changes.ChatToDataInit.cs
             { 1460, true }, { 1464, true }, { 1468, false }, { 1472, true },
-            // FormMain.17.cs
+            // FormMain.DataInit.HuayuanToRank.cs
             { 1548, true }, { 1552, true }, { 1556, false }, { 1560, true }, { 1564, false }, { 1568, false },
             { 1572, true }, { 1576, true }, { 1580, true }, { 1584, true }, { 1588, true },
-            // FormMain.18.cs
+            // FormMain.DataUpdate.HouseToKuafuZhengba.cs
             { 1704, true }, { 1708, true }, { 1712, true }, { 1716, false }, { 1720, true }, { 1724, true },
             { 1728, false }, { 1732, true }, { 1736, true }, { 1740, true },
-            // FormMain.19.cs
+            // FormMain.DataUpdate.KungfuToXialv.cs
             { 1744, false }, { 1748, true }, { 1752, true }, { 1756, false }, { 1760, true }, { 1764, false },
             { 1768, false }, { 1772, false }, { 1776, true }, { 1780, true }, { 1784, true },
-            // FormMain.20.cs
+            // FormMain.Clear.AutoTaskToGhook.cs
             { 1788, true }, { 1792, true }, { 1796, false }, { 1800, false }, { 1804, true }, { 1808, true },
             { 1812, true }, { 1816, true }, { 1820, true },
-            // FormMain.21.cs
+            // FormMain.Clear.GhookOfflineToKillBeast.cs
             { 1824, false }, { 1828, false }, { 1832, true }, { 1836, false },
-            // FormMain.25.cs
+            // FormMain.Show.BangHuiTaskToEscort.cs
             { 2004, false }, { 2008, true }, { 2012, true }, { 2016, false }, { 2020, true }, { 2024, true },
             { 2028, true }, { 2032, true },
-            // FormMain.27.cs
+            // FormMain.Show.HouseAnmoToFish.cs
             { 2068, false }, { 2072, true }, { 2076, false },
-            // FormMain.28.cs
+            // FormMain.Show.HouseJiepu.cs
             { 2080, true },
-            // FormMain.29.cs
+            // FormMain.Show.HouseTreeToHuayuan.cs
             { 2084, true }, { 2088, true }, { 2092, false }, { 2096, false }, { 2100, false }, { 2104, true },
             { 2108, true }, { 2112, false }, { 2116, false },
-            // FormMain.33.cs
+            // FormMain.Show.WulinShenghuiToXialvHotel.cs
             { 2324, false }, { 2328, false }, { 2332, false }, { 2336, false },
-            // FormMain.34.cs
+            // FormMain.Show.XialvListToZhanxia.cs
             { 2340, true }, { 2344, true },
-            // FormMain.35.cs
+            // FormMain.Labels.AutoTaskToGhookLog.cs
             { 2364, false }, { 2368, false }, { 2372, false }, { 2376, false }, { 2380, false },
             { 2384, true }, { 2388, true }, { 2392, true }, { 2396, true }, { 2400, true }, { 2404, true },
             { 2408, false },
-            // FormMain.38.cs
+            // FormMain.Menus.BagToBangHuiTask.cs
             { 2620, false }, { 2624, true }, { 2628, false }, { 2632, false }, { 2636, true },
             { 2640, false }, { 2644, true }, { 2648, false }, { 2652, false }, { 2656, false },
             { 2660, true }, { 2664, true }, { 2668, false },
-            // FormMain.39.cs
+            // FormMain.Menus.BangHuiTaskToGhookOfflineRoom.cs
             { 2672, false }, { 2676, false }, { 2680, false }, { 2684, false }, { 2688, false },
             { 2692, true }, { 2696, true }, { 2700, false }, { 2704, false }, { 2708, false },
             { 2712, false }, { 2716, true }, { 2720, true }, { 2724, false },
-            // FormMain.40.cs
+            // FormMain.Menus.GhookOfflineRoomToMailListSystem.cs
             { 2728, false }, { 2732, true }, { 2736, false }, { 2740, true }, { 2744, false },
             { 2748, false }, { 2752, false }, { 2756, false }, { 2760, false }, { 2764, false },
             { 2768, false }, { 2772, false }, { 2776, true }, { 2780, false }, { 2784, false },
-            // FormMain.44.cs
+            // FormMain.Config.LogAndSaveIni.cs
             { 2948, false }, { 2952, false }, { 2956, true }, { 2960, false }, { 2964, false },
             { 2968, true },
         };
@@ -121,7 +121,7 @@ namespace StringTable
     }
 }
 
-// FormMain.28.cs writes melnonia.GameData.GameText, so GameData sits in melnonia; inside
+// FormMain.Show.HouseJiepu.cs writes melnonia.GameData.GameText, so GameData sits in melnonia; inside
 // namespace melnonia, GameData.GameText and "using GameData;" name it as well.
 namespace melnonia.GameData
 {

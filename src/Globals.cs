@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 namespace melnonia
 {
     /// <summary>
-    /// The obfuscator's string call that TestFX.33.cs uses. Its data is not in the source, so,
+    /// The obfuscator's string call that TestFx.KungfuToLoginReward.cs uses. Its data is not in the source, so,
     /// like the hidden string table, it gives the placeholder "#" + n and decodes nothing.
     /// </summary>
     internal class Globals

@@ -1,7 +1,7 @@
 // Stand-in for the SHDocVw (Microsoft Internet Controls) and mshtml (Microsoft HTML Object
-// Library) COM interop namespaces. The files only import them (`using SHDocVw;` in Program.2.cs,
-// TestFx.9.cs, TestFx.34.cs, FormMain.5.cs, FormMain.29.cs, FormMain_action_huayuan.cs;
-// `using mshtml;` in Program.2.cs, FormMain.26.cs) and call none of their members, so each
+// Library) COM interop namespaces. The files only import them (`using SHDocVw;` in TestFx.TaskDayToTianguan.cs,
+// TestFx.DicToEscortSelect.cs, TestFx.LoginRewardToMail.cs, FormMain.Actions.HouseTreeToHunshiBao.cs, FormMain.Show.HouseTreeToHuayuan.cs, FormMain_action_huayuan.cs;
+// `using mshtml;` in TestFx.TaskDayToTianguan.cs, FormMain.Show.EscortSelectToGhookOnline.cs) and call none of their members, so each
 // namespace holds one empty interface.
 namespace SHDocVw
 {

@@ -6,7 +6,7 @@ using Xunit;
 namespace melnonia.Tests
 {
     /// <summary>
-    /// The rankings: player, guild, bangzhan, mizhen and the lists of FormMain.7.cs. The ranking
+    /// The rankings: player, guild, bangzhan, mizhen and the lists of FormMain.Actions.RankToSocket.cs. The ranking
     /// reader (TestFx.code_fx_rank) stores rows and page counts only under its class names, which
     /// come from the hidden table and are placeholders here, so the lists stay empty: these tests
     /// check that each list is cleared and what reached the server.
@@ -77,7 +77,7 @@ namespace melnonia.Tests
             });
         }
 
-        // FormMain.7.cs: the mode boxes pick the pages (Get1 page 1, Get3 pages 11-20; with no page
+        // FormMain.Actions.RankToSocket.cs: the mode boxes pick the pages (Get1 page 1, Get3 pages 11-20; with no page
         // count known the range runs on), and a server message stops the fetch.
         [Fact]
         public void TopListPagesFollowTheModeBoxes()

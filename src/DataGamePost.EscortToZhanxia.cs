@@ -5,8 +5,8 @@ namespace melnonia
 {
     /// <summary>
     /// The requests that FormMain calls and no other DataGamePost file holds. Those from
-    /// getEscort to getHouseFishFishing take the shape of DataGamePost.2.cs ("c=info&amp;a=" plus the
-    /// method name), the rest the shape of DataGamePost.4.cs ("ac=" plus the lower-case name
+    /// getEscort to getHouseFishFishing take the shape of DataGamePost.HouseToHunshiBao.cs ("c=info&amp;a=" plus the
+    /// method name), the rest the shape of DataGamePost.ShenbingToTianguan.cs ("ac=" plus the lower-case name
     /// without "get"). Arguments go out as given, without escaping.
     /// </summary>
     internal partial class DataGamePost
