@@ -31,13 +31,13 @@ namespace melnonia
                     switch (b)
                     {
                         case 1:
-                            num3 = (int)Util.ReadByte(ret);
+                            num3 = Util.ReadByte(ret);
                             break;
                         case 2:
                             num3 = (int)Util.ReadInt16(ret);
                             break;
                     }
-                    num4 = (int)Util.ReadByte(ret);
+                    num4 = Util.ReadByte(ret);
                     if (num4 == 4)
                     {
                         num5 = (int)Util.ReadInt16(ret);
@@ -63,7 +63,7 @@ namespace melnonia
                         int num6 = 0;
                         int num7 = 0;
                         bool flag2 = false;
-                        int num8 = (int)Util.ReadByte(ret);
+                        int num8 = Util.ReadByte(ret);
                         value = string.Concat(new string[]
 						{
 							value,
@@ -93,11 +93,11 @@ namespace melnonia
                                 str = "";
                                 num7 = 0;
                                 value = value + "ret.Position=" + ret.Position.ToString() + "\r\n";
-                                num3 = (int)Util.ReadByte(ret);
+                                num3 = Util.ReadByte(ret);
                                 ret.Seek(ret.Position + (long)num3, SeekOrigin.Begin);
                                 ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-                                num7 = (int)Util.ReadByte(ret);
-                                num = (int)Util.ReadByte(ret);
+                                num7 = Util.ReadByte(ret);
+                                num = Util.ReadByte(ret);
                                 if (num == 4)
                                 {
                                     num5 = (int)Util.ReadInt16(ret);
@@ -218,7 +218,7 @@ namespace melnonia
                     bool flag7 = ret.Position < ret.Length;
                     if (flag7)
                     {
-                        num = (int)Util.ReadByte(ret);
+                        num = Util.ReadByte(ret);
                         bool flag8 = num != 1 && num != 2 && ret.Position + 5L < ret.Length;
                         if (flag8)
                         {
@@ -274,13 +274,13 @@ namespace melnonia
                     switch (b)
                     {
                         case 1:
-                            num3 = (int)Util.ReadByte(ret);
+                            num3 = Util.ReadByte(ret);
                             break;
                         case 2:
                             num3 = (int)Util.ReadInt16(ret);
                             break;
                     }
-                    num4 = (int)Util.ReadByte(ret);
+                    num4 = Util.ReadByte(ret);
                     if (num4 == 4)
                     {
                         num5 = (int)Util.ReadInt16(ret);
@@ -306,7 +306,7 @@ namespace melnonia
                         int num6 = 0;
                         int num7 = 0;
                         bool flag2 = false;
-                        int num8 = (int)Util.ReadByte(ret);
+                        int num8 = Util.ReadByte(ret);
                         value = string.Concat(new string[]
 						{
 							value,
@@ -336,11 +336,11 @@ namespace melnonia
                                 str = "";
                                 num7 = 0;
                                 value = value + "ret.Position=" + ret.Position.ToString() + "\r\n";
-                                num3 = (int)Util.ReadByte(ret);
+                                num3 = Util.ReadByte(ret);
                                 ret.Seek(ret.Position + (long)num3, SeekOrigin.Begin);
                                 ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-                                num7 = (int)Util.ReadByte(ret);
-                                num = (int)Util.ReadByte(ret);
+                                num7 = Util.ReadByte(ret);
+                                num = Util.ReadByte(ret);
                                 if (num == 4)
                                 {
                                     num5 = (int)Util.ReadInt16(ret);
@@ -519,7 +519,7 @@ namespace melnonia
                     bool flag8 = ret.Position < ret.Length;
                     if (flag8)
                     {
-                        num = (int)Util.ReadByte(ret);
+                        num = Util.ReadByte(ret);
                         bool flag9 = num != 1 && num != 2 && ret.Position + 5L < ret.Length;
                         if (flag9)
                         {

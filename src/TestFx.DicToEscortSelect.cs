@@ -248,7 +248,7 @@ namespace melnonia
                     }
                     else if (int_j == 5)
                     {
-                        int_k = (int)Util.ReadByte(ret);
+                        int_k = Util.ReadByte(ret);
                         str += " Space type = <" + int_ii.ToString() + ">" + " <" + Convert.ToString(int_ii, 16) + ">" + " 2-<" + int_i.ToString() + "> num=<" + int_k.ToString() + ">\r\n";
                         // Rows carry no length of their own. Each runs until its list's end key or
                         // until the stream ends.
@@ -266,7 +266,7 @@ namespace melnonia
                                 int_ord = 0;
                                 int_key = 0;
                                 str += "   Pos:" + ret.Position.ToString() + "<br>";
-                                i = (int)Util.ReadByte(ret);
+                                i = Util.ReadByte(ret);
                                 // The length byte counts the key bytes, but only the last one is
                                 // kept. The code skips i bytes, steps back one, then reads that
                                 // byte as the key. With i = 2 the first key byte is skipped. With
@@ -602,7 +602,7 @@ namespace melnonia
                     }
                     else if (int_j == 5)
                     {
-                        int_k = (int)Util.ReadByte(ret);
+                        int_k = Util.ReadByte(ret);
                         str += " Space type = <" + int_ii.ToString() + ">" + " <" + Convert.ToString(int_ii, 16) + ">" + " 2-<" + int_i.ToString() + "> num=<" + int_k.ToString() + ">\r\n";
                         for (int_row = 0; int_row < int_k; int_row++)
                         {
@@ -618,7 +618,7 @@ namespace melnonia
                                 int_ord = 0;
                                 int_key = 0;
                                 str += "   Pos:" + ret.Position.ToString() + "<br>";
-                                i = (int)Util.ReadByte(ret);
+                                i = Util.ReadByte(ret);
                                 ret.Seek(ret.Position + i, System.IO.SeekOrigin.Begin);
                                 ret.Seek(ret.Position - 1, System.IO.SeekOrigin.Begin);
                                 int_key = Util.ReadByte(ret);

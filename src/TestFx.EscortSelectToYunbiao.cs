@@ -86,8 +86,8 @@ namespace melnonia
 							// read, and that byte becomes the field id. With width 1 the id is the
 							// next byte; with width 2 one byte is skipped. For example, a width of
 							// 2 at offset 40 seeks to 43, steps back to 42 and reads the id there.
-							ret.Seek((long)(ret.Position + (long)num8), SeekOrigin.Begin);
-							ret.Seek((long)(ret.Position - 1L), SeekOrigin.Begin);
+							ret.Seek(ret.Position + num8, SeekOrigin.Begin);
+							ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 							num5 = Util.ReadByte(ret);
 							int num7 = Util.ReadByte(ret);
 							int length2 = 0;
@@ -184,13 +184,13 @@ namespace melnonia
 				// stream moves to 106.
 				if (ret.Position < ret.Length)
 				{
-					if ((int)Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
+					if (Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
 					{
-						ret.Seek((long)(ret.Position + 5L), SeekOrigin.Begin);
+						ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
 					}
 					else
 					{
-						ret.Seek((long)(ret.Position - 1L), SeekOrigin.Begin);
+						ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 					}
 				}
 			}
@@ -278,8 +278,8 @@ namespace melnonia
 								text = "";
 								result = result + " [" + ret.Position.ToString() + "]";
 								int num6 = Util.ReadByte(ret);
-								ret.Seek((long)(ret.Position + (long)num6), SeekOrigin.Begin);
-								ret.Seek((long)(ret.Position - 1L), SeekOrigin.Begin);
+								ret.Seek(ret.Position + num6, SeekOrigin.Begin);
+								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 								num4 = Util.ReadByte(ret);
 								int num7 = Util.ReadByte(ret);
 								int length2 = 0;
@@ -342,13 +342,13 @@ namespace melnonia
 				}
 				if (ret.Position < ret.Length)
 				{
-					if ((int)Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
+					if (Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
 					{
-						ret.Seek((long)(ret.Position + 5L), SeekOrigin.Begin);
+						ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
 					}
 					else
 					{
-						ret.Seek((long)(ret.Position - 1L), SeekOrigin.Begin);
+						ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 					}
 				}
 			}
@@ -437,8 +437,8 @@ namespace melnonia
 								text = "";
 								result = result + " [" + ret.Position.ToString() + "]";
 								int num6 = Util.ReadByte(ret);
-								ret.Seek((long)(ret.Position + (long)num6), SeekOrigin.Begin);
-								ret.Seek((long)(ret.Position - 1L), SeekOrigin.Begin);
+								ret.Seek(ret.Position + num6, SeekOrigin.Begin);
+								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 								num4 = Util.ReadByte(ret);
 								int num7 = Util.ReadByte(ret);
 								int length2 = 0;
@@ -492,13 +492,13 @@ namespace melnonia
 				}
 				if (ret.Position < ret.Length)
 				{
-					if ((int)Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
+					if (Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
 					{
-						ret.Seek((long)(ret.Position + 5L), SeekOrigin.Begin);
+						ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
 					}
 					else
 					{
-						ret.Seek((long)(ret.Position - 1L), SeekOrigin.Begin);
+						ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 					}
 				}
 			}

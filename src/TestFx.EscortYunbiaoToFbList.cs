@@ -44,7 +44,7 @@ namespace melnonia
                     switch (head)
                     {
                         case 1:
-                            key = (int)Util.ReadByte(ret);
+                            key = Util.ReadByte(ret);
                             break;
                         case 2:
                             key = (int)Util.ReadInt16(ret);
@@ -85,7 +85,7 @@ namespace melnonia
                         bool done = false;
                         // The row count is a single byte, so a table holds at most 255 rows. A
                         // count of 0 reads nothing more.
-                        int count = (int)Util.ReadByte(ret);
+                        int count = Util.ReadByte(ret);
                         log = log + GameData.GameText.GetString(308032) + index.ToString() + GameData.GameText.GetString(308038) + System.Convert.ToString(index, 16) + GameData.GameText.GetString(308044) + key.ToString() + GameData.GameText.GetString(308050) + count.ToString() + GameData.GameText.GetString(308070);
                         for (int row = 0; row < count; row++)
                         {
@@ -112,7 +112,7 @@ namespace melnonia
                                 // and with head 0 the head byte itself is read again as the tag.
                                 ret.Seek(ret.Position + head, System.IO.SeekOrigin.Begin);
                                 ret.Seek(ret.Position - 1, System.IO.SeekOrigin.Begin);
-                                tag = (int)Util.ReadByte(ret);
+                                tag = Util.ReadByte(ret);
                                 fieldType = Util.ReadByte(ret);
                                 if (fieldType == 4)
                                 {
@@ -259,7 +259,7 @@ namespace melnonia
                     switch (head)
                     {
                         case 1:
-                            key = (int)Util.ReadByte(ret);
+                            key = Util.ReadByte(ret);
                             break;
                         case 2:
                             key = (int)Util.ReadInt16(ret);
@@ -294,7 +294,7 @@ namespace melnonia
                         tag = 0;
                         int fieldIndex = 0;
                         bool done = false;
-                        int count = (int)Util.ReadByte(ret);
+                        int count = Util.ReadByte(ret);
                         log = log + GameData.GameText.GetString(308348) + index.ToString() + GameData.GameText.GetString(308354) + System.Convert.ToString(index, 16) + GameData.GameText.GetString(308360) + key.ToString() + GameData.GameText.GetString(308366) + count.ToString() + GameData.GameText.GetString(308386);
                         for (int row = 0; row < count; row++)
                         {
@@ -316,7 +316,7 @@ namespace melnonia
                                 // after the head byte.
                                 ret.Seek(ret.Position + head, System.IO.SeekOrigin.Begin);
                                 ret.Seek(ret.Position - 1, System.IO.SeekOrigin.Begin);
-                                tag = (int)Util.ReadByte(ret);
+                                tag = Util.ReadByte(ret);
                                 byte[] pattern = new byte[5];
                                 // The table at entry index 1 is not read past its third field
                                 // (fieldIndex 2). Instead the position is moved by a forward

@@ -415,7 +415,7 @@ namespace melnonia
 					num8 = Util.findIndex(ret.ToArray(), array2, (int)ret.Position, (int)ret.Length);
 					if (num8 > 1)
 					{
-						ret.Seek((long)(num8 - 2), SeekOrigin.Begin);
+						ret.Seek(num8 - 2, SeekOrigin.Begin);
 					}
 					continue;
 				}

@@ -329,11 +329,11 @@ namespace melnonia
                 // 46. Otherwise the position steps back and the byte is read as the next ftype.
                 if (level != 1 && level != 2 && ret.Position + 5 < ret.Length)
                 {
-                    ret.Seek((long)(ret.Position + 5), SeekOrigin.Begin);
+                    ret.Seek(ret.Position + 5, SeekOrigin.Begin);
                 }
                 else
                 {
-                    ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
+                    ret.Seek(ret.Position - 1, SeekOrigin.Begin);
                 }
             }
             // While field 13 held zero players and this field's ftype was 2, pos_high is held for
@@ -534,11 +534,11 @@ return code_fx_ghook_offline_roomlist(ret,0,0);
                 level = Util.ReadByte(ret);
                 if (level != 1 && level != 2 && ret.Position + 5 < ret.Length)
                 {
-                    ret.Seek((long)(ret.Position + 5), SeekOrigin.Begin);
+                    ret.Seek(ret.Position + 5, SeekOrigin.Begin);
                 }
                 else
                 {
-                    ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
+                    ret.Seek(ret.Position - 1, SeekOrigin.Begin);
                 }
             }
         }

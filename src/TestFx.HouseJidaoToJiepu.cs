@@ -48,7 +48,7 @@ namespace melnonia
 					switch (num)
 					{
 					case 1:
-						num2 = (int)Util.ReadByte(ret);
+						num2 = Util.ReadByte(ret);
 						break;
 					case 2:
 						num2 = Util.ReadInt16(ret);
@@ -57,7 +57,7 @@ namespace melnonia
 					// Type codes: 1 byte, 2 Int16, 3 Int32, 4 string with an Int16 length read
 					// first, 5 list with a byte entry count. Any other code reads no payload and
 					// leaves the value empty.
-					num3 = (int)Util.ReadByte(ret);
+					num3 = Util.ReadByte(ret);
 					if (num3 == 4)
 					{
 						num4 = Util.ReadInt16(ret);
@@ -129,8 +129,8 @@ namespace melnonia
 								// byte, and length 0 reads the length byte again.
 								ret.Seek(ret.Position + (long)num, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num8 = (int)Util.ReadByte(ret);
-								num10 = (int)Util.ReadByte(ret);
+								num8 = Util.ReadByte(ret);
+								num10 = Util.ReadByte(ret);
 								if (num10 == 4)
 								{
 									num4 = Util.ReadInt16(ret);
@@ -282,13 +282,13 @@ namespace melnonia
 					num = Util.ReadByte(ret);
 					if (num == 1)
 					{
-						num2 = (int)Util.ReadByte(ret);
+						num2 = Util.ReadByte(ret);
 					}
 					else if (num == 2)
 					{
 						num2 = Util.ReadInt16(ret);
 					}
-					num3 = (int)Util.ReadByte(ret);
+					num3 = Util.ReadByte(ret);
 					if (num3 == 4)
 					{
 						num4 = Util.ReadInt16(ret);
@@ -357,8 +357,8 @@ namespace melnonia
 								// the length byte, then a jump to the last header byte.
 								ret.Seek(ret.Position + (long)num, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num9 = (int)Util.ReadByte(ret);
-								num11 = (int)Util.ReadByte(ret);
+								num9 = Util.ReadByte(ret);
+								num11 = Util.ReadByte(ret);
 								if (num11 == 4)
 								{
 									num4 = Util.ReadInt16(ret);
@@ -663,8 +663,8 @@ namespace melnonia
 								num = Util.ReadByte(ret);
 								ret.Seek(ret.Position + (long)num, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num8 = (int)Util.ReadByte(ret);
-								num10 = (int)Util.ReadByte(ret);
+								num8 = Util.ReadByte(ret);
+								num10 = Util.ReadByte(ret);
 								if (num10 == 4)
 								{
 									num5 = Util.ReadInt16(ret);

@@ -129,8 +129,8 @@ namespace melnonia
                             // read next. For example, if a1 = 3 is read at position 20, Position
                             // is 21, the seeks go to 24 and then 23, and m is the byte at 23. With
                             // a1 = 0 the length byte itself is reread as m.
-                            ret.Seek((long)(ret.Position + a1), SeekOrigin.Begin);
-                            ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
+                            ret.Seek(ret.Position + a1, SeekOrigin.Begin);
+                            ret.Seek(ret.Position - 1, SeekOrigin.Begin);
                             m = Util.ReadByte(ret);
                             d1 = Util.ReadByte(ret);
                             // The string length comes before the value. Types outside 1-5 read no
@@ -292,11 +292,11 @@ namespace melnonia
                     // as a field.
                     if (!(n == 1 | n == 2 | ret.Position + 5L >= ret.Length))
                     {
-                        ret.Seek((long)(ret.Position + 5L), SeekOrigin.Begin);
+                        ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
                     }
                     else
                     {
-                        ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
+                        ret.Seek(ret.Position - 1, SeekOrigin.Begin);
                     }
                 }
                 k++;
@@ -426,8 +426,8 @@ namespace melnonia
                             m = 0;
                             ret2 = ret2 + GameData.GameText.GetString(324058) + ret.Position.ToString() + GameData.GameText.GetString(324064);
                             a1 = Util.ReadByte(ret);
-                            ret.Seek((long)(ret.Position + a1), SeekOrigin.Begin);
-                            ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
+                            ret.Seek(ret.Position + a1, SeekOrigin.Begin);
+                            ret.Seek(ret.Position - 1, SeekOrigin.Begin);
                             m = Util.ReadByte(ret);
                             d1 = Util.ReadByte(ret);
                             if (d1 == 4)
@@ -524,11 +524,11 @@ namespace melnonia
                     n = Util.ReadByte(ret);
                     if (!(n == 1 | n == 2 | ret.Position + 5L >= ret.Length))
                     {
-                        ret.Seek((long)(ret.Position + 5L), SeekOrigin.Begin);
+                        ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
                     }
                     else
                     {
-                        ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
+                        ret.Seek(ret.Position - 1, SeekOrigin.Begin);
                     }
                 }
                 k++;
@@ -644,11 +644,11 @@ namespace melnonia
                     f1 = Util.ReadByte(ret);
                     if (!(f1 == 1 | f1 == 2 | ret.Position + 5L >= ret.Length))
                     {
-                        ret.Seek((long)(ret.Position + 5L), SeekOrigin.Begin);
+                        ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
                     }
                     else
                     {
-                        ret.Seek((long)(ret.Position - 1), SeekOrigin.Begin);
+                        ret.Seek(ret.Position - 1, SeekOrigin.Begin);
                     }
                 }
                 k++;

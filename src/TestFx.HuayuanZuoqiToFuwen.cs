@@ -316,13 +316,13 @@ namespace melnonia
 					switch (num3)
 					{
 					case 1:
-						num4 = (int)Util.ReadByte(ret);
+						num4 = Util.ReadByte(ret);
 						break;
 					case 2:
 						num4 = (int)Util.ReadInt16(ret);
 						break;
 					}
-					num5 = (int)Util.ReadByte(ret);
+					num5 = Util.ReadByte(ret);
 					bool flag3 = num5 == 4;
 					if (flag3)
 					{
@@ -350,7 +350,7 @@ namespace melnonia
 						num6 = 0;
 						num10 = 0;
 						flag4 = false;
-						int num11 = (int)Util.ReadByte(ret);
+						int num11 = Util.ReadByte(ret);
 						str += GameData.GameText.GetString(323348);
 						str += num2;
 						str += GameData.GameText.GetString(323354);
@@ -387,8 +387,8 @@ namespace melnonia
 								num3 = Util.ReadByte(ret);
 								ret.Seek(ret.Position + (long)num3, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num10 = (int)Util.ReadByte(ret);
-								num14 = (int)Util.ReadByte(ret);
+								num10 = Util.ReadByte(ret);
+								num14 = Util.ReadByte(ret);
 								bool flag5 = num14 == 4;
 								if (flag5)
 								{
@@ -491,7 +491,7 @@ namespace melnonia
 					bool flag12 = ret.Position < ret.Length;
 					if (flag12)
 					{
-						num = (int)Util.ReadByte(ret);
+						num = Util.ReadByte(ret);
 						bool flag13;
 						switch (num)
 						{

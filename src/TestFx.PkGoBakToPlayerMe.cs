@@ -51,16 +51,16 @@ namespace melnonia
 				log = log + GameData.GameText.GetString(331640) + ret.Position.ToString() + GameData.GameText.GetString(331646);
 				// The length byte gives the key width. Width 1 reads a byte and width 2 an Int16;
 				// any other width reads no key and leaves blockNo at 0.
-				lengthType = (int)Util.ReadByte(ret);
+				lengthType = Util.ReadByte(ret);
 				if (lengthType == 1)
 				{
-					blockNo = (int)Util.ReadByte(ret);
+					blockNo = Util.ReadByte(ret);
 				}
 				else if (lengthType == 2)
 				{
 					blockNo = (int)Util.ReadInt16(ret);
 				}
-				valueType = (int)Util.ReadByte(ret);
+				valueType = Util.ReadByte(ret);
 				if (valueType == 4)
 				{
 					stringLength = (int)Util.ReadInt16(ret);
@@ -89,7 +89,7 @@ namespace melnonia
 					int subIndex = 0;
 					int subKey = 0;
 					bool subDone = false;
-					int rowCount = (int)Util.ReadByte(ret);
+					int rowCount = Util.ReadByte(ret);
 					log = string.Concat(new string[]
 					{
 						log,
@@ -126,15 +126,15 @@ namespace melnonia
 							value = "";
 							subKey = 0;
 							log = log + GameData.GameText.GetString(331730) + ret.Position.ToString() + GameData.GameText.GetString(331736);
-							lengthType = (int)Util.ReadByte(ret);
+							lengthType = Util.ReadByte(ret);
 							// These two seeks together move lengthType - 1 bytes, so only the last
 							// key byte becomes subKey. With width 2 one byte is skipped; with
 							// width 1 nothing is. With width 0 the length byte itself is re-read
 							// as the key.
 							ret.Seek(ret.Position + lengthType, SeekOrigin.Begin);
 							ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-							subKey = (int)Util.ReadByte(ret);
-							subType = (int)Util.ReadByte(ret);
+							subKey = Util.ReadByte(ret);
+							subType = Util.ReadByte(ret);
 							if (subType == 4)
 							{
 								stringLength = (int)Util.ReadInt16(ret);
@@ -267,7 +267,7 @@ namespace melnonia
 					// A byte other than 1 after a field marks a 6-byte gap, which is skipped when
 					// more than 5 bytes follow it. Otherwise the byte is pushed back as the next
 					// field's length byte.
-					if ((int)Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
+					if (Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
 					{
 						ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
 					}
@@ -355,16 +355,16 @@ namespace melnonia
 				stringLength = 0;
 				value = "";
 				log = log + GameData.GameText.GetString(332182) + ret.Position.ToString() + GameData.GameText.GetString(332188);
-				lengthType = (int)Util.ReadByte(ret);
+				lengthType = Util.ReadByte(ret);
 				if (lengthType == 1)
 				{
-					blockNo = (int)Util.ReadByte(ret);
+					blockNo = Util.ReadByte(ret);
 				}
 				else if (lengthType == 2)
 				{
 					blockNo = (int)Util.ReadInt16(ret);
 				}
-				valueType = (int)Util.ReadByte(ret);
+				valueType = Util.ReadByte(ret);
 				if (valueType == 1)
 				{
 					value = Util.ReadByte(ret).ToString();
@@ -389,7 +389,7 @@ namespace melnonia
 					int subIndex = 0;
 					int subKey = 0;
 					bool subDone = false;
-					int rowCount = (int)Util.ReadByte(ret);
+					int rowCount = Util.ReadByte(ret);
 					log = string.Concat(new string[]
 					{
 						log,
@@ -429,11 +429,11 @@ namespace melnonia
 							innerType = 0;
 							subKey = 0;
 							log = log + GameData.GameText.GetString(332280) + ret.Position.ToString() + GameData.GameText.GetString(332286);
-							lengthType = (int)Util.ReadByte(ret);
+							lengthType = Util.ReadByte(ret);
 							ret.Seek(ret.Position + lengthType, SeekOrigin.Begin);
 							ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-							subKey = (int)Util.ReadByte(ret);
-							subType = (int)Util.ReadByte(ret);
+							subKey = Util.ReadByte(ret);
+							subType = Util.ReadByte(ret);
 							if (subType == 4)
 							{
 								stringLength = (int)Util.ReadInt16(ret);
@@ -461,7 +461,7 @@ namespace melnonia
 								int innerIndex = 0;
 								int innerKey = 0;
 								bool innerDone = false;
-								int innerCount = (int)Util.ReadByte(ret);
+								int innerCount = Util.ReadByte(ret);
 								log = string.Concat(new string[]
 								{
 									log,
@@ -498,11 +498,11 @@ namespace melnonia
 										value = "";
 										innerKey = 0;
 										log = log + GameData.GameText.GetString(332398) + ret.Position.ToString() + GameData.GameText.GetString(332404);
-										lengthType = (int)Util.ReadByte(ret);
+										lengthType = Util.ReadByte(ret);
 										ret.Seek(ret.Position + lengthType, SeekOrigin.Begin);
 										ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-										innerKey = (int)Util.ReadByte(ret);
-										innerType = (int)Util.ReadByte(ret);
+										innerKey = Util.ReadByte(ret);
+										innerType = Util.ReadByte(ret);
 										if (innerType == 4)
 										{
 											stringLength = (int)Util.ReadInt16(ret);
@@ -776,7 +776,7 @@ namespace melnonia
 				}
 				if (ret.Position < ret.Length)
 				{
-					if ((int)Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
+					if (Util.ReadByte(ret) != 1 && ret.Position + 5L < ret.Length)
 					{
 						ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
 					}
