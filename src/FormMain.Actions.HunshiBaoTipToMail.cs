@@ -198,8 +198,7 @@ namespace melnonia
                 this.FaceShow_Hunshi();
             }
             // The caller always gets this fixed result. Per-item outcomes only reach the logs.
-            string result = "";
-            return result;
+            return "";
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string actionHunshiPuhunGetAllSys()

@@ -532,8 +532,7 @@ namespace melnonia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string wordRead(byte[] info)
         {
-            string ret = Encoding.UTF8.GetString(byteCut(info, 0));
-            return ret;
+            return Encoding.UTF8.GetString(byteCut(info, 0));
         }
 
 
