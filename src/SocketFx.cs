@@ -42,49 +42,49 @@ namespace melnonia
                     {
                         MemoryStream m = new MemoryStream();
                         m.Write(buffer, 14, buffer.Length - 14);
-                        Dictionary<string, object> ddds = new Dictionary<string, object>();
-                        TestFx.code_fx_socket_dic(ddds, m);
-                        int kkk = 0;
-                        if (ddds.ContainsKey("count"))
+                        Dictionary<string, object> fields = new Dictionary<string, object>();
+                        TestFx.code_fx_socket_dic(fields, m);
+                        int count = 0;
+                        if (fields.ContainsKey("count"))
                         {
-                            int.TryParse(ddds["count"].ToString(), out kkk);
-                            if (kkk > 0)
+                            int.TryParse(fields["count"].ToString(), out count);
+                            if (count > 0)
                             {
                                 string p = "", id = "";
-                                int ii, iii;
+                                int chair, j;
                                 int ml_exp = 0, exp = 0;
-                                int nn;
-                                for (i = 0; i < kkk; i++)
+                                int seat;
+                                for (i = 0; i < count; i++)
                                 {
-                                    nn = -1;
+                                    seat = -1;
                                     p = ""; id = ""; ml_exp = 0; exp = 0;
-                                    if (ddds.ContainsKey("pos" + i.ToString() + "_len")) p = ddds["pos" + i.ToString() + "_val"].ToString();
-                                    if (ddds.ContainsKey("uid" + i.ToString() + "_len")) id = ddds["uid" + i.ToString() + "_val"].ToString();
-                                    if (ddds.ContainsKey("ml_exp" + i.ToString() + "_val")) int.TryParse(ddds["ml_exp" + i.ToString() + "_val"].ToString(), out ml_exp);
-                                    if (ddds.ContainsKey("exp" + i.ToString() + "_val")) int.TryParse(ddds["exp" + i.ToString() + "_val"].ToString(), out exp);
-                                    ii = -1;
-                                    int.TryParse(p, out ii);
-                                    ii--;//因为服务端的 chair 是从1开始的，而底层数组是从0开始的
-                                    if (ii < 0) ii = 0;
-                                    if (DataGameUser.Bed.Room.pos[ii] == p)
+                                    if (fields.ContainsKey("pos" + i.ToString() + "_len")) p = fields["pos" + i.ToString() + "_val"].ToString();
+                                    if (fields.ContainsKey("uid" + i.ToString() + "_len")) id = fields["uid" + i.ToString() + "_val"].ToString();
+                                    if (fields.ContainsKey("ml_exp" + i.ToString() + "_val")) int.TryParse(fields["ml_exp" + i.ToString() + "_val"].ToString(), out ml_exp);
+                                    if (fields.ContainsKey("exp" + i.ToString() + "_val")) int.TryParse(fields["exp" + i.ToString() + "_val"].ToString(), out exp);
+                                    chair = -1;
+                                    int.TryParse(p, out chair);
+                                    chair--;//因为服务端的 chair 是从1开始的，而底层数组是从0开始的
+                                    if (chair < 0) chair = 0;
+                                    if (DataGameUser.Bed.Room.pos[chair] == p)
                                     {
-                                        nn = ii;
+                                        seat = chair;
                                     }
                                     else
                                     {
-                                        for (iii = 0; iii < DataGameUser.Bed.Room.pos.Length; iii++)
+                                        for (j = 0; j < DataGameUser.Bed.Room.pos.Length; j++)
                                         {
-                                            if (DataGameUser.Bed.Room.pos[iii] == p)
+                                            if (DataGameUser.Bed.Room.pos[j] == p)
                                             {
-                                                nn = iii;
+                                                seat = j;
                                                 break;
                                             }
                                         }
                                     }
-                                    if (nn > -1 && p != "")
+                                    if (seat > -1 && p != "")
                                     {
-                                        DataGameUser.Bed.Room.expmin[nn] = ml_exp;
-                                        DataGameUser.Bed.Room.exp[nn] = exp;
+                                        DataGameUser.Bed.Room.expmin[seat] = ml_exp;
+                                        DataGameUser.Bed.Room.exp[seat] = exp;
                                     }
                                     if (id != "" && id == DataGameUser.Base.uid)
                                     {
@@ -100,55 +100,55 @@ namespace melnonia
                     {
                         MemoryStream m = new MemoryStream();
                         m.Write(buffer, 14, buffer.Length - 14);
-                        Dictionary<string, object> ddds = new Dictionary<string, object>();
-                        TestFx.code_fx_socket_dic(ddds, m);
-                        int kkk = 0;
-                        if (ddds.ContainsKey("kkk_len"))
+                        Dictionary<string, object> fields = new Dictionary<string, object>();
+                        TestFx.code_fx_socket_dic(fields, m);
+                        int count = 0;
+                        if (fields.ContainsKey("kkk_len"))
                         {
-                            int.TryParse(ddds["kkk_val"].ToString(), out kkk);
-                            if (kkk > 0)
+                            int.TryParse(fields["kkk_val"].ToString(), out count);
+                            if (count > 0)
                             {
                                 string p = "", id = "", name = "";
                                 int hp = 0, hpmax = 0, zhiye = 0;
-                                int ii, iii;
-                                int nn;
-                                for (i = 0; i < kkk; i++)
+                                int chair, j;
+                                int seat;
+                                for (i = 0; i < count; i++)
                                 {
-                                    nn = -1;
+                                    seat = -1;
                                     p = ""; id = ""; name = ""; hp = 0; hpmax = 0; zhiye = 0;
-                                    if (ddds.ContainsKey("pos" + i.ToString() + "_len")) p = ddds["pos" + i.ToString() + "_val"].ToString();
-                                    if (ddds.ContainsKey("uid" + i.ToString() + "_len")) id = ddds["uid" + i.ToString() + "_val"].ToString();
-                                    if (ddds.ContainsKey("name" + i.ToString() + "_len")) name = ddds["name" + i.ToString() + "_val"].ToString();
-                                    if (ddds.ContainsKey("hp" + i.ToString() + "_val")) int.TryParse(ddds["hp" + i.ToString() + "_val"].ToString(), out hp);
-                                    if (ddds.ContainsKey("hp_max" + i.ToString() + "_val")) int.TryParse(ddds["hp_max" + i.ToString() + "_val"].ToString(), out hpmax);
-                                    if (ddds.ContainsKey("zhiye" + i.ToString() + "_val")) int.TryParse(ddds["zhiye" + i.ToString() + "_val"].ToString(), out zhiye);
-                                    ii = -1;
-                                    int.TryParse(p, out ii);
-                                    ii--;//因为服务端的 chair 是从1开始的，而底层数组是从0开始的
-                                    if (ii < 0) ii = 0;
-                                    if (DataGameUser.Bed.Room.pos[ii] == p)
+                                    if (fields.ContainsKey("pos" + i.ToString() + "_len")) p = fields["pos" + i.ToString() + "_val"].ToString();
+                                    if (fields.ContainsKey("uid" + i.ToString() + "_len")) id = fields["uid" + i.ToString() + "_val"].ToString();
+                                    if (fields.ContainsKey("name" + i.ToString() + "_len")) name = fields["name" + i.ToString() + "_val"].ToString();
+                                    if (fields.ContainsKey("hp" + i.ToString() + "_val")) int.TryParse(fields["hp" + i.ToString() + "_val"].ToString(), out hp);
+                                    if (fields.ContainsKey("hp_max" + i.ToString() + "_val")) int.TryParse(fields["hp_max" + i.ToString() + "_val"].ToString(), out hpmax);
+                                    if (fields.ContainsKey("zhiye" + i.ToString() + "_val")) int.TryParse(fields["zhiye" + i.ToString() + "_val"].ToString(), out zhiye);
+                                    chair = -1;
+                                    int.TryParse(p, out chair);
+                                    chair--;//因为服务端的 chair 是从1开始的，而底层数组是从0开始的
+                                    if (chair < 0) chair = 0;
+                                    if (DataGameUser.Bed.Room.pos[chair] == p)
                                     {
-                                        nn = ii;
+                                        seat = chair;
                                     }
                                     else
                                     {
-                                        for (iii = 0; iii < DataGameUser.Bed.Room.pos.Length; iii++)
+                                        for (j = 0; j < DataGameUser.Bed.Room.pos.Length; j++)
                                         {
-                                            if (DataGameUser.Bed.Room.pos[iii] == p)
+                                            if (DataGameUser.Bed.Room.pos[j] == p)
                                             {
-                                                nn = iii;
+                                                seat = j;
                                                 break;
                                             }
                                         }
                                     }
-                                    if (nn > -1 && p != "")
+                                    if (seat > -1 && p != "")
                                     {
-                                        DataGameUser.Bed.Room.pos[nn] = p;
-                                        DataGameUser.Bed.Room.id[nn] = id;
-                                        DataGameUser.Bed.Room.name[nn] = name;
-                                        DataGameUser.Bed.Room.hp[nn] = hp;
-                                        DataGameUser.Bed.Room.hpmax[nn] = hpmax;
-                                        DataGameUser.Bed.Room.zhiye[nn] = zhiye;
+                                        DataGameUser.Bed.Room.pos[seat] = p;
+                                        DataGameUser.Bed.Room.id[seat] = id;
+                                        DataGameUser.Bed.Room.name[seat] = name;
+                                        DataGameUser.Bed.Room.hp[seat] = hp;
+                                        DataGameUser.Bed.Room.hpmax[seat] = hpmax;
+                                        DataGameUser.Bed.Room.zhiye[seat] = zhiye;
                                     }
                                 }
                                 BedChanged();
