@@ -14,16 +14,16 @@ namespace melnonia
 				// The button stays disabled until the request and the refresh are done, which
 				// blocks a second claim in the meantime.
 				btnBangHuiGanwuchiReward.Enabled = false;
-				string aa = "";
+				string result = "";
 				// The null fallback lets the Contains check below run on an empty string.
-				aa = actionBangHui_Ganwuchi_Reward() ?? "";
-				labGetBangHuiInfo2.Text = aa;
-				if (aa.Contains(GameData.GameText.GetString(38364))) { 
+				result = actionBangHui_Ganwuchi_Reward() ?? "";
+				labGetBangHuiInfo2.Text = result;
+				if (result.Contains(GameData.GameText.GetString(38364))) { 
 					labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
 				} else {
 					labGetBangHuiInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
 				}
-				actionBangHuiLogAdd(aa, "", GameData.GameText.GetString(38378), GameData.GameText.GetString(38388), "");
+				actionBangHuiLogAdd(result, "", GameData.GameText.GetString(38378), GameData.GameText.GetString(38388), "");
 				// The panel is cleared, reloaded and redrawn after the claim so that it shows the
 				// state the claim produced.
 				FaceClear_BangHui_Ganwuchi();
@@ -43,70 +43,70 @@ namespace melnonia
 				if (PD_ingame(labGetBangHuiInfo) && !PD_LoginHelp(labGetBangHuiInfo))
 				{
 					btnBangHuiJubaopenDuobao.Enabled = false;
-					int aa;
-					string bb = GameData.GameText.GetString(38400);
-					string cc = "";
+					int type;
+					string typeText = GameData.GameText.GetString(38400);
+					string typeName = "";
 					if (cbBangHuiJubaopenDuobaoType.SelectedIndex == 0) {
 						// Next(1, 4) yields 1 to 3, the same range as the fixed choices, so every
 						// pick hits a case below.
-						aa = new Random().Next(1, 4);
+						type = new Random().Next(1, 4);
 					} else {
 						// List entries 1 to 3 are used as the type number directly; entry 0 means
 						// a random type.
-						aa = cbBangHuiJubaopenDuobaoType.SelectedIndex;
+						type = cbBangHuiJubaopenDuobaoType.SelectedIndex;
 					}
-					bb = aa.ToString();
-					switch (aa) {
+					typeText = type.ToString();
+					switch (type) {
 						case 1:
-							cc = GameData.GameText.GetString(38406);
+							typeName = GameData.GameText.GetString(38406);
 							break;
 						case 2:
-							cc = GameData.GameText.GetString(38414);
+							typeName = GameData.GameText.GetString(38414);
 							break;
 						case 3:
-							cc = GameData.GameText.GetString(38422);
+							typeName = GameData.GameText.GetString(38422);
 							break;
 					}
-					string dd = "";
-					string ee = GameData.GameText.GetString(38428);
+					string result = "";
+					string seat = GameData.GameText.GetString(38428);
 					// duobao_pos has two slots; the seat asked for depends on which slots are
 					// already filled.
 					if (DataGameUser.BangHui.Jubaopen.duobao_pos[0] == "") {
-						ee = GameData.GameText.GetString(38434);
+						seat = GameData.GameText.GetString(38434);
 					} else if (DataGameUser.BangHui.Jubaopen.duobao_pos[1] == "") {
-						// If the first slot holds neither known value, ee keeps its default from
+						// If the first slot holds neither known value, seat keeps its default from
 						// above.
 						if (DataGameUser.BangHui.Jubaopen.duobao_pos[0] == GameData.GameText.GetString(38440)) {
-							ee = GameData.GameText.GetString(38446);
+							seat = GameData.GameText.GetString(38446);
 						} else if (DataGameUser.BangHui.Jubaopen.duobao_pos[0] == GameData.GameText.GetString(38452)) {
-							ee = GameData.GameText.GetString(38458);
+							seat = GameData.GameText.GetString(38458);
 						}
 					} else {
 						// Both slots are filled, so no seat is taken; the reason is shown and
 						// logged, and the method exits.
-						dd = GameData.GameText.GetString(38464);
-						labGetBangHuiInfo2.Text = dd;
+						result = GameData.GameText.GetString(38464);
+						labGetBangHuiInfo2.Text = result;
 						labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
-						actionBangHuiLogAdd(dd, "", GameData.GameText.GetString(38484), GameData.GameText.GetString(38494), "");
+						actionBangHuiLogAdd(result, "", GameData.GameText.GetString(38484), GameData.GameText.GetString(38494), "");
 						btnBangHuiJubaopenDuobao.Enabled = true;
 						return;
 					}
-					dd = actionBangHui_Jubaopen_Seat(ee) ?? "";
+					result = actionBangHui_Jubaopen_Seat(seat) ?? "";
 					// The grab is sent only when the seat reply lacks the text at 38502; otherwise
 					// the seat reply itself is shown in red.
-					if (!dd.Contains(GameData.GameText.GetString(38502))) {
-						dd = GameData.GameText.GetString(38516) + cc + GameData.GameText.GetString(38526) + actionBangHui_Jubaopen_Duobao(bb);
-						labGetBangHuiInfo2.Text = dd;
-						if (dd.Contains(GameData.GameText.GetString(38534))) {
+					if (!result.Contains(GameData.GameText.GetString(38502))) {
+						result = GameData.GameText.GetString(38516) + typeName + GameData.GameText.GetString(38526) + actionBangHui_Jubaopen_Duobao(typeText);
+						labGetBangHuiInfo2.Text = result;
+						if (result.Contains(GameData.GameText.GetString(38534))) {
 							labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
 						} else {
 							labGetBangHuiInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
 						}
 					} else {
-						labGetBangHuiInfo2.Text = dd;
+						labGetBangHuiInfo2.Text = result;
 						labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
 					}
-					actionBangHuiLogAdd(dd, "", GameData.GameText.GetString(38548), GameData.GameText.GetString(38558), "");
+					actionBangHuiLogAdd(result, "", GameData.GameText.GetString(38548), GameData.GameText.GetString(38558), "");
 					FaceClear_BangHui_Jubaopen();
 					actionBangHui_Jubaopen();
 					FaceShow_BangHui_Jubaopen();
@@ -121,15 +121,15 @@ namespace melnonia
 			if (PD_ingame(labGetBangHuiInfo) && !PD_LoginHelp(labGetBangHuiInfo))
 			{
 				btnBangHuiJubaopenReward.Enabled = false;
-				string aa = "";
-				aa = actionBangHui_Jubaopen_Reward();
-				labGetBangHuiInfo2.Text = aa;
-				if (aa.Contains(GameData.GameText.GetString(38566))) {
+				string result = "";
+				result = actionBangHui_Jubaopen_Reward();
+				labGetBangHuiInfo2.Text = result;
+				if (result.Contains(GameData.GameText.GetString(38566))) {
 					labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
 				} else {
 					labGetBangHuiInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
 				}
-				actionBangHuiLogAdd(aa, "", GameData.GameText.GetString(38580), GameData.GameText.GetString(38590), "");
+				actionBangHuiLogAdd(result, "", GameData.GameText.GetString(38580), GameData.GameText.GetString(38590), "");
 				FaceClear_BangHui_Jubaopen();
 				actionBangHui_Jubaopen();
 				FaceShow_BangHui_Jubaopen();
@@ -143,15 +143,15 @@ namespace melnonia
 			if (PD_ingame(labGetBangHuiInfo) && !PD_LoginHelp(labGetBangHuiInfo))
 			{
 				btnBangHuiTaskScoreReward.Enabled = false;
-				string aa = "";
-				aa = actionBangHui_Task_ScoreReward();
-				labGetBangHuiInfo2.Text = aa;
-				if (aa.Contains(GameData.GameText.GetString(38602))) {
+				string result = "";
+				result = actionBangHui_Task_ScoreReward();
+				labGetBangHuiInfo2.Text = result;
+				if (result.Contains(GameData.GameText.GetString(38602))) {
 					labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
 				} else {
 					labGetBangHuiInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
 				}
-				actionBangHuiLogAdd(aa, "", GameData.GameText.GetString(38616), GameData.GameText.GetString(38628), "");
+				actionBangHuiLogAdd(result, "", GameData.GameText.GetString(38616), GameData.GameText.GetString(38628), "");
 				FaceClear_BangHui_Task();
 				actionBangHui_Task();
 				FaceShow_BangHui_Task();
@@ -167,16 +167,16 @@ namespace melnonia
 					labBangHuiZhuxiangtaiRefresh.Enabled = false;
 					// The offering type is 1-based: list entry 0 sends "1". With nothing selected,
 					// SelectedIndex is -1, which sends "0".
-					string aa = (cbBangHuiZhuxiangtaiType.SelectedIndex + 1).ToString();
-					string bb = "";
-					bb = actionBangHui_Zhuxiangtai_Shangxiang(aa) ?? "";
-					labGetBangHuiInfo2.Text = bb;
-					if (bb.Contains(GameData.GameText.GetString(38644))) {
+					string type = (cbBangHuiZhuxiangtaiType.SelectedIndex + 1).ToString();
+					string result = "";
+					result = actionBangHui_Zhuxiangtai_Shangxiang(type) ?? "";
+					labGetBangHuiInfo2.Text = result;
+					if (result.Contains(GameData.GameText.GetString(38644))) {
 						labGetBangHuiInfo2.ForeColor = System.Drawing.Color.Red;
 					} else {
 						labGetBangHuiInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
 					}
-					actionBangHuiLogAdd(bb, "", GameData.GameText.GetString(38658), GameData.GameText.GetString(38668), "");
+					actionBangHuiLogAdd(result, "", GameData.GameText.GetString(38658), GameData.GameText.GetString(38668), "");
 					FaceClear_BangHui_Zhuxiangtai();
 					actionBangHui_Zhuxiangtai();
 					FaceShow_BangHui_Zhuxiangtai();
@@ -198,8 +198,8 @@ namespace melnonia
 				labBedLogAllRefresh.Enabled = false;
 				labBedInfoTxt2.Text = "";
 				labBedInfoTxt2.ForeColor = System.Drawing.Color.DodgerBlue;
-				string aa = actionBed(0);
-				actionBedLogAdd(aa, "", "", "", "");
+				string result = actionBed(0);
+				actionBedLogAdd(result, "", "", "", "");
 				labBedInfoTxt.Visible = false;
 				btnBed.Enabled = true;
 				labBedRoomRefresh.Enabled = true;
@@ -212,28 +212,28 @@ namespace melnonia
 			if (GameData.GameText.GetBool(840)) {
 				if (PD_ingame(labBedInfoTxt) && !PD_LoginHelp(labBedInfoTxt))
 				{
-					string aa = tBedRoomid.Text.Trim();
-					if (aa == "") {
+					string roomId = tBedRoomid.Text.Trim();
+					if (roomId == "") {
 						labBedInfoTxt2.Text = GameData.GameText.GetString(38706);
 						labBedInfoTxt2.ForeColor = System.Drawing.Color.Red;
 					} else {
-						int bb = 0;
-						// A failed parse leaves bb at 0, so non-numeric text, zero, negatives and
-						// values beyond int range are all rejected. The trimmed text, not bb, is
+						int roomNumber = 0;
+						// A failed parse leaves roomNumber at 0, so non-numeric text, zero, negatives and
+						// values beyond int range are all rejected. The trimmed text, not roomNumber, is
 						// what gets sent.
-						int.TryParse(aa, out bb);
-						if (bb <= 0) {
+						int.TryParse(roomId, out roomNumber);
+						if (roomNumber <= 0) {
 							labBedInfoTxt2.Text = GameData.GameText.GetString(38726);
 							labBedInfoTxt2.ForeColor = System.Drawing.Color.Red;
 						} else {
-							string cc = actionBed_Room(aa);
-							if (!cc.Contains(GameData.GameText.GetString(38748))) {
+							string result = actionBed_Room(roomId);
+							if (!result.Contains(GameData.GameText.GetString(38748))) {
 								FaceShow_Bed();
 							} else {
-								labBedInfoTxt2.Text = cc;
+								labBedInfoTxt2.Text = result;
 								labBedInfoTxt2.ForeColor = System.Drawing.Color.Red;
 							}
-							actionBedLogAdd(cc, "", "", "", "");
+							actionBedLogAdd(result, "", "", "", "");
 						}
 					}
 				}
@@ -245,9 +245,9 @@ namespace melnonia
 			if (PD_ingame(labBedInfoTxt) && !PD_LoginHelp(labBedInfoTxt) && pp_Query(GameData.GameText.GetString(38762)))
 			{
 				btnBedExit.Enabled = false;
-				string aa = actionBed_Exit();
+				string result = actionBed_Exit();
 				btnBedExit.Enabled = true;
-				actionBedLogAdd(aa, "", GameData.GameText.GetString(38812), "", "");
+				actionBedLogAdd(result, "", GameData.GameText.GetString(38812), "", "");
 			}
 		}
 
@@ -257,8 +257,8 @@ namespace melnonia
 			{
 				labBedInfoTxt2.Text = "";
 				labBedInfoTxt2.ForeColor = System.Drawing.Color.DodgerBlue;
-				string aa = actionBed_AutoJoin();
-				actionBedLogAdd(aa, "", GameData.GameText.GetString(38820), "", "");
+				string result = actionBed_AutoJoin();
+				actionBedLogAdd(result, "", GameData.GameText.GetString(38820), "", "");
 			}
 		}
 
@@ -266,8 +266,8 @@ namespace melnonia
 		{
 			if (PD_ingame(labBedInfoTxt) && !PD_LoginHelp(labBedInfoTxt))
 			{
-				string aa = actionBed_Reward();
-				actionBedLogAdd(aa, "", GameData.GameText.GetString(38828), "", "");
+				string result = actionBed_Reward();
+				actionBedLogAdd(result, "", GameData.GameText.GetString(38828), "", "");
 			}
 		}
 
@@ -279,34 +279,34 @@ namespace melnonia
 					labChatInfoTxt.Text = "";
 					labChatInfoTxt.Visible = true;
 					labChatInfoTxt.ForeColor = System.Drawing.Color.Black;
-					string aa = cbChatSendTxt.Text.Trim();
-					if (aa != "")	  {
+					string msg = cbChatSendTxt.Text.Trim();
+					if (msg != "")	  {
 						btnChatSend.Enabled = false;
 						// 48 stays in place when the selection is outside 0 to 4, including -1 for
 						// no selection.
-						int bb = 48;
+						int channelId = 48;
 						switch (cbChatSendType.SelectedIndex) {
 							case 0:
-								bb = 64;
+								channelId = 64;
 								break;
 							case 1:
-								bb = 48;
+								channelId = 48;
 								break;
 							case 2:
-								bb = 32;
+								channelId = 32;
 								break;
 							case 3:
-								bb = 16;
+								channelId = 16;
 								break;
 							case 4:
-								bb = 112;
+								channelId = 112;
 								break;
 						}
-						string cc = DataGameUser.Base.username;
-						string dd = DataGameUser.Base.uid;
-						string ee = "";
-						string ff = "";
-						socketClient.SendChat(aa, bb, cc, dd, ee, ff);
+						string sendUser = DataGameUser.Base.username;
+						string sendUid = DataGameUser.Base.uid;
+						string toUser = "";
+						string toId = "";
+						socketClient.SendChat(msg, channelId, sendUser, sendUid, toUser, toId);
 						btnChatSend.Enabled = true;
 					}
 				}
@@ -318,18 +318,18 @@ namespace melnonia
 			if (GameData.GameText.GetBool(848)) {
 				try
 				{
-					int aa = (int)Util.getTimeStamp();
+					int now = (int)Util.getTimeStamp();
 					// Throttle: a new toggle is accepted only once the clock reaches the time
 					// stored after the previous one.
-					if (aa >= DataCommon.Common.CloseWebActionNextTime)	{
+					if (now >= DataCommon.Common.CloseWebActionNextTime)	{
 						if (btnCloseWeb.Text == GameData.GameText.GetString(38840)) {
 							if (webBrowser != null && !webBrowser.IsDisposed) {
 								// The address is saved before navigating and written back
 								// afterwards, so Weburl and gameurl keep the game page's address.
-								string bb = Weburl.Text;
+								string url = Weburl.Text;
 								webBrowser.Navigate(GameData.GameText.GetString(38852));
-								Weburl.Text = bb;
-								DataCommon.Common.gameurl = bb;
+								Weburl.Text = url;
+								DataCommon.Common.gameurl = url;
 								btnCloseWeb.Text = GameData.GameText.GetString(38878);
 								// SendKeys goes to the focused control, so focus is moved off the
 								// browser first.
@@ -356,21 +356,21 @@ namespace melnonia
 
 		private void btnDebug_Cookies_Get_Click(object sender, System.EventArgs e)
 		{
-			string aa = tDebug_Cookies_Url.Text.Trim();
-			if (aa != "") {
+			string url = tDebug_Cookies_Url.Text.Trim();
+			if (url != "") {
 				// The cookie text for the URL has one substring removed and another replaced
 				// before it is appended to the log.
-				tDebugLog.AppendText(CookiesIO.GetIECookies(aa).Replace(GameData.GameText.GetString(38908), "").Replace(GameData.GameText.GetString(38914), GameData.GameText.GetString(38920)) + GameData.GameText.GetString(38930));
+				tDebugLog.AppendText(CookiesIO.GetIECookies(url).Replace(GameData.GameText.GetString(38908), "").Replace(GameData.GameText.GetString(38914), GameData.GameText.GetString(38920)) + GameData.GameText.GetString(38930));
 			}
 		}
 
 		private void btnDebug_Cookies_Set_Click(object sender, System.EventArgs e)
 		{
-			string aa = tDebug_Cookies_Url.Text.Trim();
-			if (aa != "") {
-				string bb = tDebug_Cookies_Value.Text.Trim();
+			string url = tDebug_Cookies_Url.Text.Trim();
+			if (url != "") {
+				string value = tDebug_Cookies_Value.Text.Trim();
 				// Only the URL must be non-empty; an empty value is still passed on.
-				CookiesIO.SetIECookies(aa, bb);
+				CookiesIO.SetIECookies(url, value);
 			}
 		}
 	}
