@@ -14,9 +14,9 @@ namespace melnonia
 				int selectedIndex = this.cbGhookOfflineRoomCreateType.SelectedIndex;
 				string roomId = DataConfig.Ghook.VipRoom.room_id[selectedIndex];
 				this.btnGhookOfflineRoomCreate.Enabled = false;
-				string text = "";
-				text = this.actionGhookOfflineRoomCreate(roomId);
-				if (text.Contains(GameData.GameText.GetString(48652)))
+				string result = "";
+				result = this.actionGhookOfflineRoomCreate(roomId);
+				if (result.Contains(GameData.GameText.GetString(48652)))
 				{
 					this.labGetGhookInfo2.ForeColor = Color.Red;
 				}
@@ -26,7 +26,7 @@ namespace melnonia
 					this.actionGhookOfflineRoomList();
 					this.FaceShow_GhookOffline_RoomList();
 				}
-				this.actionGhookLogAdd(text, "", GameData.GameText.GetString(48666), "", "");
+				this.actionGhookLogAdd(result, "", GameData.GameText.GetString(48666), "", "");
 				this.btnGhookOfflineRoomCreate.Enabled = true;
 			}
 		}
@@ -72,11 +72,11 @@ namespace melnonia
 						this.btnGhookOfflineRoomJoin.Enabled = false;
 						this.labGetGhookInfo2.Text = "";
 						this.labGetGhookInfo2.ForeColor = Color.DodgerBlue;
-						string text = "";
-						text = GameData.GameText.GetString(48764) + pos + GameData.GameText.GetString(48774) + this.actionGhookOfflineRoomJoin(id, pos);
-						if (text.Contains(GameData.GameText.GetString(48782)))
+						string result = "";
+						result = GameData.GameText.GetString(48764) + pos + GameData.GameText.GetString(48774) + this.actionGhookOfflineRoomJoin(id, pos);
+						if (result.Contains(GameData.GameText.GetString(48782)))
 						{
-							this.labGetGhookInfo2.Text = text;
+							this.labGetGhookInfo2.Text = result;
 							this.labGetGhookInfo2.ForeColor = Color.Red;
 						}
 						else
@@ -84,7 +84,7 @@ namespace melnonia
 							this.actionGhookOfflineRoom(id, "");
 							this.FaceShow_GhookOffline_Room();
 						}
-						this.actionGhookLogAdd(text, "", "", "", "");
+						this.actionGhookLogAdd(result, "", "", "", "");
 						this.btnGhookOfflineRoomJoin.Enabled = true;
 					}
 				}
@@ -96,13 +96,13 @@ namespace melnonia
 			if (!GameData.GameText.Check(1104) && this.PD_ingame(this.labGetGhookInfo) && !this.PD_LoginHelp(this.labGetGhookInfo))
 			{
 				this.btnGhookOfflineStart.Enabled = false;
-				string text = "";
+				string result = "";
 				this.labGetGhookInfo2.Text = "";
 				this.labGetGhookInfo2.ForeColor = Color.DodgerBlue;
 				this.actionGhookOnlineStop();
-				text = this.actionGhookOfflineStart();
-				this.labGetGhookInfo2.Text = text;
-				if (text.Contains(GameData.GameText.GetString(48796)))
+				result = this.actionGhookOfflineStart();
+				this.labGetGhookInfo2.Text = result;
+				if (result.Contains(GameData.GameText.GetString(48796)))
 				{
 					this.labGetGhookInfo2.ForeColor = Color.Red;
 				}
@@ -113,7 +113,7 @@ namespace melnonia
 					this.FaceShow_GhookOffline();
 				}
 				this.btnGhookOfflineStart.Enabled = true;
-				this.actionGhookLogAdd(text, "", "", "", "");
+				this.actionGhookLogAdd(result, "", "", "", "");
 			}
 		}
 
@@ -124,10 +124,10 @@ namespace melnonia
 				this.btnGhookOfflineStop.Enabled = false;
 				this.labGetGhookInfo2.Text = "";
 				this.labGetGhookInfo2.ForeColor = Color.DodgerBlue;
-				string text = "";
-				text = this.actionGhookOfflineStop();
-				this.labGetGhookInfo2.Text = text;
-				if (text.Contains(GameData.GameText.GetString(48828)))
+				string result = "";
+				result = this.actionGhookOfflineStop();
+				this.labGetGhookInfo2.Text = result;
+				if (result.Contains(GameData.GameText.GetString(48828)))
 				{
 					this.labGetGhookInfo2.ForeColor = Color.Red;
 				}
@@ -138,7 +138,7 @@ namespace melnonia
 					this.FaceShow_GhookOffline();
 				}
 				this.btnGhookOfflineStop.Enabled = true;
-				this.actionGhookLogAdd(text, "", "", "", "");
+				this.actionGhookLogAdd(result, "", "", "", "");
 			}
 		}
 
@@ -147,10 +147,10 @@ namespace melnonia
 			if (GameData.GameText.Check(1112) && this.PD_ingame(this.labGetDayInfo) && !this.PD_LoginHelp(this.labGetDayInfo))
 			{
 				this.btnGhookOnlineStart.Enabled = false;
-				string text = "";
-				text = this.actionGhookOnlineStart();
-				this.labGetDayInfo2.Text = text;
-				if (text.Contains(GameData.GameText.GetString(48842)))
+				string result = "";
+				result = this.actionGhookOnlineStart();
+				this.labGetDayInfo2.Text = result;
+				if (result.Contains(GameData.GameText.GetString(48842)))
 				{
 					this.labGetDayInfo2.ForeColor = Color.Red;
 				}
@@ -169,10 +169,10 @@ namespace melnonia
 			if (GameData.GameText.Check(1116) && this.PD_ingame(this.labGetDayInfo) && !this.PD_LoginHelp(this.labGetDayInfo))
 			{
 				this.btnGhookOnlineStop.Enabled = false;
-				string text = "";
-				text = this.actionGhookOnlineStop();
-				this.labGetDayInfo2.Text = text;
-				if (text.Contains(GameData.GameText.GetString(48856)))
+				string result = "";
+				result = this.actionGhookOnlineStop();
+				this.labGetDayInfo2.Text = result;
+				if (result.Contains(GameData.GameText.GetString(48856)))
 				{
 					this.labGetDayInfo2.ForeColor = Color.Red;
 				}
@@ -194,10 +194,10 @@ namespace melnonia
 				this.labGetHouseInfo2.Text = GameData.GameText.GetString(48870);
 				this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 				this.labGetHouseInfo2.Visible = true;
-				string text = "";
-				text = this.actionHouseAnmoStart();
-				this.labGetHouseInfo2.Text = text;
-				if (text.IndexOf(GameData.GameText.GetString(48896)) == 0)
+				string result = "";
+				result = this.actionHouseAnmoStart();
+				this.labGetHouseInfo2.Text = result;
+				if (result.IndexOf(GameData.GameText.GetString(48896)) == 0)
 				{
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
@@ -208,7 +208,7 @@ namespace melnonia
 				this.actionHouseAnmo();
 				this.FaceShow_House_Anmo();
 				this.btnHouseAnmo.Enabled = true;
-				this.actionHouseLogAdd(text, "", GameData.GameText.GetString(48910), "", "");
+				this.actionHouseLogAdd(result, "", GameData.GameText.GetString(48910), "", "");
 			}
 		}
 
@@ -220,10 +220,10 @@ namespace melnonia
 				this.labGetHouseInfo2.Text = GameData.GameText.GetString(48918);
 				this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 				this.labGetHouseInfo2.Visible = true;
-				string text = "";
-				text = this.actionHouseCaidie();
-				this.labGetHouseInfo2.Text = text;
-				if (text.IndexOf(GameData.GameText.GetString(48948)) == 0)
+				string result = "";
+				result = this.actionHouseCaidie();
+				this.labGetHouseInfo2.Text = result;
+				if (result.IndexOf(GameData.GameText.GetString(48948)) == 0)
 				{
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
@@ -234,7 +234,7 @@ namespace melnonia
 				this.actionHouseBase();
 				this.FaceShow_House_Base();
 				this.btnHouseCaidie.Enabled = true;
-				this.actionHouseLogAdd(text, "", GameData.GameText.GetString(48962), "", "");
+				this.actionHouseLogAdd(result, "", GameData.GameText.GetString(48962), "", "");
 			}
 		}
 
@@ -242,22 +242,22 @@ namespace melnonia
 		{
 			if (!GameData.GameText.Check(1128) && this.PD_ingame(this.labGetHouseInfo))
 			{
-				string text = "";
+				string message = "";
 				if (DataGameUser.House.DaoZei.housenum < 1)
 				{
-					text = GameData.GameText.GetString(48970);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(48970);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(48988), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(48988), "", "");
 				}
 				else if (DataGameUser.House.DaoZei.pknpcname == "")
 				{
-					text = GameData.GameText.GetString(48996);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(48996);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49026), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49026), "", "");
 				}
 				else
 				{
@@ -279,10 +279,10 @@ namespace melnonia
 				this.labGetHouseInfo2.Text = GameData.GameText.GetString(49064);
 				this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 				this.labGetHouseInfo2.Visible = true;
-				string text = "";
-				text = this.actionHouseJidaoJiangli();
-				this.labGetHouseInfo2.Text = text;
-				if (text.IndexOf(GameData.GameText.GetString(49098)) == 0)
+				string result = "";
+				result = this.actionHouseJidaoJiangli();
+				this.labGetHouseInfo2.Text = result;
+				if (result.IndexOf(GameData.GameText.GetString(49098)) == 0)
 				{
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
@@ -293,7 +293,7 @@ namespace melnonia
 				this.actionHouseBase();
 				this.FaceShow_House_Base();
 				this.btnHouseDaozeiJiangli.Enabled = true;
-				this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49112), "", "");
+				this.actionHouseLogAdd(result, "", GameData.GameText.GetString(49112), "", "");
 			}
 		}
 
@@ -305,10 +305,10 @@ namespace melnonia
 				this.labGetHouseInfo2.Text = GameData.GameText.GetString(49124);
 				this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 				this.labGetHouseInfo2.Visible = true;
-				string text = "";
-				text = this.actionHouseFishFeed(DataGameUser.Base.uid);
-				this.labGetHouseInfo2.Text = text;
-				if (text.IndexOf(GameData.GameText.GetString(49150)) == 0)
+				string result = "";
+				result = this.actionHouseFishFeed(DataGameUser.Base.uid);
+				this.labGetHouseInfo2.Text = result;
+				if (result.IndexOf(GameData.GameText.GetString(49150)) == 0)
 				{
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
@@ -319,7 +319,7 @@ namespace melnonia
 				this.actionHouseFish();
 				this.FaceShow_House_Fish(1);
 				this.btnHouseFishFeed.Enabled = true;
-				this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49164), GameData.GameText.GetString(49172), "");
+				this.actionHouseLogAdd(result, "", GameData.GameText.GetString(49164), GameData.GameText.GetString(49172), "");
 			}
 		}
 
@@ -331,10 +331,10 @@ namespace melnonia
 				this.labGetHouseInfo2.Text = GameData.GameText.GetString(49180);
 				this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 				this.labGetHouseInfo2.Visible = true;
-				string text = "";
-				text = this.actionHouseFishFeedReward();
-				this.labGetHouseInfo2.Text = text;
-				if (text.IndexOf(GameData.GameText.GetString(49206)) == 0)
+				string result = "";
+				result = this.actionHouseFishFeedReward();
+				this.labGetHouseInfo2.Text = result;
+				if (result.IndexOf(GameData.GameText.GetString(49206)) == 0)
 				{
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
@@ -345,7 +345,7 @@ namespace melnonia
 				this.actionHouseFish();
 				this.FaceShow_House_Fish(1);
 				this.btnHouseFishFeed.Enabled = true;
-				this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49220), GameData.GameText.GetString(49228), "");
+				this.actionHouseLogAdd(result, "", GameData.GameText.GetString(49220), GameData.GameText.GetString(49228), "");
 			}
 		}
 
@@ -357,10 +357,10 @@ namespace melnonia
 				this.labGetHouseInfo2.Text = GameData.GameText.GetString(49264);
 				this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 				this.labGetHouseInfo2.Visible = true;
-				string text = "";
-				text = this.actionHouseFishFishing();
-				this.labGetHouseInfo2.Text = text;
-				if (text.IndexOf(GameData.GameText.GetString(49292)) == 0)
+				string result = "";
+				result = this.actionHouseFishFishing();
+				this.labGetHouseInfo2.Text = result;
+				if (result.IndexOf(GameData.GameText.GetString(49292)) == 0)
 				{
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
@@ -371,7 +371,7 @@ namespace melnonia
 				this.actionHouseFish();
 				this.FaceShow_House_Fish(1);
 				this.btnHouseFishFeed.Enabled = true;
-				this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49306), GameData.GameText.GetString(49314), "");
+				this.actionHouseLogAdd(result, "", GameData.GameText.GetString(49306), GameData.GameText.GetString(49314), "");
 			}
 		}
 
@@ -392,22 +392,22 @@ namespace melnonia
 				else
 				{
 					this.btnHouseFriendBatFeed.Enabled = false;
-					string text = "";
-					string text2 = "";
-					string text3 = "";
-					int num = 0;
+					string friendName = "";
+					string friendUid = "";
+					string result = "";
+					int fedCount = 0;
 					for (int i = 0; i < this.lvHouseFriendList.Items.Count; i++)
 					{
 						if (this.lvHouseFriendList.Items[i].SubItems[5].Text != GameData.GameText.GetString(49346))
 						{
-							text = this.lvHouseFriendList.Items[i].SubItems[1].Text;
-							text2 = this.lvHouseFriendList.Items[i].SubItems[0].Text;
-							text3 = this.actionHouseFishFeed(text2);
-							text3 = GameData.GameText.GetString(49352) + text + GameData.GameText.GetString(49364) + text3;
-							this.labGetHouseInfo2.Text = text3;
-							this.actionHouseLogAdd(text3, "", GameData.GameText.GetString(49380), GameData.GameText.GetString(49388), "");
+							friendName = this.lvHouseFriendList.Items[i].SubItems[1].Text;
+							friendUid = this.lvHouseFriendList.Items[i].SubItems[0].Text;
+							result = this.actionHouseFishFeed(friendUid);
+							result = GameData.GameText.GetString(49352) + friendName + GameData.GameText.GetString(49364) + result;
+							this.labGetHouseInfo2.Text = result;
+							this.actionHouseLogAdd(result, "", GameData.GameText.GetString(49380), GameData.GameText.GetString(49388), "");
 							this.labGetHouseInfo2.Visible = true;
-							if (text3.Substring((GameData.GameText.GetString(49352) + text + GameData.GameText.GetString(49364)).Length).IndexOf(GameData.GameText.GetString(49396)) == 0)
+							if (result.Substring((GameData.GameText.GetString(49352) + friendName + GameData.GameText.GetString(49364)).Length).IndexOf(GameData.GameText.GetString(49396)) == 0)
 							{
 								this.labGetHouseInfo2.ForeColor = Color.Red;
 							}
@@ -416,13 +416,13 @@ namespace melnonia
 								this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 								this.lvHouseFriendList.Items[i].SubItems[5].Text = GameData.GameText.GetString(49410);
 							}
-							num++;
+							fedCount++;
 						}
 					}
-					text3 = GameData.GameText.GetString(49416) + num.ToString() + GameData.GameText.GetString(49450);
-					this.actionHouseLogAdd(text3, "", GameData.GameText.GetString(49460), GameData.GameText.GetString(49468), "");
+					result = GameData.GameText.GetString(49416) + fedCount.ToString() + GameData.GameText.GetString(49450);
+					this.actionHouseLogAdd(result, "", GameData.GameText.GetString(49460), GameData.GameText.GetString(49468), "");
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
-					this.labGetHouseInfo2.Text = text3;
+					this.labGetHouseInfo2.Text = result;
 					this.labGetHouseInfo2.Visible = true;
 					this.btnHouseFriendBatFeed.Enabled = true;
 				}
@@ -433,40 +433,40 @@ namespace melnonia
 		{
 			if (!GameData.GameText.Check(1152) && this.PD_ingame(this.labGetHouseInfo))
 			{
-				string text = "";
+				string message = "";
 				if (!(this.lvHouseFriendList.Items.Count > 0))
 				{
-					text = GameData.GameText.GetString(49476);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(49476);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49498), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49498), "", "");
 				}
 				else if (this.lvHouseFriendList.Items[0].SubItems[2].Text == "")
 				{
-					text = GameData.GameText.GetString(49506);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(49506);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49532), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49532), "", "");
 				}
 				else if (!(DataGameUser.House.DaoZei.nummax > DataGameUser.House.DaoZei.num))
 				{
-					text = GameData.GameText.GetString(49540);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(49540);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49562), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49562), "", "");
 				}
 				else
 				{
 					this.btnHouseFriendBatJidao.Enabled = false;
-					int num = this.actionHouseFriendBatJidao(0);
+					int jidaoCount = this.actionHouseFriendBatJidao(0);
 					this.btnHouseFriendBatJidao.Enabled = true;
-					text = GameData.GameText.GetString(49570) + num.ToString() + GameData.GameText.GetString(49604);
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49614), "", "");
+					message = GameData.GameText.GetString(49570) + jidaoCount.ToString() + GameData.GameText.GetString(49604);
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49614), "", "");
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
-					this.labGetHouseInfo2.Text = text;
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.Visible = true;
 				}
 			}
@@ -476,40 +476,40 @@ namespace melnonia
 		{
 			if (GameData.GameText.Check(1156) && this.PD_ingame(this.labGetHouseInfo))
 			{
-				string text = "";
+				string message = "";
 				if (!(this.lvHouseFriendList.Items.Count > 0))
 				{
-					text = GameData.GameText.GetString(49622);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(49622);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49644), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49644), "", "");
 				}
 				else if (this.lvHouseFriendList.Items[0].SubItems[2].Text == "")
 				{
-					text = GameData.GameText.GetString(49652);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(49652);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49678), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49678), "", "");
 				}
 				else if (!(DataGameUser.House.XianHua.nummax > DataGameUser.House.XianHua.num))
 				{
-					text = GameData.GameText.GetString(49686);
-					this.labGetHouseInfo2.Text = text;
+					message = GameData.GameText.GetString(49686);
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49708), "", "");
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49708), "", "");
 				}
 				else
 				{
 					this.btnHouseFriendBatXianhua.Enabled = false;
-					int num = this.actionHouseFriendBatXianhua(0);
+					int xianhuaCount = this.actionHouseFriendBatXianhua(0);
 					this.btnHouseFriendBatXianhua.Enabled = true;
-					text = GameData.GameText.GetString(49716) + num.ToString() + GameData.GameText.GetString(49750);
-					this.actionHouseLogAdd(text, "", GameData.GameText.GetString(49760), "", "");
+					message = GameData.GameText.GetString(49716) + xianhuaCount.ToString() + GameData.GameText.GetString(49750);
+					this.actionHouseLogAdd(message, "", GameData.GameText.GetString(49760), "", "");
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
-					this.labGetHouseInfo2.Text = text;
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.Visible = true;
 				}
 			}

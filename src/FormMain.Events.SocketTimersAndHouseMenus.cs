@@ -106,16 +106,16 @@ namespace melnonia
 				}
 				else
 				{
-					string text = "";
-					byte[] array = buffer;
-					for (int i = 0; i < array.Length; i++)
+					string hexText = "";
+					byte[] bytes = buffer;
+					for (int i = 0; i < bytes.Length; i++)
 					{
-						byte b = array[i];
+						byte b = bytes[i];
 						// Each byte becomes two uppercase hex digits and a space, e.g. 10 and 255
 						// give "0A FF ".
-						text += string.Format("{0:X2} ", b).PadLeft(3, '0');
+						hexText += string.Format("{0:X2} ", b).PadLeft(3, '0');
 					}
-					this.tDebugLog.AppendText(string.Format("{0} -> [{1}]\r\n", DateTime.Now.ToString(), text));
+					this.tDebugLog.AppendText(string.Format("{0} -> [{1}]\r\n", DateTime.Now.ToString(), hexText));
 				}
 			}
 		}
@@ -129,103 +129,103 @@ namespace melnonia
 			try
 			{
 				//提取标题内容
-				string text = "";
-				bool flag = false;
+				string title = "";
+				bool updateTitle = false;
 				// Types -1, 0 and 1 need the browser, 2 and 100 do not; any other value leaves
-				// flag false and the title unchanged.
+				// updateTitle false and the title unchanged.
 				switch (DataCommon.Common.TitleType)
 				{
 				case -1:
 					if (this.webBrowser != null)
 					{
-						flag = true;
-						text = this.webBrowser.LocationName;
+						updateTitle = true;
+						title = this.webBrowser.LocationName;
 					}
 					break;
 				case 0:
 					if (this.webBrowser != null)
 					{
-						flag = true;
-						text = this.webBrowser.LocationName + " 【" + DataGameUser.Base.username;
+						updateTitle = true;
+						title = this.webBrowser.LocationName + " 【" + DataGameUser.Base.username;
 					}
 					break;
 				case 1:
 					if (this.webBrowser != null)
 					{
-						flag = true;
-						text = DataGameUser.Base.username + " 【" + this.webBrowser.LocationName;
+						updateTitle = true;
+						title = DataGameUser.Base.username + " 【" + this.webBrowser.LocationName;
 					}
 					break;
 				case 2:
-					flag = true;
-					text = DataGameUser.Base.username;
+					updateTitle = true;
+					title = DataGameUser.Base.username;
 					break;
 				case 100:
-					flag = true;
-					text = DataCommon.Common.TitleTxt;
+					updateTitle = true;
+					title = DataCommon.Common.TitleTxt;
 					break;
 				}
-				string text2 = "";
+				string expireInfo = "";
 				if (DataGameUser.Base.username != "" && DataCommon.Common.TitleShowUserExpireTime)
 				{
-					text2 = "【";
+					expireInfo = "【";
 					if (DataGame.VIP.VipType == 1)
 					{
-						text2 += "包月";
+						expireInfo += "包月";
 					}
 					else if (DataGame.VIP.VipType == 2)
 					{
-						text2 += "包年";
+						expireInfo += "包年";
 					}
 					else if (DataGame.VIP.VipType == 3)
 					{
-						text2 += "买断";
+						expireInfo += "买断";
 					}
 					else if (DataGame.VIP.VipType == 9)
 					{
-						text2 += "本地";
+						expireInfo += "本地";
 					}
-					text2 += "用户";
+					expireInfo += "用户";
 					if (DataGame.VIP.Vip)
 					{
-						text2 += "有效";
+						expireInfo += "有效";
 					}
 					else
 					{
-						text2 += "过期";
+						expireInfo += "过期";
 					}
-					text2 += "，到期日";
+					expireInfo += "，到期日";
 					if (DataGame.VIP.VipExpiretime > 0L)
 					{
-						text2 = text2 + "：" + Util.getDateTimeFromTS(DataGame.VIP.VipExpiretime).ToShortDateString();
+						expireInfo = expireInfo + "：" + Util.getDateTimeFromTS(DataGame.VIP.VipExpiretime).ToShortDateString();
 					}
 					if (DataGame.VIP.VipExpiretime > DataGame.servertime)
 					{
-						text2 += "，距";
+						expireInfo += "，距";
 						// Days count whole calendar dates: expiry at 01:00 on the 10th against
 						// server time 23:00 on the 9th gives 1 day.
-						DateTime date = Util.getDateTimeFromTS(DataGame.VIP.VipExpiretime).Date;
-						DateTime date2 = Util.getDateTimeFromTS(DataGame.servertime).Date;
-						TimeSpan timeSpan = date - date2;
+						DateTime expireDate = Util.getDateTimeFromTS(DataGame.VIP.VipExpiretime).Date;
+						DateTime serverDate = Util.getDateTimeFromTS(DataGame.servertime).Date;
+						TimeSpan timeSpan = expireDate - serverDate;
 
-						text2 = text2 + timeSpan.Days.ToString() + "天";
+						expireInfo = expireInfo + timeSpan.Days.ToString() + "天";
 					}
-					text2 += "】";
-					text += text2;
+					expireInfo += "】";
+					title += expireInfo;
 				}
 
 				//设置标题
-				if (flag)
+				if (updateTitle)
 				{
-					this.Text = text;
+					this.Text = title;
 					// The window title gets the full text; the tray tooltip gets at most 58
 					// characters plus "...", 61 in all, under the 63-character limit
 					// NotifyIcon.Text enforces on .NET Framework.
-					if (text.Length > 58)
+					if (title.Length > 58)
 					{
-						text = text.Substring(0, 58) + "...";
+						title = title.Substring(0, 58) + "...";
 					}
-					this.notifyIcon1.Text = text;
+					this.notifyIcon1.Text = title;
 				}
 			}
 			catch
@@ -323,8 +323,8 @@ namespace melnonia
 						{
 							this.actionAutoTask_Banghui_Ganwuchi_0Reward();
 						}
-						long num = Util.getTimeStamp();
-						if (num > DataCommon.Common.AutoTask_GetData_NextTime)
+						long now = Util.getTimeStamp();
+						if (now > DataCommon.Common.AutoTask_GetData_NextTime)
 						{
 							pp_AutoTaskLogAdd("系统", "开始更新自动化任务信息。", Color.Blue);
 							if (!this.UpdateAutoTaskBaseData(1))
@@ -345,20 +345,20 @@ namespace melnonia
 
 
 						//同一时间只能安排做一件事情
-						bool flag = false;
+						bool bedClaimed = false;
 						bool skipBed;
 						// The bed task is only considered between 08:00 and 10:00 and between
 						// 15:00 and 16:00 local time today, both ends inclusive.
-						if ((num >= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "08:00:00")) && num <= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "10:00:00"))) || (num >= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "15:00:00")) && num <= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "16:00:00"))))
+						if ((now >= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "08:00:00")) && now <= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "10:00:00"))) || (now >= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "15:00:00")) && now <= (int)Util.getTimeStamp(DateTime.Parse(DateTime.Today.ToShortDateString() + ' ' + "16:00:00"))))
 							skipBed = !DataGameUser.AutoTask.List.check[DataGameUser.AutoTask.List.i_bed];
 						else
 							skipBed = true;
-						// Inside a bed window with bed checked, flag blocks the rest of the list
+						// Inside a bed window with bed checked, bedClaimed blocks the rest of the list
 						// for this tick even when the bed task is not yet due.
 						if (!skipBed)
 						{
-							flag = true;
-							if (num >= DataGameUser.AutoTask.List.nextTime[DataGameUser.AutoTask.List.i_bed])
+							bedClaimed = true;
+							if (now >= DataGameUser.AutoTask.List.nextTime[DataGameUser.AutoTask.List.i_bed])
 							{
 								DataCommon.Common.AutoTaskAction = true;
 								this.actionAutoTask_do(DataGameUser.AutoTask.List.i_bed);
@@ -370,7 +370,7 @@ namespace melnonia
 
 						// List tasks wait until Util.getDayTS() plus DelayTime_NextDay_Update plus
 						// 5 more seconds, and never run on a tick the bed task has claimed.
-						if (num >= (int)Util.getDayTS() + DataCommon.Common.DelayTime_NextDay_Update + 5 && !flag)
+						if (now >= (int)Util.getDayTS() + DataCommon.Common.DelayTime_NextDay_Update + 5 && !bedClaimed)
 						{
 							for (int i = 0; i < DataGameUser.AutoTask.List.name.Length; i++)
 							{
@@ -386,7 +386,7 @@ namespace melnonia
 									// the loop.
 									return;
 								}
-								if (DataGameUser.AutoTask.List.check[i] && num >= DataGameUser.AutoTask.List.nextTime[i])
+								if (DataGameUser.AutoTask.List.check[i] && now >= DataGameUser.AutoTask.List.nextTime[i])
 								{
 									// AutoTaskAction is set around every actionAutoTask_do call,
 									// so a run re-entered through DoEvents stops here instead of
@@ -462,47 +462,47 @@ namespace melnonia
 		{
 			if (this.lvHouseFriendList.SelectedItems.Count > 0)
 			{
-				string text = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
-				string text2 = this.tAutoTaskSetEscortJiebiaoWhiteList.Text;
-				if (text2 != "")
+				string friendName = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
+				string whiteList = this.tAutoTaskSetEscortJiebiaoWhiteList.Text;
+				if (whiteList != "")
 				{
 					// Full-width commas count as separators; only the local copy is changed, the
 					// box keeps its own text.
-					text2 = text2.Replace("，", ",");
+					whiteList = whiteList.Replace("，", ",");
 				}
-				string[] array = text2.Split(new char[]
+				string[] whiteListNames = whiteList.Split(new char[]
 				{
 					','
 				});
-				bool flag = false;
+				bool alreadyListed = false;
 				int i = 0;
-				while (i < array.Length)
+				while (i < whiteListNames.Length)
 				{
 					// Duplicates are found by exact, case-sensitive match against each entry.
-					if (array[i] == text)
+					if (whiteListNames[i] == friendName)
 					{
-						flag = true;
+						alreadyListed = true;
 						break;
 					}
 					i++;
 				}
-				if (flag)
+				if (alreadyListed)
 				{
-					this.labGetHouseInfo2.Text = text + "已存在于列表中";
+					this.labGetHouseInfo2.Text = friendName + "已存在于列表中";
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
 				else
 				{
-					this.labGetHouseInfo2.Text = text + "已添加到劫镖白名单列表中";
+					this.labGetHouseInfo2.Text = friendName + "已添加到劫镖白名单列表中";
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 					// An empty box gets the name without a leading comma.
-					if (text2 == "")
+					if (whiteList == "")
 					{
-						this.tAutoTaskSetEscortJiebiaoWhiteList.AppendText(text);
+						this.tAutoTaskSetEscortJiebiaoWhiteList.AppendText(friendName);
 					}
 					else
 					{
-						this.tAutoTaskSetEscortJiebiaoWhiteList.AppendText("," + text);
+						this.tAutoTaskSetEscortJiebiaoWhiteList.AppendText("," + friendName);
 					}
 				}
 			}
@@ -513,10 +513,10 @@ namespace melnonia
 		{
 			if (this.lvHouseFriendList.SelectedItems.Count > 0)
 			{
-				string text = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
-				if (text != "")
+				string friendName = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
+				if (friendName != "")
 				{
-					Clipboard.SetDataObject(text);
+					Clipboard.SetDataObject(friendName);
 				}
 			}
 		}
@@ -526,18 +526,18 @@ namespace melnonia
 		{
 			if (this.PD_ingame(this.labGetHouseInfo) && this.lvHouseFriendList.SelectedItems.Count > 0)
 			{
-				string text = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
+				string friendName = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
 				string uid = this.lvHouseFriendList.SelectedItems[0].SubItems[0].Text;
 				this.labGetHouseInfo2.Text = "系统提示：正在执行喂鱼指令...";
 				this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 				this.labGetHouseInfo2.Visible = true;
-				string text2 = "";
-				text2 = this.actionHouseFishFeed(uid);
-				this.labGetHouseInfo2.Text = text2;
+				string result = "";
+				result = this.actionHouseFishFeed(uid);
+				this.labGetHouseInfo2.Text = result;
 				this.labGetHouseInfo2.Visible = true;
 				// A reply starting with "系统提示：" counts as failure; anything else is shown as
 				// success and marks column 5.
-				if (text2.IndexOf("系统提示：") == 0)
+				if (result.IndexOf("系统提示：") == 0)
 				{
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 				}
@@ -546,8 +546,8 @@ namespace melnonia
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 					this.lvHouseFriendList.SelectedItems[0].SubItems[5].Text = "上次喂鱼时间：现在";
 				}
-				text2 = "喂鱼：【" + text + "】 -> " + text2;
-				this.actionHouseLogAdd(text2, "", "系统", "Blue", "");
+				result = "喂鱼：【" + friendName + "】 -> " + result;
+				this.actionHouseLogAdd(result, "", "系统", "Blue", "");
 			}
 		}
 		//金缸 捐献金钱
@@ -556,30 +556,30 @@ namespace melnonia
 		{
 			if (this.PD_ingame(this.labGetHouseInfo) && this.lvHouseFriendList.SelectedItems.Count > 0)
 			{
-				string text = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
-				string text2 = this.lvHouseFriendList.SelectedItems[0].SubItems[0].Text;
-				string text3 = this.lvHouseFriendList.SelectedItems[0].SubItems[8].Text;
-				int num = 0;
+				string friendName = this.lvHouseFriendList.SelectedItems[0].SubItems[1].Text;
+				string friendUid = this.lvHouseFriendList.SelectedItems[0].SubItems[0].Text;
+				string jarSetting = this.lvHouseFriendList.SelectedItems[0].SubItems[8].Text;
+				int donationsLeft = 0;
 				// Column 6 holds how many donations remain; an unparsable value counts as 0 and is
 				// refused.
-				int.TryParse(this.lvHouseFriendList.SelectedItems[0].SubItems[6].Text, out num);
-				string text4 = "";
-				text4 = "【" + text + "】的财产处理 -> ";
-				if (num < 1)
+				int.TryParse(this.lvHouseFriendList.SelectedItems[0].SubItems[6].Text, out donationsLeft);
+				string message = "";
+				message = "【" + friendName + "】的财产处理 -> ";
+				if (donationsLeft < 1)
 				{
-					text4 += "主人设置该房客拒绝捐献铜钱给主人";
-					this.labGetHouseInfo2.Text = text4;
+					message += "主人设置该房客拒绝捐献铜钱给主人";
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text4, "", "系统提示：", "", "");
+					this.actionHouseLogAdd(message, "", "系统提示：", "", "");
 				}
-				else if (text3 == "")
+				else if (jarSetting == "")
 				{
-					text4 += "系统提示：你必须先设置【捐金缸】；";
-					this.labGetHouseInfo2.Text = text4;
+					message += "系统提示：你必须先设置【捐金缸】；";
+					this.labGetHouseInfo2.Text = message;
 					this.labGetHouseInfo2.ForeColor = Color.Red;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseLogAdd(text4, "", "系统提示：你必须先设置【捐金缸】；", "", "");
+					this.actionHouseLogAdd(message, "", "系统提示：你必须先设置【捐金缸】；", "", "");
 				}
 				else
 				{
@@ -587,25 +587,25 @@ namespace melnonia
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 					this.labGetHouseInfo2.Visible = true;
 					// The request is the uid, "|捐金缸|" and the jar setting from column 8.
-					string text5 = text2 + "|捐金缸|" + text3;
-					text4 += this.actionHouseJidaoPK(text5);
-					this.labGetHouseInfo2.Text = text4;
-					if (!text4.Contains("系统提示"))
+					string request = friendUid + "|捐金缸|" + jarSetting;
+					message += this.actionHouseJidaoPK(request);
+					this.labGetHouseInfo2.Text = message;
+					if (!message.Contains("系统提示"))
 					{
 						this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
-						int num2 = 0;
-						int.TryParse(this.lvHouseFriendList.SelectedItems[0].SubItems[6].Text, out num2);
+						int donationsLeftNow = 0;
+						int.TryParse(this.lvHouseFriendList.SelectedItems[0].SubItems[6].Text, out donationsLeftNow);
 						// On success column 6 is lowered by one locally and never below 0.
-						if (num2 > 0)
+						if (donationsLeftNow > 0)
 						{
-							this.lvHouseFriendList.SelectedItems[0].SubItems[6].Text = (num2 - 1).ToString();
+							this.lvHouseFriendList.SelectedItems[0].SubItems[6].Text = (donationsLeftNow - 1).ToString();
 						}
 					}
 					else
 					{
 						this.labGetHouseInfo2.ForeColor = Color.Red;
 					}
-					this.actionHouseLogAdd(text4, "", "财产处理:金缸", "", "");
+					this.actionHouseLogAdd(message, "", "财产处理:金缸", "", "");
 				}
 			}
 		}
@@ -615,24 +615,24 @@ namespace melnonia
 		{
 			if (this.PD_ingame(this.labGetHouseInfo) && this.lvHouseJiepu3.SelectedItems.Count > 0)
 			{
-				string text = this.lvHouseJiepu3.SelectedItems[0].SubItems[0].Text;
-				string text2 = this.lvHouseJiepu3.SelectedItems[0].SubItems[1].Text;
-				string text3 = this.lvHouseJiepu3.SelectedItems[0].SubItems[2].Text;
-				string text4 = "【" + text3 + "】-> 【放工】：";
+				string listId = this.lvHouseJiepu3.SelectedItems[0].SubItems[0].Text;
+				string designId = this.lvHouseJiepu3.SelectedItems[0].SubItems[1].Text;
+				string servantName = this.lvHouseJiepu3.SelectedItems[0].SubItems[2].Text;
+				string message = "【" + servantName + "】-> 【放工】：";
 				// Column 1 of this list holds the designid; without it no request is sent.
-				if (text2 == "")
+				if (designId == "")
 				{
-					text4 += "此人没有designid无法操作";
+					message += "此人没有designid无法操作";
 					this.labGetHouseInfo2.ForeColor = Color.Red;
-					this.labGetHouseInfo2.Text = text4;
-					this.actionHouseLogAdd(text4, "", "系统提示", "", "");
+					this.labGetHouseInfo2.Text = message;
+					this.actionHouseLogAdd(message, "", "系统提示", "", "");
 				}
 				else
 				{
 					this.labGetHouseInfo2.Text = "系统提示：正在执行放工指令...";
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseJiepuWork(text, text2, text3, 0);
+					this.actionHouseJiepuWork(listId, designId, servantName, 0);
 					// Both lists are reloaded and redrawn so the row reflects the server state.
 					this.actionHouseJiepuSlaveList();
 					this.FaceShow_House_Jiepu();
@@ -645,24 +645,24 @@ namespace melnonia
 		{
 			if (this.PD_ingame(this.labGetHouseInfo) && this.lvHouseJiepu1.SelectedItems.Count > 0)
 			{
-				string text = this.lvHouseJiepu1.SelectedItems[0].SubItems[1].Text;
-				string text2 = this.lvHouseJiepu1.SelectedItems[0].SubItems[0].Text;
-				string text3 = "【" + text + "】-> 【逮捕】：";
+				string targetName = this.lvHouseJiepu1.SelectedItems[0].SubItems[1].Text;
+				string designId = this.lvHouseJiepu1.SelectedItems[0].SubItems[0].Text;
+				string message = "【" + targetName + "】-> 【逮捕】：";
 				// Here column 0 holds the designid and column 1 the name, the reverse of the
 				// servant list.
-				if (text2 == "")
+				if (designId == "")
 				{
-					text3 += "此人没有designid无法操作";
+					message += "此人没有designid无法操作";
 					this.labGetHouseInfo2.ForeColor = Color.Red;
-					this.labGetHouseInfo2.Text = text3;
-					this.actionHouseLogAdd(text3, "", "系统提示", "", "");
+					this.labGetHouseInfo2.Text = message;
+					this.actionHouseLogAdd(message, "", "系统提示", "", "");
 				}
 				else
 				{
-					this.labGetHouseInfo2.Text = "系统提示：镖师 【" + text + "】正在执行政治任务，请等待【抓捕】";
+					this.labGetHouseInfo2.Text = "系统提示：镖师 【" + targetName + "】正在执行政治任务，请等待【抓捕】";
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseJiepuZhuapu(text2, text, 0);
+					this.actionHouseJiepuZhuapu(designId, targetName, 0);
 					// The target list and the servant list are both reloaded after an arrest.
 					this.actionHouseJiepu();
 					this.actionHouseJiepuSlaveList();
@@ -676,22 +676,22 @@ namespace melnonia
 		{
 			if (this.PD_ingame(this.labGetHouseInfo) && this.lvHouseJiepu2.SelectedItems.Count > 0)
 			{
-				string text = this.lvHouseJiepu2.SelectedItems[0].SubItems[1].Text;
-				string text2 = this.lvHouseJiepu2.SelectedItems[0].SubItems[0].Text;
-				string text3 = "【" + text + "】-> 【逮捕】：";
-				if (text2 == "")
+				string targetName = this.lvHouseJiepu2.SelectedItems[0].SubItems[1].Text;
+				string designId = this.lvHouseJiepu2.SelectedItems[0].SubItems[0].Text;
+				string message = "【" + targetName + "】-> 【逮捕】：";
+				if (designId == "")
 				{
-					text3 += "此人没有designid无法操作";
+					message += "此人没有designid无法操作";
 					this.labGetHouseInfo2.ForeColor = Color.Red;
-					this.labGetHouseInfo2.Text = text3;
-					this.actionHouseLogAdd(text3, "", "系统提示", "", "");
+					this.labGetHouseInfo2.Text = message;
+					this.actionHouseLogAdd(message, "", "系统提示", "", "");
 				}
 				else
 				{
-					this.labGetHouseInfo2.Text = "系统提示：镖师【" + text + "】正在执行政治任务，请等待【抓捕】";
+					this.labGetHouseInfo2.Text = "系统提示：镖师【" + targetName + "】正在执行政治任务，请等待【抓捕】";
 					this.labGetHouseInfo2.ForeColor = Color.DodgerBlue;
 					this.labGetHouseInfo2.Visible = true;
-					this.actionHouseJiepuZhuapu(text2, text, 0);
+					this.actionHouseJiepuZhuapu(designId, targetName, 0);
 					this.actionHouseJiepu();
 					this.actionHouseJiepuSlaveList();
 					this.FaceShow_House_Jiepu();
