@@ -21,22 +21,22 @@ namespace melnonia {
             // PD_ingame passes and PD_LoginHelp is false. Its result must be true before any
             // request is made.
             if (this.lvBangHuiTaskList.SelectedItems.Count != 0 && this.PD_ingame(this.labGetBangHuiInfo) && (!this.PD_LoginHelp(this.labGetBangHuiInfo) && this.pp_Query(GameData.GameText.Decode(231170)))) {
-                string text = this.lvBangHuiTaskList.SelectedItems[0].SubItems[0].Text;
-                string text2 = this.lvBangHuiTaskList.SelectedItems[0].SubItems[1].Text;
+                string taskId = this.lvBangHuiTaskList.SelectedItems[0].SubItems[0].Text;
+                string taskName = this.lvBangHuiTaskList.SelectedItems[0].SubItems[1].Text;
                 // Both the id (column 0) and the name (column 1) must be non-empty. Otherwise the
                 // click is silently ignored.
-                if (text != "" && text2 != "") {
-                    string text3 = "";
-                    text3 = GameData.GameText.Decode(231206) + text2 + GameData.GameText.Decode(231224) + this.actionBangHui_Task_OverFast(text);
-                    this.labGetBangHuiInfo2.Text = text3;
+                if (taskId != "" && taskName != "") {
+                    string message = "";
+                    message = GameData.GameText.Decode(231206) + taskName + GameData.GameText.Decode(231224) + this.actionBangHui_Task_OverFast(taskId);
+                    this.labGetBangHuiInfo2.Text = message;
                     // The marker is searched in the whole composed text, including the task name,
                     // not only in the action result.
-                    if (text3.Contains(GameData.GameText.Decode(231230))) {
+                    if (message.Contains(GameData.GameText.Decode(231230))) {
                         this.labGetBangHuiInfo2.ForeColor = Color.Red;
                     } else {
                         this.labGetBangHuiInfo2.ForeColor = Color.DodgerBlue;
                     }
-                    this.actionBangHuiLogAdd(text3, "", GameData.GameText.Decode(231244), "", "");
+                    this.actionBangHuiLogAdd(message, "", GameData.GameText.Decode(231244), "", "");
                     // The list is cleared, reloaded and redrawn in this order, so the rows shown
                     // reflect the state after the action.
                     this.FaceClear_BangHui_Task();
@@ -53,18 +53,18 @@ namespace melnonia {
         private void popMenuBangHuiTask_领取奖励_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2676)) return;
             if (this.lvBangHuiTaskList.SelectedItems.Count != 0 && this.PD_ingame(this.labGetBangHuiInfo) && !this.PD_LoginHelp(this.labGetBangHuiInfo)) {
-                string text = this.lvBangHuiTaskList.SelectedItems[0].SubItems[0].Text;
-                string text2 = this.lvBangHuiTaskList.SelectedItems[0].SubItems[1].Text;
-                if (text != "" && text2 != "") {
-                    string text3 = "";
-                    text3 = GameData.GameText.Decode(231256) + text2 + GameData.GameText.Decode(231266) + this.actionBangHui_Task_Reward(text);
-                    this.labGetBangHuiInfo2.Text = text3;
-                    if (text3.Contains(GameData.GameText.Decode(231272))) {
+                string taskId = this.lvBangHuiTaskList.SelectedItems[0].SubItems[0].Text;
+                string taskName = this.lvBangHuiTaskList.SelectedItems[0].SubItems[1].Text;
+                if (taskId != "" && taskName != "") {
+                    string message = "";
+                    message = GameData.GameText.Decode(231256) + taskName + GameData.GameText.Decode(231266) + this.actionBangHui_Task_Reward(taskId);
+                    this.labGetBangHuiInfo2.Text = message;
+                    if (message.Contains(GameData.GameText.Decode(231272))) {
                         this.labGetBangHuiInfo2.ForeColor = Color.Red;
                     } else {
                         this.labGetBangHuiInfo2.ForeColor = Color.DodgerBlue;
                     }
-                    this.actionBangHuiLogAdd(text3, "", GameData.GameText.Decode(231286), GameData.GameText.Decode(231298), "");
+                    this.actionBangHuiLogAdd(message, "", GameData.GameText.Decode(231286), GameData.GameText.Decode(231298), "");
                     this.FaceClear_BangHui_Task();
                     this.actionBangHui_Task();
                     this.FaceShow_BangHui_Task();
@@ -79,18 +79,18 @@ namespace melnonia {
         private void popMenuBangHuiTask_取消_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2680)) return;
             if (this.lvBangHuiTaskList.SelectedItems.Count != 0 && this.PD_ingame(this.labGetBangHuiInfo) && !this.PD_LoginHelp(this.labGetBangHuiInfo)) {
-                string text = this.lvBangHuiTaskList.SelectedItems[0].SubItems[0].Text;
-                string text2 = this.lvBangHuiTaskList.SelectedItems[0].SubItems[1].Text;
-                if (text != "" && text2 != "") {
-                    string text3 = "";
-                    text3 = GameData.GameText.Decode(231310) + text2 + GameData.GameText.Decode(231324) + this.actionBangHui_Task_Cancel(text);
-                    this.labGetBangHuiInfo2.Text = text3;
-                    if (text3.Contains(GameData.GameText.Decode(231330))) {
+                string taskId = this.lvBangHuiTaskList.SelectedItems[0].SubItems[0].Text;
+                string taskName = this.lvBangHuiTaskList.SelectedItems[0].SubItems[1].Text;
+                if (taskId != "" && taskName != "") {
+                    string message = "";
+                    message = GameData.GameText.Decode(231310) + taskName + GameData.GameText.Decode(231324) + this.actionBangHui_Task_Cancel(taskId);
+                    this.labGetBangHuiInfo2.Text = message;
+                    if (message.Contains(GameData.GameText.Decode(231330))) {
                         this.labGetBangHuiInfo2.ForeColor = Color.Red;
                     } else {
                         this.labGetBangHuiInfo2.ForeColor = Color.DodgerBlue;
                     }
-                    this.actionBangHuiLogAdd(text3, "", GameData.GameText.Decode(231344), "", "");
+                    this.actionBangHuiLogAdd(message, "", GameData.GameText.Decode(231344), "", "");
                     this.FaceClear_BangHui_Task();
                     this.actionBangHui_Task();
                     this.FaceShow_BangHui_Task();
@@ -105,44 +105,44 @@ namespace melnonia {
         private void popMenuBed_占据_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2684)) return;
             if (this.lvBedList.Items.Count > 0 && this.lvBedList.SelectedItems.Count > 0 && (this.PD_ingame(this.labBedInfoTxt) && !this.PD_LoginHelp(this.labBedInfoTxt))) {
-                string text = this.lvBedList.SelectedItems[0].SubItems[0].Text;
-                string text2 = this.lvBedList.SelectedItems[0].SubItems[1].Text;
-                string text3 = this.lvBedList.SelectedItems[0].SubItems[2].Text;
+                string occupantId = this.lvBedList.SelectedItems[0].SubItems[0].Text;
+                string seatPos = this.lvBedList.SelectedItems[0].SubItems[1].Text;
+                string occupantName = this.lvBedList.SelectedItems[0].SubItems[2].Text;
                 this.labBedInfoTxt2.Text = "";
                 this.labBedInfoTxt2.ForeColor = Color.DodgerBlue;
-                string text4 = "";
+                string message = "";
                 // With an empty column 1, no request is sent. Only a fixed message is logged at
                 // 127.
-                if (text2 == "") {
-                    text4 = GameData.GameText.Decode(231356);
+                if (seatPos == "") {
+                    message = GameData.GameText.Decode(231356);
                 } else {
-                    text4 = this.actionBed_Join(text2);
+                    message = this.actionBed_Join(seatPos);
                     // An empty column 0, or one equal to the decoded text, selects the first
                     // message template. Any other value selects the second.
-                    if (text == "" || text == GameData.GameText.Decode(231390)) {
-                        text4 = string.Concat(new string[]
+                    if (occupantId == "" || occupantId == GameData.GameText.Decode(231390)) {
+                        message = string.Concat(new string[]
     {
         GameData.GameText.Decode(231396),
-        text3,
+        occupantName,
         GameData.GameText.Decode(231406),
-        text2,
+        seatPos,
         GameData.GameText.Decode(231414),
-        text4
+        message
     });
                     } else {
-                        text4 = string.Concat(new string[]
+                        message = string.Concat(new string[]
     {
         GameData.GameText.Decode(231422),
-        text3,
+        occupantName,
         GameData.GameText.Decode(231432),
-        text2,
+        seatPos,
         GameData.GameText.Decode(231440),
-        text4
+        message
     });
                     }
                     // The room view is refreshed only on the marked result and only when room_id
                     // is positive. A room_id of 0 or less leaves the current display as it is.
-                    if (text4.Contains(GameData.GameText.Decode(231448)) && DataGameUser.Bed.room_id > 0) {
+                    if (message.Contains(GameData.GameText.Decode(231448)) && DataGameUser.Bed.room_id > 0) {
                         this.actionBed_Room(DataGameUser.Bed.room_id.ToString());
                         this.FaceShow_Bed();
                         this.actionBed_LogAll();
@@ -150,22 +150,22 @@ namespace melnonia {
                     }
                 }
                 // The entry is logged on every path, including the one where no request was sent.
-                this.actionBedLogAdd(text4, "", "", "", "");
+                this.actionBedLogAdd(message, "", "", "", "");
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void popMenuEscortInfoForMe_抢回_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2688)) return;
             if (this.lvEscortInfoForMe.SelectedItems.Count != 0 && this.PD_ingame(this.labGetEscortInfo) && !this.PD_LoginHelp(this.labGetEscortInfo)) {
-                string text = this.lvEscortInfoForMe.SelectedItems[0].SubItems[0].Text;
-                string text2 = this.lvEscortInfoForMe.SelectedItems[0].SubItems[2].Text;
+                string infoId = this.lvEscortInfoForMe.SelectedItems[0].SubItems[0].Text;
+                string infoTitle = this.lvEscortInfoForMe.SelectedItems[0].SubItems[2].Text;
                 // Rows whose column 0 is empty or equals the decoded placeholder are skipped
                 // without a message.
-                if (text != "" && text != GameData.GameText.Decode(231460)) {
-                    string text3 = "";
-                    text3 = this.actionEscortYunbiaoQianghui(text);
-                    this.labGetEscortInfo2.Text = text3;
-                    if (text3.Contains(GameData.GameText.Decode(231466))) {
+                if (infoId != "" && infoId != GameData.GameText.Decode(231460)) {
+                    string result = "";
+                    result = this.actionEscortYunbiaoQianghui(infoId);
+                    this.labGetEscortInfo2.Text = result;
+                    if (result.Contains(GameData.GameText.Decode(231466))) {
                         this.labGetEscortInfo2.ForeColor = Color.Red;
                     } else {
                         this.labGetEscortInfo2.ForeColor = Color.DodgerBlue;
@@ -174,7 +174,7 @@ namespace melnonia {
                     // still uses the clicked row even if the list is rebuilt.
                     this.actionEscortInfoForMe();
                     this.FaceShow_Escort_InfoForMe();
-                    this.actionEscortLogAdd(GameData.GameText.Decode(231480) + text2 + GameData.GameText.Decode(231494) + text3, "", "", "", "");
+                    this.actionEscortLogAdd(GameData.GameText.Decode(231480) + infoTitle + GameData.GameText.Decode(231494) + result, "", "", "", "");
                 }
             }
         }
@@ -182,15 +182,15 @@ namespace melnonia {
         private void popMenuEscortJiebiaoObject_劫镖_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2692)) {
                 if (this.lvEscortJiebiaoObject.SelectedItems.Count != 0 && this.PD_ingame(this.labGetEscortInfo) && !this.PD_LoginHelp(this.labGetEscortInfo)) {
-                    string text = this.lvEscortJiebiaoObject.SelectedItems[0].SubItems[0].Text;
-                    string text2 = this.lvEscortJiebiaoObject.SelectedItems[0].SubItems[1].Text;
+                    string targetUid = this.lvEscortJiebiaoObject.SelectedItems[0].SubItems[0].Text;
+                    string targetName = this.lvEscortJiebiaoObject.SelectedItems[0].SubItems[1].Text;
                     // The row must have at least six columns, or SubItems[5] throws.
-                    string text3 = this.lvEscortJiebiaoObject.SelectedItems[0].SubItems[5].Text;
-                    if (text != "") {
-                        string text4 = "";
-                        text4 = this.actionEscortJiebiaoStart(text);
-                        this.labGetEscortInfo2.Text = text4;
-                        if (text4.Contains(GameData.GameText.Decode(231502))) {
+                    string targetBiaozhe = this.lvEscortJiebiaoObject.SelectedItems[0].SubItems[5].Text;
+                    if (targetUid != "") {
+                        string result = "";
+                        result = this.actionEscortJiebiaoStart(targetUid);
+                        this.labGetEscortInfo2.Text = result;
+                        if (result.Contains(GameData.GameText.Decode(231502))) {
                             this.labGetEscortInfo2.ForeColor = Color.Red;
                         } else {
                             this.labGetEscortInfo2.ForeColor = Color.DodgerBlue;
@@ -200,7 +200,7 @@ namespace melnonia {
                         this.actionEscort();
                         this.actionEscortSelect();
                         this.FaceShow_Escort();
-                        this.actionEscortLogAdd(GameData.GameText.Decode(231516) + text2 + GameData.GameText.Decode(231526) + text3 + GameData.GameText.Decode(231534) + text4, "", GameData.GameText.Decode(231540), "", "");
+                        this.actionEscortLogAdd(GameData.GameText.Decode(231516) + targetName + GameData.GameText.Decode(231526) + targetBiaozhe + GameData.GameText.Decode(231534) + result, "", GameData.GameText.Decode(231540), "", "");
                     }
                 }
             }
@@ -217,31 +217,31 @@ namespace melnonia {
                     } else {
                         this.labGetFBInfo2.Text = "";
                         this.labGetFBInfo2.ForeColor = Color.Black;
-                        string text = this.lvFB.SelectedItems[0].SubItems[0].Text;
-                        string text2 = this.lvFB.SelectedItems[0].SubItems[1].Text;
-                        string text3 = this.lvFB.SelectedItems[0].SubItems[3].Text;
-                        if (text2 == "" || text == "") {
+                        string fbId = this.lvFB.SelectedItems[0].SubItems[0].Text;
+                        string cityId = this.lvFB.SelectedItems[0].SubItems[1].Text;
+                        string fbName = this.lvFB.SelectedItems[0].SubItems[3].Text;
+                        if (cityId == "" || fbId == "") {
                             this.labGetFBInfo2.ForeColor = Color.Red;
                             this.labGetFBInfo2.Text = GameData.GameText.Decode(231578);
                         } else {
-                            string text4 = "";
+                            string message = "";
                             // The value returned here is overwritten by the next call, so the
                             // message shown below is built only from the result of
-                            // actionFBnpc(text2).
-                            text4 = this.actionFBenter(text);
-                            text4 = this.actionFBnpc(text2);
+                            // actionFBnpc(cityId).
+                            message = this.actionFBenter(fbId);
+                            message = this.actionFBnpc(cityId);
                             // When the result holds the marker, the server text is kept with a
                             // prefix. On success it is replaced by a fixed text with the dungeon
                             // name from column 3.
-                            if (text4.Contains(GameData.GameText.Decode(231594))) {
-                                text4 = GameData.GameText.Decode(231608) + text4;
+                            if (message.Contains(GameData.GameText.Decode(231594))) {
+                                message = GameData.GameText.Decode(231608) + message;
                                 this.labGetFBInfo2.ForeColor = Color.Red;
                             } else {
                                 this.labGetFBInfo2.ForeColor = Color.DodgerBlue;
-                                text4 = GameData.GameText.Decode(231622) + text3;
+                                message = GameData.GameText.Decode(231622) + fbName;
                             }
-                            this.labGetFBInfo2.Text = text4;
-                            this.actionFBLogAdd(text4, "", GameData.GameText.Decode(231636), "", "");
+                            this.labGetFBInfo2.Text = message;
+                            this.actionFBLogAdd(message, "", GameData.GameText.Decode(231636), "", "");
                             // After entering, the NPCs of fb_city_id are loaded and
                             // actionFBgoDoorAuto runs before the in-dungeon list is redrawn.
                             this.actionFBnpc(DataGameUser.FB.fb_city_id);
@@ -272,15 +272,15 @@ namespace melnonia {
                 } else {
                     this.labGetFBInfo2.Text = "";
                     this.labGetFBInfo2.ForeColor = Color.Black;
-                    string text = this.lvFB.SelectedItems[0].SubItems[0].Text;
-                    string text2 = this.lvFB.SelectedItems[0].SubItems[1].Text;
-                    string text3 = this.lvFB.SelectedItems[0].SubItems[3].Text;
-                    if (text2 == "" || text == "") {
+                    string fbId = this.lvFB.SelectedItems[0].SubItems[0].Text;
+                    string cityId = this.lvFB.SelectedItems[0].SubItems[1].Text;
+                    string fbName = this.lvFB.SelectedItems[0].SubItems[3].Text;
+                    if (cityId == "" || fbId == "") {
                         this.labGetFBInfo2.ForeColor = Color.Red;
                         this.labGetFBInfo2.Text = GameData.GameText.Decode(231712);
                     } else {
                         // A single run. Its return value is not checked here.
-                        this.actionFBgo(text, text3, text2, 0);
+                        this.actionFBgo(fbId, fbName, cityId, 0);
                     }
                 }
             }
@@ -295,33 +295,33 @@ namespace melnonia {
                 } else {
                     this.labGetFBInfo2.Text = "";
                     this.labGetFBInfo2.ForeColor = Color.Black;
-                    string text = this.lvFB.SelectedItems[0].SubItems[0].Text;
-                    string text2 = this.lvFB.SelectedItems[0].SubItems[1].Text;
-                    string text3 = this.lvFB.SelectedItems[0].SubItems[3].Text;
-                    if (text2 == "" || text == "") {
+                    string fbId = this.lvFB.SelectedItems[0].SubItems[0].Text;
+                    string cityId = this.lvFB.SelectedItems[0].SubItems[1].Text;
+                    string fbName = this.lvFB.SelectedItems[0].SubItems[3].Text;
+                    if (cityId == "" || fbId == "") {
                         this.labGetFBInfo2.ForeColor = Color.Red;
                         this.labGetFBInfo2.Text = GameData.GameText.Decode(231758);
                     } else {
-                        this.actionFBLogAdd(GameData.GameText.Decode(231774) + text3 + GameData.GameText.Decode(231800), "", "", "", "");
+                        this.actionFBLogAdd(GameData.GameText.Decode(231774) + fbName + GameData.GameText.Decode(231800), "", "", "", "");
                         // This makes at most five runs and stops at the first run where actionFBgo
                         // returns 0. If the third run returns 0, three start entries are logged
                         // and the loop ends.
                         for (int i = 0; i < 5; i++) {
-                            string[] array;
-                            array = new string[]
+                            string[] logParts;
+                            logParts = new string[]
     {
         GameData.GameText.Decode(231820),
-        text3,
+        fbName,
         GameData.GameText.Decode(231844),
         (i + 1).ToString(),
         GameData.GameText.Decode(231856)
     };
-                            this.actionFBLogAdd(string.Concat(array), "", "", "", "");
-                            if (this.actionFBgo(text, text3, text2, 0) == 0) {
+                            this.actionFBLogAdd(string.Concat(logParts), "", "", "", "");
+                            if (this.actionFBgo(fbId, fbName, cityId, 0) == 0) {
                                 break;
                             }
                         }
-                        this.actionFBLogAdd(GameData.GameText.Decode(231866) + text3 + GameData.GameText.Decode(231892), "", "", "", "");
+                        this.actionFBLogAdd(GameData.GameText.Decode(231866) + fbName + GameData.GameText.Decode(231892), "", "", "", "");
                     }
                 }
             }
@@ -345,39 +345,39 @@ namespace melnonia {
                         this.labGetFBInfo2.Text = GameData.GameText.Decode(231942);
                         this.labGetFBInfo2.ForeColor = Color.Red;
                     } else {
-                        string text = this.lvFB.SelectedItems[0].SubItems[0].Text;
-                        string text2 = this.lvFB.SelectedItems[0].SubItems[1].Text;
-                        string text3 = this.lvFB.SelectedItems[0].SubItems[3].Text;
-                        if (text2 == "" || text == "") {
+                        string fbId = this.lvFB.SelectedItems[0].SubItems[0].Text;
+                        string cityId = this.lvFB.SelectedItems[0].SubItems[1].Text;
+                        string fbName = this.lvFB.SelectedItems[0].SubItems[3].Text;
+                        if (cityId == "" || fbId == "") {
                             this.labGetFBInfo2.ForeColor = Color.Red;
                             this.labGetFBInfo2.Text = GameData.GameText.Decode(231972);
                         } else {
                             // The number of runs is computed once, before the loop, and never
                             // re-read inside it. For example, nummax 10 and num 7 give 3 runs.
-                            int num = DataGameUser.FB.nummax - DataGameUser.FB.num;
+                            int runCount = DataGameUser.FB.nummax - DataGameUser.FB.num;
                             // Logs the planned run count before the first run.
-                            this.actionFBLogAdd(GameData.GameText.Decode(231988) + text3 + GameData.GameText.Decode(232024) + num + GameData.GameText.Decode(232032), "", "", "", "");
-                            for (int i = 0; i < num; i++) {
-                                string[] array;
-                                array = new string[]
+                            this.actionFBLogAdd(GameData.GameText.Decode(231988) + fbName + GameData.GameText.Decode(232024) + runCount + GameData.GameText.Decode(232032), "", "", "", "");
+                            for (int i = 0; i < runCount; i++) {
+                                string[] logParts;
+                                logParts = new string[]
     {
         GameData.GameText.Decode(232054),
-        text3,
+        fbName,
         GameData.GameText.Decode(232088),
-        num.ToString(),
+        runCount.ToString(),
         GameData.GameText.Decode(232096),
         (i + 1).ToString(),
         GameData.GameText.Decode(232110)
     };
-                                this.actionFBLogAdd(string.Concat(array), "", "", "", "");
+                                this.actionFBLogAdd(string.Concat(logParts), "", "", "", "");
                                 // A return of 0 from actionFBgo ends the loop early. The summary
                                 // entry after the loop is still written, with the planned count
                                 // rather than the number actually run.
-                                if (this.actionFBgo(text, text3, text2, 0) == 0) {
+                                if (this.actionFBgo(fbId, fbName, cityId, 0) == 0) {
                                     break;
                                 }
                             }
-                            this.actionFBLogAdd(GameData.GameText.Decode(232120) + text3 + GameData.GameText.Decode(232156) + num + GameData.GameText.Decode(232164), "", "", "", "");
+                            this.actionFBLogAdd(GameData.GameText.Decode(232120) + fbName + GameData.GameText.Decode(232156) + runCount + GameData.GameText.Decode(232164), "", "", "", "");
                         }
                     }
                 }
@@ -387,31 +387,31 @@ namespace melnonia {
         private void popMenuFBing_击杀_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2712)) return;
             if (this.lvFBing.SelectedItems.Count != 0 && this.PD_ingame(this.labGetFBInfo) && !this.PD_LoginHelp(this.labGetFBInfo)) {
-                string text = this.lvFBing.SelectedItems[0].SubItems[0].Text;
-                string text2 = this.lvFBing.SelectedItems[0].SubItems[2].Text;
-                int num = 0;
-                // If the cell does not parse, TryParse leaves num at 0. That row is then rejected
-                // by the num < 1 check, the same as a count of zero.
-                int.TryParse(this.lvFBing.SelectedItems[0].SubItems[5].Text, out num);
-                if (num < 1) {
+                string npcId = this.lvFBing.SelectedItems[0].SubItems[0].Text;
+                string npcName = this.lvFBing.SelectedItems[0].SubItems[2].Text;
+                int npcZhanli = 0;
+                // If the cell does not parse, TryParse leaves npcZhanli at 0. That row is then rejected
+                // by the npcZhanli < 1 check, the same as a count of zero.
+                int.TryParse(this.lvFBing.SelectedItems[0].SubItems[5].Text, out npcZhanli);
+                if (npcZhanli < 1) {
                     this.labGetFBInfo2.ForeColor = Color.Red;
                     this.labGetFBInfo2.Text = GameData.GameText.Decode(232186);
-                } else if (text == "" || text2 == "") {
+                } else if (npcId == "" || npcName == "") {
                     this.labGetFBInfo2.ForeColor = Color.Red;
                     this.labGetFBInfo2.Text = GameData.GameText.Decode(232202);
                 } else {
                     // This interim text is replaced at 344 by the result of actionFBPK.
-                    this.labGetFBInfo2.Text = GameData.GameText.Decode(232218) + text2 + GameData.GameText.Decode(232232);
+                    this.labGetFBInfo2.Text = GameData.GameText.Decode(232218) + npcName + GameData.GameText.Decode(232232);
                     this.labGetFBInfo2.ForeColor = Color.DodgerBlue;
-                    string text3 = "";
-                    text3 = this.actionFBPK(0, text, text2);
-                    this.labGetFBInfo2.Text = text3;
-                    if (text3.Contains(GameData.GameText.Decode(232250))) {
+                    string result = "";
+                    result = this.actionFBPK(0, npcId, npcName);
+                    this.labGetFBInfo2.Text = result;
+                    if (result.Contains(GameData.GameText.Decode(232250))) {
                         this.labGetFBInfo2.ForeColor = Color.Red;
                     } else {
                         this.labGetFBInfo2.ForeColor = Color.DodgerBlue;
                     }
-                    this.actionFBLogAdd(text3, "", GameData.GameText.Decode(232264), "", "");
+                    this.actionFBLogAdd(result, "", GameData.GameText.Decode(232264), "", "");
                     // After the fight, the city NPCs and doors are refreshed the same way as after
                     // entering a dungeon.
                     this.actionFBnpc(DataGameUser.FB.fb_city_id);
@@ -427,16 +427,16 @@ namespace melnonia {
         private void popMenuFBing_进入传送门_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2716)) {
                 if (this.lvFBing.SelectedItems.Count != 0 && this.PD_ingame(this.labGetFBInfo) && !this.PD_LoginHelp(this.labGetFBInfo)) {
-                    string text = this.lvFBing.SelectedItems[0].SubItems[1].Text;
+                    string cityId = this.lvFBing.SelectedItems[0].SubItems[1].Text;
                     // The portal is entered only when column 2 equals the expected text and column
                     // 1 is neither empty nor the placeholder text. Any other row shows a message
                     // and sends nothing.
-                    if (this.lvFBing.SelectedItems[0].SubItems[2].Text != GameData.GameText.Decode(232310) || text == "" || text == GameData.GameText.Decode(232320)) {
+                    if (this.lvFBing.SelectedItems[0].SubItems[2].Text != GameData.GameText.Decode(232310) || cityId == "" || cityId == GameData.GameText.Decode(232320)) {
                         this.labGetFBInfo2.ForeColor = Color.Red;
                         this.labGetFBInfo2.Text = GameData.GameText.Decode(232326);
                     } else {
-                        string text2 = "";
-                        text2 = this.actionFBnpc(text);
+                        string result = "";
+                        result = this.actionFBnpc(cityId);
                         this.FaceShow_FB_Ing();
                     }
                 }
@@ -446,12 +446,12 @@ namespace melnonia {
         private void popMenuFriendDongtai_祝贺_Click(object sender, EventArgs e) {
             if (GameData.GameText.Check(2720)) {
                 if (this.PD_ingame(this.labGetHouseInfo) && !this.PD_LoginHelp(this.labGetHouseInfo) && this.lvFriendDongtaiList.SelectedItems.Count > 0) {
-                    string text = this.lvFriendDongtaiList.SelectedItems[0].SubItems[0].Text;
-                    string text2 = this.actionFriendDongtaiZhuhe(text);
-                    this.actionHouseLogAdd(GameData.GameText.Decode(232342) + text2, "", GameData.GameText.Decode(232356), "", "");
+                    string dongtaiId = this.lvFriendDongtaiList.SelectedItems[0].SubItems[0].Text;
+                    string result = this.actionFriendDongtaiZhuhe(dongtaiId);
+                    this.actionHouseLogAdd(GameData.GameText.Decode(232342) + result, "", GameData.GameText.Decode(232356), "", "");
                     // Unless the result holds the marker, column 1 of the row is blanked. The row
                     // itself stays in the list.
-                    if (!text2.Contains(GameData.GameText.Decode(232368))) {
+                    if (!result.Contains(GameData.GameText.Decode(232368))) {
                         this.lvFriendDongtaiList.SelectedItems[0].SubItems[1].Text = "";
                     }
                 }
@@ -466,10 +466,10 @@ namespace melnonia {
             // Copies the room id and name into the text boxes only. No request is sent from this
             // handler.
             if (this.lvGhookOfflineRoomList.Items.Count > 0 && this.lvGhookOfflineRoomList.SelectedItems.Count > 0 && (this.PD_ingame(this.labGetGhookInfo) && !this.PD_LoginHelp(this.labGetGhookInfo))) {
-                string text = this.lvGhookOfflineRoomList.SelectedItems[0].SubItems[0].Text;
-                string text2 = this.lvGhookOfflineRoomList.SelectedItems[0].SubItems[1].Text;
-                this.tGhookOfflineEnterRoomId.Text = text;
-                this.tGhookOfflineEnterRoomName.Text = text2;
+                string roomId = this.lvGhookOfflineRoomList.SelectedItems[0].SubItems[0].Text;
+                string roomName = this.lvGhookOfflineRoomList.SelectedItems[0].SubItems[1].Text;
+                this.tGhookOfflineEnterRoomId.Text = roomId;
+                this.tGhookOfflineEnterRoomName.Text = roomName;
             }
         }
     }

@@ -24,10 +24,10 @@ public partial class FormMain : Form
         }
         // Column 4 holds the title. Empty cells are not copied, so the clipboard keeps what it
         // had.
-        string text = lvMailListSystem.SelectedItems[0].SubItems[4].Text;
-        if (text != "")
+        string mailTitle = lvMailListSystem.SelectedItems[0].SubItems[4].Text;
+        if (mailTitle != "")
         {
-            Clipboard.SetDataObject(text);
+            Clipboard.SetDataObject(mailTitle);
         }
 	}
 
@@ -39,10 +39,10 @@ public partial class FormMain : Form
         {
             return;
         }
-        string text = lvMailListSystem.SelectedItems[0].SubItems[2].Text;
-        if (text != "")
+        string senderName = lvMailListSystem.SelectedItems[0].SubItems[2].Text;
+        if (senderName != "")
         {
-            Clipboard.SetDataObject(text);
+            Clipboard.SetDataObject(senderName);
         }
 	}
 
@@ -54,10 +54,10 @@ public partial class FormMain : Form
         {
             return;
         }
-        string text = lvMailListSystem.SelectedItems[0].SubItems[5].Text;
-        if (text != "")
+        string mailContent = lvMailListSystem.SelectedItems[0].SubItems[5].Text;
+        if (mailContent != "")
         {
-            Clipboard.SetDataObject(text);
+            Clipboard.SetDataObject(mailContent);
         }
 	}
 
@@ -69,16 +69,16 @@ public partial class FormMain : Form
         {
             return;
         }
-        string text = lvMailListSystem.SelectedItems[0].SubItems[2].Text;
-        string text2 = lvMailListSystem.SelectedItems[0].SubItems[3].Text;
-        string text3 = lvMailListSystem.SelectedItems[0].SubItems[4].Text;
-        string text4 = lvMailListSystem.SelectedItems[0].SubItems[5].Text;
+        string senderName = lvMailListSystem.SelectedItems[0].SubItems[2].Text;
+        string sendTime = lvMailListSystem.SelectedItems[0].SubItems[3].Text;
+        string mailTitle = lvMailListSystem.SelectedItems[0].SubItems[4].Text;
+        string mailContent = lvMailListSystem.SelectedItems[0].SubItems[5].Text;
         // The fields are put in the order sender, title, content, time. They come from columns 2,
         // 4, 5 and 3, so the order differs from the column order.
-        string text5 = "发件人：" + text + "  标题：" + text3 + "  内容：" + text4 + "  时间：" + text2;
-        if (text5 != "")
+        string allText = "发件人：" + senderName + "  标题：" + mailTitle + "  内容：" + mailContent + "  时间：" + sendTime;
+        if (allText != "")
         {
-            Clipboard.SetDataObject(text5);
+            Clipboard.SetDataObject(allText);
         }
 	}
 
@@ -92,12 +92,12 @@ public partial class FormMain : Form
         {
             return;
         }
-        string text = lvMailListSystem.SelectedItems[0].SubItems[0].Text;
-        string value = actionMailListDel(text);
+        string mailId = lvMailListSystem.SelectedItems[0].SubItems[0].Text;
+        string reply = actionMailListDel(mailId);
         // A reply containing "True" is treated as a failure here, and in every handler below: the
         // row stays and, elsewhere, the label turns red. Any other reply counts as success and
         // removes the mail from the list.
-        if (!value.Contains("True"))
+        if (!reply.Contains("True"))
         {
             lvMailListSystem.SelectedItems[0].Remove();
         }
@@ -168,10 +168,10 @@ public partial class FormMain : Form
 		// Even copying from the guild ranking requires an in-game session.
 		if (PD_ingame(labGetRankBanghuiLevelInfo) && lvRankBanghuiLevel.SelectedItems.Count > 0)
 		{
-			string text = lvRankBanghuiLevel.SelectedItems[0].SubItems[2].Text;
-			if (text != "")
+			string banghuiName = lvRankBanghuiLevel.SelectedItems[0].SubItems[2].Text;
+			if (banghuiName != "")
 			{
-				Clipboard.SetDataObject(text);
+				Clipboard.SetDataObject(banghuiName);
 			}
 		}
 	}
@@ -182,10 +182,10 @@ public partial class FormMain : Form
 
 		if (PD_ingame(labGetRankBanghuiLevelInfo) && lvRankBanghuiLevel.SelectedItems.Count > 0)
 		{
-			string text = lvRankBanghuiLevel.SelectedItems[0].SubItems[3].Text;
-			if (text != "")
+			string leaderName = lvRankBanghuiLevel.SelectedItems[0].SubItems[3].Text;
+			if (leaderName != "")
 			{
-				Clipboard.SetDataObject(text);
+				Clipboard.SetDataObject(leaderName);
 			}
 		}
 	}
@@ -198,18 +198,18 @@ public partial class FormMain : Form
             return;
         }
         // Joining sends column 0 of the ranking row. The copy item sends the name from column 2.
-        string text = lvRankBanghuiLevel.SelectedItems[0].SubItems[0].Text;
-        if (text != "")
+        string banghuiId = lvRankBanghuiLevel.SelectedItems[0].SubItems[0].Text;
+        if (banghuiId != "")
         {
-            string text2 = actionBangHui_Join(text);
-            if (text2.Contains("True"))
+            string result = actionBangHui_Join(banghuiId);
+            if (result.Contains("True"))
             {
-                this.labGetRankBanghuiLevelInfo2.Text = text2;
+                this.labGetRankBanghuiLevelInfo2.Text = result;
                 this.labGetRankBanghuiLevelInfo2.ForeColor = System.Drawing.Color.Red;
             }
             else
             {
-                this.labGetRankBanghuiLevelInfo2.Text = text2;
+                this.labGetRankBanghuiLevelInfo2.Text = result;
                 this.labGetRankBanghuiLevelInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
             }
         }
@@ -221,10 +221,10 @@ public partial class FormMain : Form
 
 		if (PD_ingame(labGetRankPlayerLevelInfo) && lvRankPlayerLevel.SelectedItems.Count > 0)
 		{
-			string text = lvRankPlayerLevel.SelectedItems[0].SubItems[2].Text;
-			if (text != "")
+			string playerName = lvRankPlayerLevel.SelectedItems[0].SubItems[2].Text;
+			if (playerName != "")
 			{
-				Clipboard.SetDataObject(text);
+				Clipboard.SetDataObject(playerName);
 			}
 		}
 	}
@@ -236,18 +236,18 @@ public partial class FormMain : Form
         {
             return;
         }
-        string text = lvRankPlayerLevel.SelectedItems[0].SubItems[0].Text;
-        string text2 = lvRankPlayerLevel.SelectedItems[0].SubItems[2].Text;
+        string playerId = lvRankPlayerLevel.SelectedItems[0].SubItems[0].Text;
+        string playerName = lvRankPlayerLevel.SelectedItems[0].SubItems[2].Text;
         // The request sends both column 0 and the player name from column 2.
-        string text3 = actionFriendAdd(text, text2);
-        if (text3.Contains("True"))
+        string result = actionFriendAdd(playerId, playerName);
+        if (result.Contains("True"))
         {
-            this.labGetRankPlayerLevelInfo2.Text = text3;
+            this.labGetRankPlayerLevelInfo2.Text = result;
             this.labGetRankPlayerLevelInfo2.ForeColor = System.Drawing.Color.Red;
         }
         else
         {
-            this.labGetRankPlayerLevelInfo2.Text = text3;
+            this.labGetRankPlayerLevelInfo2.Text = result;
             this.labGetRankPlayerLevelInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
         }
 	}
@@ -258,10 +258,10 @@ public partial class FormMain : Form
 
 		if (PD_ingame(labGetRankPlayerLevelInfo) && lvRankPlayerLevel.SelectedItems.Count > 0)
 		{
-			string text = lvRankPlayerLevel.SelectedItems[0].SubItems[2].Text;
+			string playerName = lvRankPlayerLevel.SelectedItems[0].SubItems[2].Text;
 			// The recipient is filled in before the mail tab and its write page are brought to the
 			// front.
-			tMailSendToName.Text = text;
+			tMailSendToName.Text = playerName;
 			tabControl.SelectTab("tabMail");
 			PCMail.SelectTab("tabMailWrite");
 		}
@@ -273,15 +273,15 @@ public partial class FormMain : Form
 
         if (this.lvShopRongyu.SelectedItems.Count != 0 && this.PD_ingame(this.labGetTopListInfo) && !this.PD_LoginHelp(this.labGetTopListInfo))
         {
-            string text = this.lvShopRongyu.SelectedItems[0].SubItems[0].Text;
-            string text2 = this.lvShopRongyu.SelectedItems[0].SubItems[1].Text;
-            if (text != "" && text2 != "")
+            string goodsId = this.lvShopRongyu.SelectedItems[0].SubItems[0].Text;
+            string goodsName = this.lvShopRongyu.SelectedItems[0].SubItems[1].Text;
+            if (goodsId != "" && goodsName != "")
             {
-                string text3 = "";
+                string result = "";
                 // The arguments go in column order 1 then 0, the reverse of how they were read.
-                text3 = this.actionTopListShopRongyu(text2, text);
-                this.labGetTopListInfo2.Text = text3;
-                if (text3.Contains("True"))
+                result = this.actionTopListShopRongyu(goodsName, goodsId);
+                this.labGetTopListInfo2.Text = result;
+                if (result.Contains("True"))
                 {
                     this.labGetTopListInfo2.ForeColor = System.Drawing.Color.Red;
                 }
@@ -293,7 +293,7 @@ public partial class FormMain : Form
                 // failed or not, and only then is the result logged.
                 this.actionTopList();
                 this.FaceShow_TopList();
-                this.actionTopListLogAdd(text3, "购买物品", "", "", "");
+                this.actionTopListLogAdd(result, "购买物品", "", "", "");
             }
             else
             {
@@ -311,38 +311,38 @@ public partial class FormMain : Form
 		{
 			return;
 		}
-		string text = lvStorageList.SelectedItems[0].SubItems[0].Text;
-		string text2 = lvStorageList.SelectedItems[0].SubItems[1].Text;
-		string text3 = lvStorageList.SelectedItems[0].SubItems[8].Text;
-		if (text2 != "" && text != "")
+		string itemName = lvStorageList.SelectedItems[0].SubItems[0].Text;
+		string propId = lvStorageList.SelectedItems[0].SubItems[1].Text;
+		string countText = lvStorageList.SelectedItems[0].SubItems[8].Text;
+		if (propId != "" && itemName != "")
 		{
-			string text4 = "";
+			string message = "";
 			// One dialog instance is reused across calls and rebuilt only after it has been
 			// disposed.
 			if (formItemUse == null || formItemUse.IsDisposed)
 			{
 				formItemUse = new FormItemUse();
 			}
-			int result = 0;
-			int.TryParse(text3, out result);
+			int stackCount = 0;
+			int.TryParse(countText, out stackCount);
 			// ItemName and MaxNum are static and must be set before Init, which reads them to
 			// prepare the dialog.
-			FormItemUse.ItemName = text;
-			FormItemUse.MaxNum = result;
+			FormItemUse.ItemName = itemName;
+			FormItemUse.MaxNum = stackCount;
 			formItemUse.Init();
 			// ShowDialog blocks until the dialog closes, so ItemUseNum below holds the value just
 			// entered.
 			formItemUse.ShowDialog();
 			System.Windows.Forms.Application.DoEvents();
-			int result2 = 0;
-			int.TryParse(FormItemUse.ItemUseNum, out result2);
+			int splitCount = 0;
+			int.TryParse(FormItemUse.ItemUseNum, out splitCount);
 			// A quantity that can't be parsed becomes 0 and is rejected here, as is anything above
 			// the stack size read from column 8.
-			if (result2 >= 1 && result2 <= result)
+			if (splitCount >= 1 && splitCount <= stackCount)
 			{
-				text4 = "拆分" + text + "数量*" + FormItemUse.ItemUseNum + "结果" + actionBagItemSplit(text2, FormItemUse.ItemUseNum);
-				labGetBagInfo2.Text = text4;
-				if (text4.Contains("True"))
+				message = "拆分" + itemName + "数量*" + FormItemUse.ItemUseNum + "结果" + actionBagItemSplit(propId, FormItemUse.ItemUseNum);
+				labGetBagInfo2.Text = message;
+				if (message.Contains("True"))
 				{
 					labGetBagInfo2.ForeColor = System.Drawing.Color.Red;
 				}
@@ -351,9 +351,9 @@ public partial class FormMain : Form
 					labGetBagInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
 					// On success the shown stack shrinks by the amount split, e.g. 10 split by 3
 					// leaves 7. The row is kept even when the whole stack was split.
-					lvStorageList.SelectedItems[0].SubItems[8].Text = (result - result2).ToString();
+					lvStorageList.SelectedItems[0].SubItems[8].Text = (stackCount - splitCount).ToString();
 				}
-				actionBagLogAdd(text4, "拆分物品", "", "", "");
+				actionBagLogAdd(message, "拆分物品", "", "", "");
 				System.Windows.Forms.Application.DoEvents();
 			}
 		}
@@ -366,32 +366,32 @@ public partial class FormMain : Form
 		{
 			return;
 		}
-		string text = lvStorageList.SelectedItems[0].SubItems[0].Text;
-		string text2 = lvStorageList.SelectedItems[0].SubItems[1].Text;
-		string text3 = lvStorageList.SelectedItems[0].SubItems[8].Text;
-		if (text2 != "" && text != "")
+		string itemName = lvStorageList.SelectedItems[0].SubItems[0].Text;
+		string propId = lvStorageList.SelectedItems[0].SubItems[1].Text;
+		string countText = lvStorageList.SelectedItems[0].SubItems[8].Text;
+		if (propId != "" && itemName != "")
 		{
-			string text4 = "";
-			int result = 0;
-			int.TryParse(text3, out result);
-			int num = 1;
+			string message = "";
+			int stackCount = 0;
+			int.TryParse(countText, out stackCount);
+			int splitCount = 1;
 			// This splits one unit per request and stops while one unit is left. A stack of 5
 			// makes four requests and shows 4, 3, 2, 1 left. A count that is 0, 1 or not a number
 			// sends nothing.
-			while (num < result)
+			while (splitCount < stackCount)
 			{
 				// The text after "数量*" is the reply itself. The quantity of one is not written
 				// into the message.
-				text4 = "拆分" + text + "数量*" + actionBagItemSplit(text2, "1");
-				labGetBagInfo2.Text = text4;
-				actionBagLogAdd(text4, "拆分物品", "", "", "");
+				message = "拆分" + itemName + "数量*" + actionBagItemSplit(propId, "1");
+				labGetBagInfo2.Text = message;
+				actionBagLogAdd(message, "拆分物品", "", "", "");
 				// The first reply containing "True" ends the loop. Units already split stay split,
 				// and the count column keeps the last value written.
-				if (!text4.Contains("True"))
+				if (!message.Contains("True"))
 				{
 					labGetBagInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
-					lvStorageList.SelectedItems[0].SubItems[8].Text = (result - num).ToString();
-					num++;
+					lvStorageList.SelectedItems[0].SubItems[8].Text = (stackCount - splitCount).ToString();
+					splitCount++;
 					continue;
 				}
 				labGetBagInfo2.ForeColor = System.Drawing.Color.Red;
@@ -408,16 +408,16 @@ public partial class FormMain : Form
 		{
 			return;
 		}
-		string text = lvStorageList.SelectedItems[0].SubItems[0].Text;
-		string text2 = lvStorageList.SelectedItems[0].SubItems[1].Text;
+		string itemName = lvStorageList.SelectedItems[0].SubItems[0].Text;
+		string propId = lvStorageList.SelectedItems[0].SubItems[1].Text;
 		// The confirmation is asked only when the sell-confirm setting is on. Otherwise the sale
 		// goes out at once.
-		if (text2 != "" && text != "" && (!DataCommon.Common.SetQueryItemSell || pp_Query("确定要售出 " + text + " 吗?", "提示")))
+		if (propId != "" && itemName != "" && (!DataCommon.Common.SetQueryItemSell || pp_Query("确定要售出 " + itemName + " 吗?", "提示")))
 		{
-			string text3 = "";
-			text3 = "正在售卖物品" + text + "结果" + actionBagItemSell(text2);
-			labGetBagInfo2.Text = text3;
-			if (text3.Contains("True"))
+			string message = "";
+			message = "正在售卖物品" + itemName + "结果" + actionBagItemSell(propId);
+			labGetBagInfo2.Text = message;
+			if (message.Contains("True"))
 			{
 				labGetBagInfo2.ForeColor = System.Drawing.Color.Red;
 			}
@@ -428,7 +428,7 @@ public partial class FormMain : Form
 				actionStorageSetBackColor();
 				FaceShow_Storage_Num();
 			}
-			actionBagLogAdd(text3, "出售物品", "", "", "");
+			actionBagLogAdd(message, "出售物品", "", "", "");
 			System.Windows.Forms.Application.DoEvents();
 		}
 	}
@@ -440,15 +440,15 @@ public partial class FormMain : Form
 		{
 			return;
 		}
-		string text = lvStorageList.SelectedItems[0].SubItems[0].Text;
-		string text2 = lvStorageList.SelectedItems[0].SubItems[1].Text;
+		string itemName = lvStorageList.SelectedItems[0].SubItems[0].Text;
+		string propId = lvStorageList.SelectedItems[0].SubItems[1].Text;
 		// The drop confirmation likewise depends on its own setting.
-		if (text2 != "" && text != "" && (!DataCommon.Common.SetQueryItemDrop || pp_Query("确定要丢弃 " + text + " 吗?", "提示")))
+		if (propId != "" && itemName != "" && (!DataCommon.Common.SetQueryItemDrop || pp_Query("确定要丢弃 " + itemName + " 吗?", "提示")))
 		{
-			string text3 = "";
-			text3 = "正在丢弃物品" + text + "结果" + actionBagItemDrop(text2);
-			labGetBagInfo2.Text = text3;
-			if (text3.Contains("True"))
+			string message = "";
+			message = "正在丢弃物品" + itemName + "结果" + actionBagItemDrop(propId);
+			labGetBagInfo2.Text = message;
+			if (message.Contains("True"))
 			{
 				labGetBagInfo2.ForeColor = System.Drawing.Color.Red;
 			}
@@ -459,7 +459,7 @@ public partial class FormMain : Form
 				actionStorageSetBackColor();
 				FaceShow_Storage_Num();
 			}
-			actionBagLogAdd(text3, "丢弃物品", "", "", "");
+			actionBagLogAdd(message, "丢弃物品", "", "", "");
 			System.Windows.Forms.Application.DoEvents();
 		}
 	}
@@ -609,32 +609,32 @@ public partial class FormMain : Form
 		{
 			return;
 		}
-		string text = lvStorageList.SelectedItems[0].SubItems[0].Text;
-		string text2 = lvStorageList.SelectedItems[0].SubItems[1].Text;
-		string text3 = lvStorageList.SelectedItems[0].SubItems[8].Text;
-		if (text2 != "" && text != "")
+		string itemName = lvStorageList.SelectedItems[0].SubItems[0].Text;
+		string propId = lvStorageList.SelectedItems[0].SubItems[1].Text;
+		string countText = lvStorageList.SelectedItems[0].SubItems[8].Text;
+		if (propId != "" && itemName != "")
 		{
-			string text4 = "";
+			string message = "";
 			if (formItemUse == null || formItemUse.IsDisposed)
 			{
 				formItemUse = new FormItemUse();
 			}
-			int result = 0;
-			int.TryParse(text3, out result);
-			FormItemUse.ItemName = text;
-			FormItemUse.MaxNum = result;
+			int stackCount = 0;
+			int.TryParse(countText, out stackCount);
+			FormItemUse.ItemName = itemName;
+			FormItemUse.MaxNum = stackCount;
 			formItemUse.Init();
 			formItemUse.ShowDialog();
 			System.Windows.Forms.Application.DoEvents();
-			int result2 = 0;
-			int.TryParse(FormItemUse.ItemUseNum, out result2);
+			int useCount = 0;
+			int.TryParse(FormItemUse.ItemUseNum, out useCount);
 			// The same bounds as for splitting apply: 1 up to the stack count, and an unparsed
 			// entry does nothing.
-			if (result2 >= 1 && result2 <= result)
+			if (useCount >= 1 && useCount <= stackCount)
 			{
-				text4 = "正在使用" + text + "数量*" + FormItemUse.ItemUseNum + "结果" + actionBagItemUse(text2, FormItemUse.ItemUseNum);
-				labGetBagInfo2.Text = text4;
-				if (text4.Contains("True"))
+				message = "正在使用" + itemName + "数量*" + FormItemUse.ItemUseNum + "结果" + actionBagItemUse(propId, FormItemUse.ItemUseNum);
+				labGetBagInfo2.Text = message;
+				if (message.Contains("True"))
 				{
 					labGetBagInfo2.ForeColor = System.Drawing.Color.Red;
 				}
@@ -643,7 +643,7 @@ public partial class FormMain : Form
 					labGetBagInfo2.ForeColor = System.Drawing.Color.DodgerBlue;
 					// Using the whole stack removes the row. A partial use lowers the count
 					// instead, e.g. using 4 of 10 leaves 6.
-					if (result2 == result)
+					if (useCount == stackCount)
 					{
 						lvStorageList.SelectedItems[0].Remove();
 						// After a row is removed, the row colours and the shown item count are
@@ -653,10 +653,10 @@ public partial class FormMain : Form
 					}
 					else
 					{
-						lvStorageList.SelectedItems[0].SubItems[8].Text = (result - result2).ToString();
+						lvStorageList.SelectedItems[0].SubItems[8].Text = (stackCount - useCount).ToString();
 					}
 				}
-				actionBagLogAdd(text4, "使用物品", "", "", "");
+				actionBagLogAdd(message, "使用物品", "", "", "");
 				System.Windows.Forms.Application.DoEvents();
 			}
 		}
@@ -669,16 +669,16 @@ public partial class FormMain : Form
 		{
 			return;
 		}
-		string text = lvStorageList.SelectedItems[0].SubItems[0].Text;
-		string text2 = lvStorageList.SelectedItems[0].SubItems[1].Text;
-		if (text2 != "" && text != "")
+		string itemName = lvStorageList.SelectedItems[0].SubItems[0].Text;
+		string propId = lvStorageList.SelectedItems[0].SubItems[1].Text;
+		if (propId != "" && itemName != "")
 		{
-			string text3 = "";
+			string message = "";
 			// A take-out that succeeds removes the row from the storage list, like a sale or a
 			// drop.
-			text3 = "从储物箱中取出物品" + text + "结果" + actionStorageToBag(text2);
-			labGetBagInfo2.Text = text3;
-			if (text3.Contains("True"))
+			message = "从储物箱中取出物品" + itemName + "结果" + actionStorageToBag(propId);
+			labGetBagInfo2.Text = message;
+			if (message.Contains("True"))
 			{
 				labGetBagInfo2.ForeColor = System.Drawing.Color.Red;
 			}
@@ -689,7 +689,7 @@ public partial class FormMain : Form
 				actionStorageSetBackColor();
 				FaceShow_Storage_Num();
 			}
-			actionBagLogAdd(text3, "取出物品", "", "", "");
+			actionBagLogAdd(message, "取出物品", "", "", "");
 			System.Windows.Forms.Application.DoEvents();
 		}
 	}
