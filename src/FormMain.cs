@@ -39,36 +39,36 @@ namespace melnonia
             // The five comparisons are exclusive, so at most one of the Dao, Qiang, Jian, Shan and
             // Ren sell boxes is cleared. A profession that matches none of the five strings leaves
             // all five checked.
-            bool flag = DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23238);
-            if (flag)
+            bool professionMatches = DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23238);
+            if (professionMatches)
             {
                 this.chkAutoTaskSetBagSellItemClassMijiDao.Checked = false;
             }
             else
             {
-                flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23246));
-                if (flag)
+                professionMatches = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23246));
+                if (professionMatches)
                 {
                     this.chkAutoTaskSetBagSellItemClassMijiQiang.Checked = false;
                 }
                 else
                 {
-                    flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23254));
-                    if (flag)
+                    professionMatches = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23254));
+                    if (professionMatches)
                     {
                         this.chkAutoTaskSetBagSellItemClassMijiJian.Checked = false;
                     }
                     else
                     {
-                        flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23262));
-                        if (flag)
+                        professionMatches = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23262));
+                        if (professionMatches)
                         {
                             this.chkAutoTaskSetBagSellItemClassMijiShan.Checked = false;
                         }
                         else
                         {
-                            flag = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23270));
-                            if (flag)
+                            professionMatches = (DataGameUser.Base.zhiye == StringTable.StringTable.GetString(23270));
+                            if (professionMatches)
                             {
                                 this.chkAutoTaskSetBagSellItemClassMijiRen.Checked = false;
                             }
@@ -109,16 +109,16 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_Banghui()
         {
-            bool flag = StringTable.StringTable.Check(320);
-            if (flag)
+            bool checkPassed = StringTable.StringTable.Check(320);
+            if (checkPassed)
             {
                 this.cbAutoTaskSetBangHuiZhuxiangtaiType.SelectedIndex = 0;
                 this.dtAutoTaskSetBangHuiTimeout.Value = DataCommon.Common.AutoTask_OutTime_Def;
                 this.cbAutoTaskSetBangHuiDuobao.SelectedIndex = 0;
                 // Runtime 0 takes every quality and no theme. Runtime 1 drops quality 1 and adds
                 // theme 2. Runtime 2 also adds theme 3.
-                bool flag2 = DataGameUser.AutoTask.FastSet.runtime == 0;
-                if (flag2)
+                bool runtimeMatches = DataGameUser.AutoTask.FastSet.runtime == 0;
+                if (runtimeMatches)
                 {
                     this.chkAutoTaskSetBangHuiTaskPingzhi1.Checked = true;
                     this.chkAutoTaskSetBangHuiTaskPingzhi2.Checked = true;
@@ -133,8 +133,8 @@ namespace melnonia
                 }
                 else
                 {
-                    flag2 = (DataGameUser.AutoTask.FastSet.runtime == 1);
-                    if (flag2)
+                    runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 1);
+                    if (runtimeMatches)
                     {
                         this.chkAutoTaskSetBangHuiTaskPingzhi1.Checked = false;
                         this.chkAutoTaskSetBangHuiTaskPingzhi2.Checked = true;
@@ -149,8 +149,8 @@ namespace melnonia
                     }
                     else
                     {
-                        flag2 = (DataGameUser.AutoTask.FastSet.runtime == 2);
-                        if (flag2)
+                        runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 2);
+                        if (runtimeMatches)
                         {
                             this.chkAutoTaskSetBangHuiTaskPingzhi1.Checked = false;
                             this.chkAutoTaskSetBangHuiTaskPingzhi2.Checked = true;
@@ -209,8 +209,8 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_Escort()
         {
-            bool flag = StringTable.StringTable.Check(324);
-            if (flag)
+            bool checkPassed = StringTable.StringTable.Check(324);
+            if (checkPassed)
             {
                 int playerLevel = 0;
                 int playerZhanli = 0;
@@ -222,9 +222,9 @@ namespace melnonia
                 this.chkAutoTaskSetEscortYunbiaoQianghui.Checked = true;
                 // Both escort time windows are turned on only for runtime 2. Their start and end
                 // times are reset to the defaults whatever the runtime.
-                bool flag2 = DataGameUser.AutoTask.FastSet.runtime == 2;
-                bool flag3 = flag2;
-                if (flag3)
+                bool runtimeMatches = DataGameUser.AutoTask.FastSet.runtime == 2;
+                bool runtimeBranch = runtimeMatches;
+                if (runtimeBranch)
                 {
                     this.chkAutoTaskSetEscortYunbiaoTime1.Checked = true;
                     this.chkAutoTaskSetEscortYunbiaoTime2.Checked = true;
@@ -245,25 +245,25 @@ namespace melnonia
                 this.chkAutoTaskSetEscortJiebiaoHaveHubiaoren.Checked = true;
                 this.tAutoTaskSetEscortJiebiaoHaveHubiaorenLevel.Value = (decimal)(playerLevel + 10);
                 this.chkAutoTaskSetEscortJiebiaoBanghui.Checked = true;
-                flag2 = (DataGameUser.AutoTask.FastSet.runtime == 0);
-                flag3 = flag2;
+                runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 0);
+                runtimeBranch = runtimeMatches;
                 // With runtime 0 only quality 1 is set, and qualities 2-5 keep whatever they held
                 // before.
-                if (flag3)
+                if (runtimeBranch)
                 {
                     this.chkAutoTaskSetEscortJiebiaoPingzhi1.Checked = true;
                 }
                 else
                 {
-                    flag2 = (DataGameUser.AutoTask.FastSet.runtime == 1);
-                    bool flag4 = flag2;
-                    if (flag4)
+                    runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 1);
+                    bool isRuntime1 = runtimeMatches;
+                    if (isRuntime1)
                     {
                         // For runtime 1 and 2, quality 1 stays on only below level 50. Qualities
                         // 2-5 are always turned on.
-                        bool flag5 = playerLevel < 50;
-                        bool flag6 = flag5;
-                        if (flag6)
+                        bool belowLevel50 = playerLevel < 50;
+                        bool tickPingzhi1 = belowLevel50;
+                        if (tickPingzhi1)
                         {
                             this.chkAutoTaskSetEscortJiebiaoPingzhi1.Checked = true;
                         }
@@ -278,13 +278,13 @@ namespace melnonia
                     }
                     else
                     {
-                        bool flag7 = DataGameUser.AutoTask.FastSet.runtime == 2;
-                        bool flag8 = flag7;
-                        if (flag8)
+                        bool isRuntime2 = DataGameUser.AutoTask.FastSet.runtime == 2;
+                        bool runtime2Branch = isRuntime2;
+                        if (runtime2Branch)
                         {
-                            bool flag9 = playerLevel < 50;
-                            bool flag10 = flag9;
-                            if (flag10)
+                            bool belowLevel50 = playerLevel < 50;
+                            bool tickPingzhi1 = belowLevel50;
+                            if (tickPingzhi1)
                             {
                                 this.chkAutoTaskSetEscortJiebiaoPingzhi1.Checked = true;
                             }
@@ -332,15 +332,15 @@ namespace melnonia
             // nothing here raises it back to zero.
             DataGameUser.AutoTask.FastSet.maxtili = 100 + DataGameUser.House.Anmo.nummax * 20;
             DataGameUser.AutoTask.FastSet.lasttili = DataGameUser.AutoTask.FastSet.maxtili;
-            bool flag = this.cbAutoTaskFastSetMizhenNum.SelectedIndex == 1;
-            if (flag)
+            bool isMizhenIndex1 = this.cbAutoTaskFastSetMizhenNum.SelectedIndex == 1;
+            if (isMizhenIndex1)
             {
                 DataGameUser.AutoTask.FastSet.lasttili = DataGameUser.AutoTask.FastSet.maxtili - 50;
             }
             else
             {
-                bool flag2 = this.cbAutoTaskFastSetMizhenNum.SelectedIndex == 2;
-                if (flag2)
+                bool isMizhenIndex2 = this.cbAutoTaskFastSetMizhenNum.SelectedIndex == 2;
+                if (isMizhenIndex2)
                 {
                     DataGameUser.AutoTask.FastSet.lasttili = DataGameUser.AutoTask.FastSet.maxtili - 150;
                 }
@@ -376,15 +376,15 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Fish()
         {
-            bool flag = StringTable.StringTable.Check(328);
-            if (flag)
+            bool checkPassed = StringTable.StringTable.Check(328);
+            if (checkPassed)
             {
-                bool flag2 = DataGameUser.AutoTask.FastSet.playertype == 0;
-                bool flag3 = flag2;
-                if (flag3)
+                bool playertypeMatches = DataGameUser.AutoTask.FastSet.playertype == 0;
+                bool isPlayertype0 = playertypeMatches;
+                if (isPlayertype0)
                 {
-                    bool flag4 = DataGameUser.AutoTask.FastSet.gettype == 1;
-                    if (flag4)
+                    bool isGettype1 = DataGameUser.AutoTask.FastSet.gettype == 1;
+                    if (isGettype1)
                     {
                         this.tAutoTaskSetFishDiaoyidiaoNum.Value = new decimal(5);
                         // usegold is only ever added to in these methods and never reset here. The
@@ -398,18 +398,18 @@ namespace melnonia
                 }
                 else
                 {
-                    flag2 = (DataGameUser.AutoTask.FastSet.playertype == 1);
-                    bool flag5 = flag2;
-                    if (flag5)
+                    playertypeMatches = (DataGameUser.AutoTask.FastSet.playertype == 1);
+                    bool isPlayertype1 = playertypeMatches;
+                    if (isPlayertype1)
                     {
                         this.tAutoTaskSetFishDiaoyidiaoNum.Value = new decimal(5);
                         DataGameUser.AutoTask.FastSet.usegold += 10;
                     }
                     else
                     {
-                        flag2 = (DataGameUser.AutoTask.FastSet.playertype == 2);
-                        bool flag6 = flag2;
-                        if (flag6)
+                        playertypeMatches = (DataGameUser.AutoTask.FastSet.playertype == 2);
+                        bool isPlayertype2 = playertypeMatches;
+                        if (isPlayertype2)
                         {
                             // Playertype 2 fishes 10 times for 35 gold. A playertype outside 0-2
                             // leaves the count and the tally unchanged.
@@ -429,8 +429,8 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Jidao()
         {
-            bool flag = StringTable.StringTable.Check(332);
-            if (flag)
+            bool checkPassed = StringTable.StringTable.Check(332);
+            if (checkPassed)
             {
                 int playerLevel = 0;
                 int playerZhanli = 0;
@@ -441,29 +441,29 @@ namespace melnonia
                 // The level bands are below 40, 40-49, 50-59, 60-69 and 70 or more. Each band sets
                 // its own power limits. For example, level 55 with 240000 power is under 250000,
                 // so it gets index 1.
-                bool flag2 = playerLevel < 40;
-                bool flag3 = flag2;
-                if (flag3)
+                bool levelBelowLimit = playerLevel < 40;
+                bool belowLevel40 = levelBelowLimit;
+                if (belowLevel40)
                 {
-                    bool flag4 = playerZhanli < 100000;
-                    bool flag5 = flag4;
-                    if (flag5)
+                    bool zhanliBelowLimit = playerZhanli < 100000;
+                    bool useType0 = zhanliBelowLimit;
+                    if (useType0)
                     {
                         this.cbAutoTaskSetDaozeiType.SelectedIndex = 0;
                     }
                     else
                     {
-                        flag4 = (playerZhanli < 150000);
-                        bool flag6 = flag4;
-                        if (flag6)
+                        zhanliBelowLimit = (playerZhanli < 150000);
+                        bool useType1 = zhanliBelowLimit;
+                        if (useType1)
                         {
                             this.cbAutoTaskSetDaozeiType.SelectedIndex = 1;
                         }
                         else
                         {
-                            flag4 = (playerZhanli < 250000);
-                            bool flag7 = flag4;
-                            if (flag7)
+                            zhanliBelowLimit = (playerZhanli < 250000);
+                            bool useType2 = zhanliBelowLimit;
+                            if (useType2)
                             {
                                 this.cbAutoTaskSetDaozeiType.SelectedIndex = 2;
                             }
@@ -476,29 +476,29 @@ namespace melnonia
                 }
                 else
                 {
-                    flag2 = (playerLevel < 50);
-                    bool flag8 = flag2;
-                    if (flag8)
+                    levelBelowLimit = (playerLevel < 50);
+                    bool belowLevel50 = levelBelowLimit;
+                    if (belowLevel50)
                     {
-                        bool flag4 = playerZhanli < 150000;
-                        bool flag5 = flag4;
-                        if (flag5)
+                        bool zhanliBelowLimit = playerZhanli < 150000;
+                        bool useType0 = zhanliBelowLimit;
+                        if (useType0)
                         {
                             this.cbAutoTaskSetDaozeiType.SelectedIndex = 0;
                         }
                         else
                         {
-                            flag4 = (playerZhanli < 200000);
-                            bool flag6 = flag4;
-                            if (flag6)
+                            zhanliBelowLimit = (playerZhanli < 200000);
+                            bool useType1 = zhanliBelowLimit;
+                            if (useType1)
                             {
                                 this.cbAutoTaskSetDaozeiType.SelectedIndex = 1;
                             }
                             else
                             {
-                                flag4 = (playerZhanli < 300000);
-                                bool flag7 = flag4;
-                                if (flag7)
+                                zhanliBelowLimit = (playerZhanli < 300000);
+                                bool useType2 = zhanliBelowLimit;
+                                if (useType2)
                                 {
                                     this.cbAutoTaskSetDaozeiType.SelectedIndex = 2;
                                 }
@@ -511,29 +511,29 @@ namespace melnonia
                     }
                     else
                     {
-                        flag2 = (playerLevel < 60);
-                        bool flag9 = flag2;
-                        if (flag9)
+                        levelBelowLimit = (playerLevel < 60);
+                        bool belowLevel60 = levelBelowLimit;
+                        if (belowLevel60)
                         {
-                            bool flag4 = playerZhanli < 200000;
-                            bool flag5 = flag4;
-                            if (flag5)
+                            bool zhanliBelowLimit = playerZhanli < 200000;
+                            bool useType0 = zhanliBelowLimit;
+                            if (useType0)
                             {
                                 this.cbAutoTaskSetDaozeiType.SelectedIndex = 0;
                             }
                             else
                             {
-                                flag4 = (playerZhanli < 250000);
-                                bool flag6 = flag4;
-                                if (flag6)
+                                zhanliBelowLimit = (playerZhanli < 250000);
+                                bool useType1 = zhanliBelowLimit;
+                                if (useType1)
                                 {
                                     this.cbAutoTaskSetDaozeiType.SelectedIndex = 1;
                                 }
                                 else
                                 {
-                                    flag4 = (playerZhanli < 350000);
-                                    bool flag7 = flag4;
-                                    if (flag7)
+                                    zhanliBelowLimit = (playerZhanli < 350000);
+                                    bool useType2 = zhanliBelowLimit;
+                                    if (useType2)
                                     {
                                         this.cbAutoTaskSetDaozeiType.SelectedIndex = 2;
                                     }
@@ -548,37 +548,37 @@ namespace melnonia
                         {
                             // For levels 60-69 the limits are 250000, 300000, 400000 and 500000.
                             // So 320000 power gives index 2, and 500000 or more gives index 4.
-                            flag2 = (playerLevel < 70);
-                            bool flag10 = flag2;
-                            if (flag10)
+                            levelBelowLimit = (playerLevel < 70);
+                            bool belowLevel70 = levelBelowLimit;
+                            if (belowLevel70)
                             {
-                                bool flag4 = playerZhanli < 250000;
-                                bool flag5 = flag4;
-                                if (flag5)
+                                bool zhanliBelowLimit = playerZhanli < 250000;
+                                bool useType0 = zhanliBelowLimit;
+                                if (useType0)
                                 {
                                     this.cbAutoTaskSetDaozeiType.SelectedIndex = 0;
                                 }
                                 else
                                 {
-                                    flag4 = (playerZhanli < 300000);
-                                    bool flag6 = flag4;
-                                    if (flag6)
+                                    zhanliBelowLimit = (playerZhanli < 300000);
+                                    bool useType1 = zhanliBelowLimit;
+                                    if (useType1)
                                     {
                                         this.cbAutoTaskSetDaozeiType.SelectedIndex = 1;
                                     }
                                     else
                                     {
-                                        flag4 = (playerZhanli < 400000);
-                                        bool flag7 = flag4;
-                                        if (flag7)
+                                        zhanliBelowLimit = (playerZhanli < 400000);
+                                        bool useType2 = zhanliBelowLimit;
+                                        if (useType2)
                                         {
                                             this.cbAutoTaskSetDaozeiType.SelectedIndex = 2;
                                         }
                                         else
                                         {
-                                            flag4 = (playerZhanli < 500000);
-                                            bool flag11 = flag4;
-                                            if (flag11)
+                                            zhanliBelowLimit = (playerZhanli < 500000);
+                                            bool useType3 = zhanliBelowLimit;
+                                            if (useType3)
                                             {
                                                 this.cbAutoTaskSetDaozeiType.SelectedIndex = 3;
                                             }
@@ -596,33 +596,33 @@ namespace melnonia
                                 // 150000, 250000, 400000 and 600000. Level 75 with 200000 power
                                 // gets index 1 here, where a level 65 character with the same
                                 // power would get index 0.
-                                bool flag4 = playerZhanli < 150000;
-                                bool flag5 = flag4;
-                                if (flag5)
+                                bool zhanliBelowLimit = playerZhanli < 150000;
+                                bool useType0 = zhanliBelowLimit;
+                                if (useType0)
                                 {
                                     this.cbAutoTaskSetDaozeiType.SelectedIndex = 0;
                                 }
                                 else
                                 {
-                                    flag4 = (playerZhanli < 250000);
-                                    bool flag6 = flag4;
-                                    if (flag6)
+                                    zhanliBelowLimit = (playerZhanli < 250000);
+                                    bool useType1 = zhanliBelowLimit;
+                                    if (useType1)
                                     {
                                         this.cbAutoTaskSetDaozeiType.SelectedIndex = 1;
                                     }
                                     else
                                     {
-                                        flag4 = (playerZhanli < 400000);
-                                        bool flag7 = flag4;
-                                        if (flag7)
+                                        zhanliBelowLimit = (playerZhanli < 400000);
+                                        bool useType2 = zhanliBelowLimit;
+                                        if (useType2)
                                         {
                                             this.cbAutoTaskSetDaozeiType.SelectedIndex = 2;
                                         }
                                         else
                                         {
-                                            flag4 = (playerZhanli < 600000);
-                                            bool flag12 = flag4;
-                                            if (flag12)
+                                            zhanliBelowLimit = (playerZhanli < 600000);
+                                            bool useType3 = zhanliBelowLimit;
+                                            if (useType3)
                                             {
                                                 this.cbAutoTaskSetDaozeiType.SelectedIndex = 3;
                                             }
@@ -648,8 +648,8 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Jiepu()
         {
-            bool flag = StringTable.StringTable.Check(336);
-            if (!flag)
+            bool checkPassed = StringTable.StringTable.Check(336);
+            if (!checkPassed)
             {
                 int playerLevel = 0;
                 int playerZhanli = 0;
@@ -657,9 +657,9 @@ namespace melnonia
                 // 10 and power 0.
                 int.TryParse(DataGameUser.Base.level, out playerLevel);
                 int.TryParse(DataGameUser.Base.zhanli, out playerZhanli);
-                bool flag2 = DataGameUser.AutoTask.FastSet.playertype == 2;
-                bool flag3 = flag2;
-                if (flag3)
+                bool isPlayertype2 = DataGameUser.AutoTask.FastSet.playertype == 2;
+                bool spendGold = isPlayertype2;
+                if (spendGold)
                 {
                     this.tAutoTaskSetJiepuGoldNum.Value = new decimal(2);
                     DataGameUser.AutoTask.FastSet.usegold += 30;
@@ -714,8 +714,8 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Tree()
         {
-            bool flag = StringTable.StringTable.Check(340);
-            if (!flag)
+            bool checkPassed = StringTable.StringTable.Check(340);
+            if (!checkPassed)
             {
                 this.chkAutoTaskSetTreeGet1.Checked = true;
                 this.chkAutoTaskSetTreeGet2.Checked = true;
@@ -735,9 +735,9 @@ namespace melnonia
                 int[] dropJiValue_Array = new int[5];
                 // With runtime 0, every get level is 0 and every drop ji is 2, and gettype is
                 // ignored.
-                bool flag2 = DataGameUser.AutoTask.FastSet.runtime == 0;
-                bool flag3 = flag2;
-                if (flag3)
+                bool isRuntime0 = DataGameUser.AutoTask.FastSet.runtime == 0;
+                bool useRuntime0Values = isRuntime0;
+                if (useRuntime0Values)
                 {
                     getJiValue_Array[0] = 0;
                     getJiValue_Array[1] = 0;
@@ -913,22 +913,22 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_House_Yanyi()
         {
-            bool flag = DataGameUser.AutoTask.FastSet.runtime == 0;
-            if (flag)
+            bool isRuntime0 = DataGameUser.AutoTask.FastSet.runtime == 0;
+            if (isRuntime0)
             {
                 this.cbAutoTaskSetYanyiMatch.SelectedIndex = 1;
             }
             else
             {
-                bool flag2 = DataGameUser.AutoTask.FastSet.runtime == 1;
-                if (flag2)
+                bool isRuntime1 = DataGameUser.AutoTask.FastSet.runtime == 1;
+                if (isRuntime1)
                 {
                     this.cbAutoTaskSetYanyiMatch.SelectedIndex = 3;
                 }
                 else
                 {
-                    bool flag3 = DataGameUser.AutoTask.FastSet.runtime == 2;
-                    if (flag3)
+                    bool isRuntime2 = DataGameUser.AutoTask.FastSet.runtime == 2;
+                    if (isRuntime2)
                     {
                         this.cbAutoTaskSetYanyiMatch.SelectedIndex = 4;
                     }
@@ -942,8 +942,8 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void actionAutoTaskFastSet_Huayuan()
         {
-            bool flag = !StringTable.StringTable.Check(344);
-            if (!flag)
+            bool checkFailed = !StringTable.StringTable.Check(344);
+            if (!checkFailed)
             {
                 this.chkAutoTaskSetHuayuanZuoqiAutoWeiyang.Checked = true;
                 this.chkAutoTaskSetHuayuanZuoqiFuwenPingzhi1.Checked = true;
@@ -956,17 +956,17 @@ namespace melnonia
                 this.chkAutoTaskSetHuayuanZuoqiFuwenZhuti4.Checked = false;
                 // Starts from qualities 1-4 on and every theme off. Runtime 1 then adds theme 1.
                 // Runtime 2 drops quality 1 and adds theme 2.
-                bool flag2 = DataGameUser.AutoTask.FastSet.runtime == 1;
-                bool flag3 = flag2;
-                if (flag3)
+                bool runtimeMatches = DataGameUser.AutoTask.FastSet.runtime == 1;
+                bool fuwenRuntime1 = runtimeMatches;
+                if (fuwenRuntime1)
                 {
                     this.chkAutoTaskSetHuayuanZuoqiFuwenZhuti1.Checked = true;
                 }
                 else
                 {
-                    flag2 = (DataGameUser.AutoTask.FastSet.runtime == 2);
-                    bool flag4 = flag2;
-                    if (flag4)
+                    runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 2);
+                    bool fuwenRuntime2 = runtimeMatches;
+                    if (fuwenRuntime2)
                     {
                         this.chkAutoTaskSetHuayuanZuoqiFuwenPingzhi1.Checked = false;
                         this.chkAutoTaskSetHuayuanZuoqiFuwenZhuti2.Checked = true;
@@ -979,24 +979,24 @@ namespace melnonia
                 this.chkAutoTaskSetHuayuanZuoqiFuwenType5.Checked = true;
                 // Puyi type is index 0, 3 or 5 for runtime 0, 1 or 2. Any other runtime leaves the
                 // box as it was.
-                bool flag5 = DataGameUser.AutoTask.FastSet.runtime == 0;
-                if (flag5)
+                bool puyiRuntime0 = DataGameUser.AutoTask.FastSet.runtime == 0;
+                if (puyiRuntime0)
                 {
                     this.cbAutoTaskSetHuayuanPuyiType.SelectedIndex = 0;
                 }
                 else
                 {
-                    flag2 = (DataGameUser.AutoTask.FastSet.runtime == 1);
-                    bool flag6 = flag2;
-                    if (flag6)
+                    runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 1);
+                    bool puyiRuntime1 = runtimeMatches;
+                    if (puyiRuntime1)
                     {
                         this.cbAutoTaskSetHuayuanPuyiType.SelectedIndex = 3;
                     }
                     else
                     {
-                        flag2 = (DataGameUser.AutoTask.FastSet.runtime == 2);
-                        bool flag7 = flag2;
-                        if (flag7)
+                        runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 2);
+                        bool puyiRuntime2 = runtimeMatches;
+                        if (puyiRuntime2)
                         {
                             this.cbAutoTaskSetHuayuanPuyiType.SelectedIndex = 5;
                         }
@@ -1004,24 +1004,24 @@ namespace melnonia
                 }
                 // With playertype 0 the gold count is always 0. For other play types the runtime
                 // decides.
-                bool flag8 = DataGameUser.AutoTask.FastSet.playertype == 0;
-                if (flag8)
+                bool isPlayertype0 = DataGameUser.AutoTask.FastSet.playertype == 0;
+                if (isPlayertype0)
                 {
                     this.tAutoTaskSetHuayuanPuyiGoldNum.Value = new decimal(0);
                 }
                 else
                 {
-                    flag2 = (DataGameUser.AutoTask.FastSet.runtime == 1);
-                    bool flag9 = flag2;
-                    if (flag9)
+                    runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 1);
+                    bool goldRuntime1 = runtimeMatches;
+                    if (goldRuntime1)
                     {
                         this.tAutoTaskSetHuayuanPuyiGoldNum.Value = new decimal(0);
                     }
                     else
                     {
-                        flag2 = (DataGameUser.AutoTask.FastSet.runtime == 2);
-                        bool flag10 = flag2;
-                        if (flag10)
+                        runtimeMatches = (DataGameUser.AutoTask.FastSet.runtime == 2);
+                        bool goldRuntime2 = runtimeMatches;
+                        if (goldRuntime2)
                         {
                             // One gold use here is counted as 3 in the gold tally.
                             this.tAutoTaskSetHuayuanPuyiGoldNum.Value = new decimal(1);
