@@ -13,172 +13,172 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string code_fx_bag_use_error(MemoryStream ret, int smode)
         {
-            string text = "";
-            string text2 = "";
-            int num = 0;
+            string log = "";
+            string message = "";
+            int nextByte = 0;
             // An empty stream returns an empty string before any seek, whatever the mode.
-            bool flag2 = ret.Length < 1L;
-            if (flag2)
+            bool isEmpty = ret.Length < 1L;
+            if (isEmpty)
             {
                 return "";
             }
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
-            string text3 = "";
+            int keyWidth = 0;
+            int key = 0;
+            int valueType = 0;
+            int columnType = 0;
+            int length = 0;
+            string value = "";
             // The first six bytes are skipped without being decoded. A reply of six bytes or fewer
             // produces no fields, so the result is empty in every mode.
             ret.Seek(6L, SeekOrigin.Begin);
-            int num7 = 0;
+            int field = 0;
             while (ret.Position < ret.Length)
             {
                 // Once the message is found, the scan stops at the next field boundary. The
                 // field's trailer byte has already been handled at that point.
-                bool flag3 = text2 != "";
-                if (flag3)
+                bool messageFound = message != "";
+                if (messageFound)
                 {
                     break;
                 }
-                num2 = 0;
-                num3 = 0;
-                num4 = 0;
-                num6 = 0;
-                text3 = "";
-                text = text + "位置:" + ret.Position.ToString() + " 类型:";
-                num2 = Util.ReadByte(ret);
+                keyWidth = 0;
+                key = 0;
+                valueType = 0;
+                length = 0;
+                value = "";
+                log = log + "位置:" + ret.Position.ToString() + " 类型:";
+                keyWidth = Util.ReadByte(ret);
                 // The header byte sets the width of the field's index number: 1 reads a byte, 2
                 // reads an Int16, and any other value reads nothing and leaves the index at 0.
-                bool flag4 = num2 == 1;
-                if (flag4)
+                bool oneByteKey = keyWidth == 1;
+                if (oneByteKey)
                 {
-                    num3 = Util.ReadByte(ret);
+                    key = Util.ReadByte(ret);
                 }
                 else
                 {
-                    bool flag5 = num2 == 2;
-                    if (flag5)
+                    bool twoByteKey = keyWidth == 2;
+                    if (twoByteKey)
                     {
-                        num3 = Util.ReadInt16(ret);
+                        key = Util.ReadInt16(ret);
                     }
                 }
-                num4 = Util.ReadByte(ret);
+                valueType = Util.ReadByte(ret);
                 // For type 4 an Int16 length comes before the text and is passed to
                 // Util.ReadString.
-                bool flag6 = num4 == 4;
-                if (flag6)
+                bool hasLength = valueType == 4;
+                if (hasLength)
                 {
-                    num6 = Util.ReadInt16(ret);
+                    length = Util.ReadInt16(ret);
                 }
                 // Value types are 1 for a byte, 2 for an Int16, 3 for an Int32, 4 for a string and
                 // 5 for a list. Any other type reads no value and leaves it empty.
-                if (num4 == 1)
+                if (valueType == 1)
                 {
-                    text3 = Util.ReadByte(ret).ToString();
+                    value = Util.ReadByte(ret).ToString();
                 }
-                else if (num4 == 2)
+                else if (valueType == 2)
                 {
-                    text3 = Util.ReadInt16(ret).ToString();
+                    value = Util.ReadInt16(ret).ToString();
                 }
-                else if (num4 == 3)
+                else if (valueType == 3)
                 {
-                    text3 = Util.ReadInt32(ret).ToString();
+                    value = Util.ReadInt32(ret).ToString();
                 }
-                else if (num4 == 4)
+                else if (valueType == 4)
                 {
-                    text3 = Util.ReadString(ret, num6);
+                    value = Util.ReadString(ret, length);
                 }
-                else if (num4 == 5)
+                else if (valueType == 5)
                 {
-                    int num8 = 0;
-                    int num9 = 0;
-                    bool flag12 = false;
+                    int column = 0;
+                    int tag = 0;
+                    bool rowDone = false;
                     // A count byte gives the number of list elements. Each element is a run of
                     // sub-entries that ends at a terminating index or at the end of the stream.
-                    int num10 = Util.ReadByte(ret);
-                    text = string.Concat(new string[]
+                    int rowCount = Util.ReadByte(ret);
+                    log = string.Concat(new string[]
                     {
-                        text,
+                        log,
                         " 开始:",
-                        num7.ToString(),
+                        field.ToString(),
                         "(",
-                        Convert.ToString(num7, 16),
+                        Convert.ToString(field, 16),
                         ") 结束:",
-                        num3.ToString(),
+                        key.ToString(),
                         " 标记:",
-                        num10.ToString(),
+                        rowCount.ToString(),
                         " 数据: "
                     });
-                    for (int i = 0; i < num10; i++)
+                    for (int i = 0; i < rowCount; i++)
                     {
                         // This ends the remaining list elements after the message has been
                         // captured in the inner loop.
-                        bool flag13 = text2 != "";
-                        if (flag13)
+                        bool messageCaptured = message != "";
+                        if (messageCaptured)
                         {
                             break;
                         }
-                        flag12 = false;
-                        num8 = 0;
-                        num5 = 0;
-                        text = text + "位置:" + ret.Position.ToString() + "#" + i.ToString();
-                        while (!flag12 && ret.Position < ret.Length)
+                        rowDone = false;
+                        column = 0;
+                        columnType = 0;
+                        log = log + "位置:" + ret.Position.ToString() + "#" + i.ToString();
+                        while (!rowDone && ret.Position < ret.Length)
                         {
-                            num2 = 0;
-                            num3 = 0;
-                            num5 = 0;
-                            num6 = 0;
-                            text3 = "";
-                            num9 = 0;
-                            text = text + " " + ret.Position.ToString() + " ";
-                            num2 = Util.ReadByte(ret);
+                            keyWidth = 0;
+                            key = 0;
+                            columnType = 0;
+                            length = 0;
+                            value = "";
+                            tag = 0;
+                            log = log + " " + ret.Position.ToString() + " ";
+                            keyWidth = Util.ReadByte(ret);
                             // The length byte and this pair of seeks skip ahead by one less than
                             // its value, so the next read takes the last byte of that span as the
                             // sub-entry index. For example, a length byte 2 at offset 10 skips
                             // offset 11 and reads the index from 12. A length of 0 re-reads the
                             // length byte itself, giving index 0.
-                            ret.Seek(ret.Position + num2, SeekOrigin.Begin);
+                            ret.Seek(ret.Position + keyWidth, SeekOrigin.Begin);
                             ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-                            num9 = Util.ReadByte(ret);
-                            num5 = Util.ReadByte(ret);
-                            bool flag14 = num5 == 4;
-                            if (flag14)
+                            tag = Util.ReadByte(ret);
+                            columnType = Util.ReadByte(ret);
+                            bool columnHasLength = columnType == 4;
+                            if (columnHasLength)
                             {
-                                num6 = Util.ReadInt16(ret);
+                                length = Util.ReadInt16(ret);
                             }
-                            bool flag15 = num5 == 1;
-                            if (flag15)
+                            bool isByte = columnType == 1;
+                            if (isByte)
                             {
-                                text3 = Util.ReadByte(ret).ToString();
+                                value = Util.ReadByte(ret).ToString();
                             }
                             else
                             {
-                                bool flag16 = num5 == 2;
-                                if (flag16)
+                                bool isInt16 = columnType == 2;
+                                if (isInt16)
                                 {
-                                    text3 = Util.ReadInt16(ret).ToString();
+                                    value = Util.ReadInt16(ret).ToString();
                                 }
                                 else
                                 {
-                                    bool flag17 = num5 == 3;
-                                    if (flag17)
+                                    bool isInt32 = columnType == 3;
+                                    if (isInt32)
                                     {
-                                        text3 = Util.ReadInt32(ret).ToString();
+                                        value = Util.ReadInt32(ret).ToString();
                                     }
                                     else
                                     {
-                                        bool flag18 = num5 == 4;
-                                        if (flag18)
+                                        bool isString = columnType == 4;
+                                        if (isString)
                                         {
-                                            text3 = Util.ReadString(ret, num6);
+                                            value = Util.ReadString(ret, length);
                                         }
                                         else
                                         {
-                                            bool flag19 = num5 == 5;
+                                            bool isList = columnType == 5;
                                             // Subtype 5 consumes one byte and keeps no value, and
                                             // no line is written for it.
-                                            if (flag19)
+                                            if (isList)
                                             {
                                                 Util.ReadByte(ret).ToString();
                                             }
@@ -190,82 +190,82 @@ namespace melnonia
                             // of field 1. It is captured before that sub-entry is logged, so mode
                             // 0 appends it after the debug text. An empty value leaves the message
                             // unset and the scan goes on with the next element.
-                            bool flag20 = num7 == 1 && i == 0 && num9 == 0;
-                            if (flag20)
+                            bool isMessage = field == 1 && i == 0 && tag == 0;
+                            if (isMessage)
                             {
-                                text2 = text3;
+                                message = value;
                                 break;
                             }
-                            bool flag21 = num5 != 5;
-                            if (flag21)
+                            bool logColumn = columnType != 5;
+                            if (logColumn)
                             {
-                                text = string.Concat(new string[]
+                                log = string.Concat(new string[]
                                 {
-                                    text,
+                                    log,
                                     " 子开始:",
-                                    num8.ToString(),
+                                    column.ToString(),
                                     "(",
-                                    Convert.ToString(num8, 16),
+                                    Convert.ToString(column, 16),
                                     ") 子位置:",
-                                    Convert.ToString(num9, 16),
+                                    Convert.ToString(tag, 16),
                                     " 子类型:",
-                                    num5.ToString(),
+                                    columnType.ToString(),
                                     " 子结束:",
-                                    num6.ToString(),
+                                    length.ToString(),
                                     " 值:",
-                                    text3,
+                                    value,
                                     " "
                                 });
                             }
-                            num8++;
+                            column++;
                             // Only field 1 has a terminating sub-entry, index 2. A list at any
                             // other field index reads sub-entries until the stream ends, which
                             // leaves later elements empty.
-                            bool flag22 = num7 == 1 && num9 == 2;
-                            if (flag22)
+                            bool isRowEnd = field == 1 && tag == 2;
+                            if (isRowEnd)
                             {
-                                flag12 = true;
+                                rowDone = true;
                             }
                         }
                     }
                 }
                 // List fields already wrote their header and sub-entries above, so only scalar
                 // fields get this summary.
-                bool flag24 = num4 != 5;
-                if (flag24)
+                bool logField = valueType != 5;
+                if (logField)
                 {
-                    text = string.Concat(new string[]
+                    log = string.Concat(new string[]
                     {
-                        text,
+                        log,
                         " 开始:",
-                        num7.ToString(),
+                        field.ToString(),
                         "(",
-                        Convert.ToString(num7, 16),
+                        Convert.ToString(field, 16),
                         ") 位置:",
-                        num3.ToString(),
+                        key.ToString(),
                         "(",
-                        num2.ToString(),
+                        keyWidth.ToString(),
                         " ",
-                        num3.ToString(),
+                        key.ToString(),
                         ") 类型:",
-                        num4.ToString(),
+                        valueType.ToString(),
                         " 结束:",
-                        num6.ToString(),
+                        length.ToString(),
                         " 值:",
-                        text3,
+                        value,
                         " "
                     });
                 }
-                bool flag25 = ret.Position < ret.Length;
-                if (flag25)
+                bool hasMore = ret.Position < ret.Length;
+                if (hasMore)
                 {
                     // This peeks one byte after each field. A 1 or 2 is taken as the next field's
                     // header byte and is stepped back over. Any other byte skips five more bytes,
                     // six in all. If fewer than six bytes remain from the peeked byte, it steps
                     // back instead, and that byte is read as the next header. For example, a peek
                     // at 40 of length 50 moves to 46, while a length of 45 returns to 40.
-                    num = Util.ReadByte(ret);
-                    switch (num)
+                    nextByte = Util.ReadByte(ret);
+                    switch (nextByte)
                     {
                         case 1:
                         case 2:
@@ -273,8 +273,8 @@ namespace melnonia
                             break;
                         default:
                             {
-                                bool flag26 = ret.Position + 5L < ret.Length;
-                                if (flag26)
+                                bool canSkip = ret.Position + 5L < ret.Length;
+                                if (canSkip)
                                 {
                                     ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
                                 }
@@ -289,19 +289,19 @@ namespace melnonia
                 // The field counter goes up once per field, including one reached after skipped
                 // bytes. The capture and terminator rules key on this counter, not on the index
                 // read from the header.
-                num7++;
+                field++;
             }
             // Mode 0 returns the debug text plus any captured message, mode 1 returns only the
             // message, and any other mode returns an empty string.
-            bool flag28 = smode == 0;
-            if (flag28)
+            bool dumpMode = smode == 0;
+            if (dumpMode)
             {
-                return text + text2;
+                return log + message;
             }
-            bool flag29 = smode == 1;
-            if (flag29)
+            bool messageMode = smode == 1;
+            if (messageMode)
             {
-                return text2;
+                return message;
             }
             return "";
         }
@@ -319,173 +319,173 @@ namespace melnonia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string code_fx_banghui(MemoryStream ret, int smode)
         {
-            string text = "";
-            string text2 = "";
-            int num = 0;
+            string log = "";
+            string result = "";
+            int nextByte = 0;
             // An empty stream returns an empty string before any seek and leaves the guild record
             // untouched.
-            bool flag2 = ret.Length < 1L;
-            if (flag2)
+            bool isEmpty = ret.Length < 1L;
+            if (isEmpty)
             {
                 return "";
             }
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
-            string text3 = "";
+            int keyWidth = 0;
+            int key = 0;
+            int valueType = 0;
+            int columnType = 0;
+            int length = 0;
+            string value = "";
             ret.Seek(6L, SeekOrigin.Begin);
-            int num7 = 0;
+            int field = 0;
             while (ret.Position < ret.Length)
             {
-                num2 = 0;
-                num3 = 0;
-                num4 = 0;
-                num6 = 0;
-                text3 = "";
-                text = text + "位置:" + ret.Position.ToString() + " 类型:";
-                num2 = Util.ReadByte(ret);
-                switch (num2)
+                keyWidth = 0;
+                key = 0;
+                valueType = 0;
+                length = 0;
+                value = "";
+                log = log + "位置:" + ret.Position.ToString() + " 类型:";
+                keyWidth = Util.ReadByte(ret);
+                switch (keyWidth)
                 {
                     case 1:
-                        num3 = Util.ReadByte(ret);
+                        key = Util.ReadByte(ret);
                         break;
                     case 2:
-                        num3 = Util.ReadInt16(ret);
+                        key = Util.ReadInt16(ret);
                         break;
                 }
-                num4 = Util.ReadByte(ret);
-                bool flag3 = num4 == 4;
-                if (flag3)
+                valueType = Util.ReadByte(ret);
+                bool hasLength = valueType == 4;
+                if (hasLength)
                 {
-                    num6 = Util.ReadInt16(ret);
+                    length = Util.ReadInt16(ret);
                 }
-                if (num4 == 1)
+                if (valueType == 1)
                 {
-                    text3 = Util.ReadByte(ret).ToString();
+                    value = Util.ReadByte(ret).ToString();
                 }
-                else if (num4 == 2)
+                else if (valueType == 2)
                 {
-                    text3 = Util.ReadInt16(ret).ToString();
+                    value = Util.ReadInt16(ret).ToString();
                 }
-                else if (num4 == 3)
+                else if (valueType == 3)
                 {
-                    text3 = Util.ReadInt32(ret).ToString();
+                    value = Util.ReadInt32(ret).ToString();
                 }
-                else if (num4 == 4)
+                else if (valueType == 4)
                 {
-                    text3 = Util.ReadString(ret, num6);
+                    value = Util.ReadString(ret, length);
                 }
-                else if (num4 == 5)
+                else if (valueType == 5)
                 {
-                    int num8 = 0;
-                    int num9 = 0;
-                    bool flag9 = false;
-                    int num10 = Util.ReadByte(ret);
-                    text = string.Concat(new string[]
+                    int column = 0;
+                    int tag = 0;
+                    bool rowDone = false;
+                    int rowCount = Util.ReadByte(ret);
+                    log = string.Concat(new string[]
                     {
-                        text,
+                        log,
                         " 开始:",
-                        num7.ToString(),
+                        field.ToString(),
                         "(",
-                        Convert.ToString(num7, 16),
+                        Convert.ToString(field, 16),
                         ") 结束:",
-                        num3.ToString(),
+                        key.ToString(),
                         " 标记:",
-                        num10.ToString(),
+                        rowCount.ToString(),
                         " 数据: "
                     });
-                    for (int i = 0; i < num10; i++)
+                    for (int i = 0; i < rowCount; i++)
                     {
-                        flag9 = false;
-                        num8 = 0;
-                        num5 = 0;
-                        text = text + "位置:" + ret.Position.ToString() + "#" + i.ToString();
-                        while (!flag9 && ret.Position < ret.Length)
+                        rowDone = false;
+                        column = 0;
+                        columnType = 0;
+                        log = log + "位置:" + ret.Position.ToString() + "#" + i.ToString();
+                        while (!rowDone && ret.Position < ret.Length)
                         {
-                            num2 = 0;
-                            num3 = 0;
-                            num5 = 0;
-                            num6 = 0;
-                            text3 = "";
-                            num9 = 0;
-                            text = text + " " + ret.Position.ToString() + " ";
-                            num2 = Util.ReadByte(ret);
-                            ret.Seek(ret.Position + num2, SeekOrigin.Begin);
+                            keyWidth = 0;
+                            key = 0;
+                            columnType = 0;
+                            length = 0;
+                            value = "";
+                            tag = 0;
+                            log = log + " " + ret.Position.ToString() + " ";
+                            keyWidth = Util.ReadByte(ret);
+                            ret.Seek(ret.Position + keyWidth, SeekOrigin.Begin);
                             ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-                            num9 = Util.ReadByte(ret);
-                            num5 = Util.ReadByte(ret);
-                            bool flag10 = num5 == 4;
-                            if (flag10)
+                            tag = Util.ReadByte(ret);
+                            columnType = Util.ReadByte(ret);
+                            bool columnHasLength = columnType == 4;
+                            if (columnHasLength)
                             {
-                                num6 = Util.ReadInt16(ret);
+                                length = Util.ReadInt16(ret);
                             }
-                            if (num5 == 1)
+                            if (columnType == 1)
                             {
-                                text3 = Util.ReadByte(ret).ToString();
+                                value = Util.ReadByte(ret).ToString();
                             }
-                            else if (num5 == 2)
+                            else if (columnType == 2)
                             {
-                                text3 = Util.ReadInt16(ret).ToString();
+                                value = Util.ReadInt16(ret).ToString();
                             }
-                            else if (num5 == 3)
+                            else if (columnType == 3)
                             {
-                                text3 = Util.ReadInt32(ret).ToString();
+                                value = Util.ReadInt32(ret).ToString();
                             }
-                            else if (num5 == 4)
+                            else if (columnType == 4)
                             {
-                                text3 = Util.ReadString(ret, num6);
+                                value = Util.ReadString(ret, length);
                             }
-                            else if (num5 == 5)
+                            else if (columnType == 5)
                             {
                                 // Subtype 5 consumes one byte and keeps no value, and no line is
                                 // written for it.
                                 Util.ReadByte(ret).ToString();
                             }
-                            bool flag16 = num5 != 5;
-                            if (flag16)
+                            bool logColumn = columnType != 5;
+                            if (logColumn)
                             {
-                                text = string.Concat(new string[]
+                                log = string.Concat(new string[]
                                 {
-                                    text,
+                                    log,
                                     " 子开始:",
-                                    num8.ToString(),
+                                    column.ToString(),
                                     "(",
-                                    Convert.ToString(num8, 16),
+                                    Convert.ToString(column, 16),
                                     ") 子位置:",
-                                    Convert.ToString(num9, 16),
+                                    Convert.ToString(tag, 16),
                                     " 子类型:",
-                                    num5.ToString(),
+                                    columnType.ToString(),
                                     " 子结束:",
-                                    num6.ToString(),
+                                    length.ToString(),
                                     " 值:",
-                                    text3,
+                                    value,
                                     " "
                                 });
                             }
-                            num8++;
+                            column++;
                             // Each of fields 11, 16 and 17 ends its element at its own sub-entry
                             // index: 3, 1 and 4. A list at any other field index reads sub-entries
                             // until the stream ends.
-                            bool flag17 = num7 == 11 && num9 == 3;
-                            if (flag17)
+                            bool field11End = field == 11 && tag == 3;
+                            if (field11End)
                             {
-                                flag9 = true;
+                                rowDone = true;
                             }
                             else
                             {
-                                bool flag18 = num7 == 16 && num9 == 1;
-                                if (flag18)
+                                bool field16End = field == 16 && tag == 1;
+                                if (field16End)
                                 {
-                                    flag9 = true;
+                                    rowDone = true;
                                 }
                                 else
                                 {
-                                    bool flag19 = num7 == 17 && num9 == 4;
-                                    if (flag19)
+                                    bool field17End = field == 17 && tag == 4;
+                                    if (field17End)
                                     {
-                                        flag9 = true;
+                                        rowDone = true;
                                     }
                                 }
                             }
@@ -494,79 +494,79 @@ namespace melnonia
                 }
                 // List fields already wrote their header and sub-entries above, so only scalar
                 // fields get this summary.
-                bool flag21 = num4 != 5;
-                if (flag21)
+                bool logField = valueType != 5;
+                if (logField)
                 {
-                    text = string.Concat(new string[]
+                    log = string.Concat(new string[]
                     {
-                        text,
+                        log,
                         " 开始:",
-                        num7.ToString(),
+                        field.ToString(),
                         "(",
-                        Convert.ToString(num7, 16),
+                        Convert.ToString(field, 16),
                         ") 位置:",
-                        num3.ToString(),
+                        key.ToString(),
                         "(",
-                        num2.ToString(),
+                        keyWidth.ToString(),
                         " ",
-                        num3.ToString(),
+                        key.ToString(),
                         ") 类型:",
-                        num4.ToString(),
+                        valueType.ToString(),
                         " 结束:",
-                        num6.ToString(),
+                        length.ToString(),
                         " 值:",
-                        text3,
+                        value,
                         " "
                     });
                 }
-                // Mode 1 copies each field's final text3 into the guild record by field order 0 to
+                // Mode 1 copies each field's final value into the guild record by field order 0 to
                 // 10, and field 11 onward is ignored. A list field leaves the value of its last
                 // logged sub-entry, and an unknown type leaves an empty string.
-                bool flag22 = smode == 1;
-                if (flag22)
+                bool storeRecord = smode == 1;
+                if (storeRecord)
                 {
-                    switch (num7)
+                    switch (field)
                     {
                         case 0:
-                            DataGameUser.BangHui.id = text3;
+                            DataGameUser.BangHui.id = value;
                             break;
                         case 1:
-                            DataGameUser.BangHui.name = text3;
+                            DataGameUser.BangHui.name = value;
                             break;
                         case 2:
-                            DataGameUser.BangHui.level = text3;
+                            DataGameUser.BangHui.level = value;
                             break;
                         case 3:
-                            DataGameUser.BangHui.top = text3;
+                            DataGameUser.BangHui.top = value;
                             break;
                         case 4:
-                            DataGameUser.BangHui.num = text3;
+                            DataGameUser.BangHui.num = value;
                             break;
                         case 5:
-                            DataGameUser.BangHui.nummax = text3;
+                            DataGameUser.BangHui.nummax = value;
                             break;
                         case 6:
-                            DataGameUser.BangHui.exp = text3;
+                            DataGameUser.BangHui.exp = value;
                             break;
                         case 7:
-                            DataGameUser.BangHui.expmax = text3;
+                            DataGameUser.BangHui.expmax = value;
                             break;
                         case 8:
-                            DataGameUser.BangHui.money = text3;
+                            DataGameUser.BangHui.money = value;
                             break;
                         case 9:
-                            DataGameUser.BangHui.master = text3;
+                            DataGameUser.BangHui.master = value;
                             break;
                         case 10:
-                            DataGameUser.BangHui.desc = text3;
+                            DataGameUser.BangHui.desc = value;
                             break;
                     }
                 }
-                bool flag23 = ret.Position < ret.Length;
-                if (flag23)
+                bool hasMore = ret.Position < ret.Length;
+                if (hasMore)
                 {
-                    num = Util.ReadByte(ret);
-                    switch (num)
+                    nextByte = Util.ReadByte(ret);
+                    switch (nextByte)
                     {
                         case 1:
                         case 2:
@@ -574,8 +574,8 @@ namespace melnonia
                             break;
                         default:
                             {
-                                bool flag24 = ret.Position + 5L < ret.Length;
-                                if (flag24)
+                                bool canSkip = ret.Position + 5L < ret.Length;
+                                if (canSkip)
                                 {
                                     ret.Seek(ret.Position + 5L, SeekOrigin.Begin);
                                 }
@@ -589,17 +589,17 @@ namespace melnonia
                 }
                 // The counter picks both the guild property filled in mode 1 and the list
                 // terminator rules, so the field order in the reply must not shift.
-                num7++;
+                field++;
             }
-            bool flag26 = smode == 0;
-            if (flag26)
+            bool dumpMode = smode == 0;
+            if (dumpMode)
             {
-                return text;
+                return log;
             }
-            bool flag27 = smode == 1;
-            if (flag27)
+            bool recordMode = smode == 1;
+            if (recordMode)
             {
-                return text2;
+                return result;
             }
             return "";
         }

@@ -14,97 +14,97 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_banghui_boss(MemoryStream ret, int smode)
 		{
-			string text = "";
-			string text2 = "";
+			string log = "";
+			string result = "";
 			int num = 0;
 			if (ret.Length >= 1L)
 			{
-				int num2 = 0;
-				int num3 = 0;
-				int num4 = 0;
-				int num5 = 0;
-				int num6 = 0;
-				string text3 = "";
+				int keyWidth = 0;
+				int key = 0;
+				int valueType = 0;
+				int columnType = 0;
+				int length = 0;
+				string value = "";
 				// Top-level fields start after a 6-byte header.
 				ret.Seek(6L, SeekOrigin.Begin);
-				int num7 = 0;
+				int field = 0;
 				while (ret.Position < ret.Length)
 				{
-					num2 = 0;
-					num3 = 0;
-					num4 = 0;
-					num6 = 0;
-					text3 = "";
-					text = string.Concat(new string[]
+					keyWidth = 0;
+					key = 0;
+					valueType = 0;
+					length = 0;
+					value = "";
+					log = string.Concat(new string[]
 					{
-						text,
+						log,
 						"【",
 						ret.Position.ToString(),
 						"】"
 					});
 					// This is a width flag for the length that follows: 1 means a byte and 2 means
-					// an Int16. Any other value leaves num3 at 0 and consumes only the flag.
-					num2 = Util.ReadByte(ret);
-					switch (num2)
+					// an Int16. Any other value leaves key at 0 and consumes only the flag.
+					keyWidth = Util.ReadByte(ret);
+					switch (keyWidth)
 					{
 					case 1:
-						num3 = Util.ReadByte(ret);
+						key = Util.ReadByte(ret);
 						break;
 					case 2:
-						num3 = Util.ReadInt16(ret);
+						key = Util.ReadInt16(ret);
 						break;
 					}
 					// Type codes are 1 = byte, 2 = Int16, 3 = Int32, 4 = string with an Int16
 					// length prefix, and 5 = a list of records.
-					num4 = Util.ReadByte(ret);
-					if (num4 == 4)
+					valueType = Util.ReadByte(ret);
+					if (valueType == 4)
 					{
-						num6 = Util.ReadInt16(ret);
+						length = Util.ReadInt16(ret);
 					}
-					if (num4 == 1)
+					if (valueType == 1)
 					{
-						text3 = Util.ReadByte(ret).ToString();
+						value = Util.ReadByte(ret).ToString();
 					}
-					else if (num4 == 2)
+					else if (valueType == 2)
 					{
-						text3 = Util.ReadInt16(ret).ToString();
+						value = Util.ReadInt16(ret).ToString();
 					}
-					else if (num4 == 3)
+					else if (valueType == 3)
 					{
-						text3 = Util.ReadInt32(ret).ToString();
+						value = Util.ReadInt32(ret).ToString();
 					}
-					else if (num4 == 4)
+					else if (valueType == 4)
 					{
-						text3 = Util.ReadString(ret, num6);
+						value = Util.ReadString(ret, length);
 					}
-					else if (num4 == 5)
+					else if (valueType == 5)
 					{
-						int num8 = 0;
-						int num9 = 0;
-						bool flag = false;
+						int column = 0;
+						int tag = 0;
+						bool rowDone = false;
 						// The record count is one byte, so at most 255 records are read.
-						int num10 = Util.ReadByte(ret);
-						text = string.Concat(new string[]
+						int rowCount = Util.ReadByte(ret);
+						log = string.Concat(new string[]
 						{
-							text,
+							log,
 							"用户数据解析",
-							num7.ToString(),
+							field.ToString(),
 							"（",
-							Convert.ToString(num7, 16),
+							Convert.ToString(field, 16),
 							"） 解析长度",
-							num3.ToString(),
+							key.ToString(),
 							" 用户总数",
-							num10.ToString(),
+							rowCount.ToString(),
 							"【用户开始"
 						});
-						for (int i = 0; i < num10; i++)
+						for (int i = 0; i < rowCount; i++)
 						{
-							flag = false;
-							num8 = 0;
-							num5 = 0;
-							text = string.Concat(new string[]
+							rowDone = false;
+							column = 0;
+							columnType = 0;
+							log = string.Concat(new string[]
 							{
-								text,
+								log,
 								"---------",
 								ret.Position.ToString(),
 								"-----",
@@ -113,79 +113,79 @@ namespace melnonia
 							});
 							// A record ends when its end tag is seen or the stream runs out. A
 							// stream that ends early leaves the later records partly filled.
-							while (ret.Position < ret.Length && !flag)
+							while (ret.Position < ret.Length && !rowDone)
 							{
-								num9 = 0;
-								num2 = 0;
-								num3 = 0;
-								num5 = 0;
-								num6 = 0;
-								text3 = "";
-								text = string.Concat(new string[]
+								tag = 0;
+								keyWidth = 0;
+								key = 0;
+								columnType = 0;
+								length = 0;
+								value = "";
+								log = string.Concat(new string[]
 								{
-									text,
+									log,
 									"【",
 									ret.Position.ToString(),
 									"】"
 								});
-								num2 = Util.ReadByte(ret);
-								// Together with the next seek, this is a net skip of num2 - 1
-								// bytes. For example, num2 = 3 read at position p means the tag is
-								// read from p + 2. With num2 = 1 nothing is skipped.
-								ret.Seek(ret.Position + num2, SeekOrigin.Begin);
+								keyWidth = Util.ReadByte(ret);
+								// Together with the next seek, this is a net skip of keyWidth - 1
+								// bytes. For example, keyWidth = 3 read at position p means the tag is
+								// read from p + 2. With keyWidth = 1 nothing is skipped.
+								ret.Seek(ret.Position + keyWidth, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num9 = Util.ReadByte(ret);
-								num5 = Util.ReadByte(ret);
-								if (num5 == 4)
+								tag = Util.ReadByte(ret);
+								columnType = Util.ReadByte(ret);
+								if (columnType == 4)
 								{
-									num6 = Util.ReadInt16(ret);
+									length = Util.ReadInt16(ret);
 								}
-								if (num5 == 1)
+								if (columnType == 1)
 								{
-									text3 = Util.ReadByte(ret).ToString();
+									value = Util.ReadByte(ret).ToString();
 								}
-								else if (num5 == 2)
+								else if (columnType == 2)
 								{
-									text3 = Util.ReadInt16(ret).ToString();
+									value = Util.ReadInt16(ret).ToString();
 								}
-								else if (num5 == 3)
+								else if (columnType == 3)
 								{
-									text3 = Util.ReadInt32(ret).ToString();
+									value = Util.ReadInt32(ret).ToString();
 								}
-								else if (num5 == 4)
+								else if (columnType == 4)
 								{
-									text3 = Util.ReadString(ret, num6);
+									value = Util.ReadString(ret, length);
 								}
-								else if (num5 == 5)
+								else if (columnType == 5)
 								{
-									// A nested type 5 only consumes one byte and leaves text3
+									// A nested type 5 only consumes one byte and leaves value
 									// empty.
 									Util.ReadByte(ret).ToString();
 								}
-								if (num5 != 5)
+								if (columnType != 5)
 								{
-									string text4 = text;
-									string[] array2 = new string[14];
-									array2[0] = text4;
-									array2[1] = "用户item【";
-									array2[2] = num8.ToString();
-									array2[3] = "】 【";
-									array2[4] = Convert.ToString(num8, 16);
-									array2[5] = "】【";
-									array2[6] = Convert.ToString(num9, 16);
-									array2[7] = "】【";
-									array2[8] = num5.ToString();
-									array2[9] = "】(";
-									array2[10] = num6.ToString();
-									array2[11] = ")(";
-									array2[12] = text3;
-									array2[13] = ")";
-									text = string.Concat(array2);
+									string priorLog = log;
+									string[] columnParts = new string[14];
+									columnParts[0] = priorLog;
+									columnParts[1] = "用户item【";
+									columnParts[2] = column.ToString();
+									columnParts[3] = "】 【";
+									columnParts[4] = Convert.ToString(column, 16);
+									columnParts[5] = "】【";
+									columnParts[6] = Convert.ToString(tag, 16);
+									columnParts[7] = "】【";
+									columnParts[8] = columnType.ToString();
+									columnParts[9] = "】(";
+									columnParts[10] = length.ToString();
+									columnParts[11] = ")(";
+									columnParts[12] = value;
+									columnParts[13] = ")";
+									log = string.Concat(columnParts);
 								}
 								if (smode == 1)
 								{
-									int num11 = num7;
-									switch (num11)
+									int fieldCase = field;
+									switch (fieldCase)
 									{
 									case 5:
 										// Rows beyond name.Length are dropped. This check guards
@@ -193,43 +193,43 @@ namespace melnonia
 										// long.
 										if (i < DataGameUser.BangHui.Boss.BackKillTopList.name.Length)
 										{
-											int num12 = num8;
-											switch (num12)
+											int columnCase = column;
+											switch (columnCase)
 											{
 											case 0:
-												DataGameUser.BangHui.Boss.BackKillTopList.top[i] = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.top[i] = value;
 												break;
 											case 2:
-												DataGameUser.BangHui.Boss.BackKillTopList.name[i] = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.name[i] = value;
 												break;
 											case 3:
-												DataGameUser.BangHui.Boss.BackKillTopList.shanghai[i] = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.shanghai[i] = value;
 												break;
 											case 4:
-												DataGameUser.BangHui.Boss.BackKillTopList.shanghaibilie[i] = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.shanghaibilie[i] = value;
 												break;
 											case 5:
-												DataGameUser.BangHui.Boss.BackKillTopList.level[i] = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.level[i] = value;
 												break;
 											case 6:
-												DataGameUser.BangHui.Boss.BackKillTopList.zhiwu[i] = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.zhiwu[i] = value;
 												break;
 											}
 										}
 										break;
 									case 6:
 										{
-											int num13 = num8;
-											switch (num13)
+											int columnCase = column;
+											switch (columnCase)
 											{
 											case 1:
-												DataGameUser.BangHui.Boss.BackKillTopList.lastKillname = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.lastKillname = value;
 												break;
 											case 2:
-												DataGameUser.BangHui.Boss.BackKillTopList.lastKilllevel = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.lastKilllevel = value;
 												break;
 											case 3:
-												DataGameUser.BangHui.Boss.BackKillTopList.lastKillzhiwu = text3;
+												DataGameUser.BangHui.Boss.BackKillTopList.lastKillzhiwu = value;
 												break;
 											}
 											break;
@@ -239,72 +239,72 @@ namespace melnonia
 								// The column index advances for every field, including columns
 								// that are not stored, such as column 1 here. Column positions
 								// therefore follow wire order.
-								num8++;
+								column++;
 								// Ranking records (field 5) end at tag 6, and last-killer records
 								// (field 6) end at tag 3.
-								if (num7 == 5 && num9 == 6)
+								if (field == 5 && tag == 6)
 								{
-									flag = true;
+									rowDone = true;
 								}
-								else if (num7 == 6 && num9 == 3)
+								else if (field == 6 && tag == 3)
 								{
-									flag = true;
+									rowDone = true;
 								}
 							}
 						}
 					}
 					// A list field gets only its per-record lines, not a summary item line.
-					if (num4 != 5)
+					if (valueType != 5)
 					{
-						string text5 = text;
-						string[] array3 = new string[18];
-						array3[0] = text5;
-						array3[1] = "item【";
-						array3[2] = num7.ToString();
-						array3[3] = "】 【";
-						array3[4] = Convert.ToString(num7, 16);
-						array3[5] = "】【";
-						array3[6] = num3.ToString();
-						array3[7] = "】【";
-						array3[8] = num2.ToString();
-						array3[9] = "|";
-						array3[10] = num3.ToString();
-						array3[11] = "】【";
-						array3[12] = num4.ToString();
-						array3[13] = "】(";
-						array3[14] = num6.ToString();
-						array3[15] = ")(";
-						array3[16] = text3;
-						array3[17] = ")";
-						text = string.Concat(array3);
+						string priorLog = log;
+						string[] fieldParts = new string[18];
+						fieldParts[0] = priorLog;
+						fieldParts[1] = "item【";
+						fieldParts[2] = field.ToString();
+						fieldParts[3] = "】 【";
+						fieldParts[4] = Convert.ToString(field, 16);
+						fieldParts[5] = "】【";
+						fieldParts[6] = key.ToString();
+						fieldParts[7] = "】【";
+						fieldParts[8] = keyWidth.ToString();
+						fieldParts[9] = "|";
+						fieldParts[10] = key.ToString();
+						fieldParts[11] = "】【";
+						fieldParts[12] = valueType.ToString();
+						fieldParts[13] = "】(";
+						fieldParts[14] = length.ToString();
+						fieldParts[15] = ")(";
+						fieldParts[16] = value;
+						fieldParts[17] = ")";
+						log = string.Concat(fieldParts);
 					}
 					if (smode == 1)
 					{
-						int num14 = num7;
-						switch (num14)
+						int fieldCase = field;
+						switch (fieldCase)
 						{
 						case 0:
 							// If parsing fails, TryParse sets num to 0, so that 0 is stored.
-							int.TryParse(text3, out num);
+							int.TryParse(value, out num);
 							DataGameUser.BangHui.Boss.num = num;
 							break;
 						case 1:
-							int.TryParse(text3, out num);
+							int.TryParse(value, out num);
 							DataGameUser.BangHui.Boss.nummax = num;
 							break;
 						case 2:
-							int.TryParse(text3, out num);
+							int.TryParse(value, out num);
 							DataGameUser.BangHui.Boss.money = num;
 							break;
 						case 3:
-							DataGameUser.BangHui.Boss.actionReward = (text3 == "1");
+							DataGameUser.BangHui.Boss.actionReward = (value == "1");
 							break;
 						case 4:
-							int.TryParse(text3, out num);
-							DataGameUser.BangHui.Boss.action = (text3 == "1");
+							int.TryParse(value, out num);
+							DataGameUser.BangHui.Boss.action = (value == "1");
 							break;
 						case 7:
-							DataGameUser.BangHui.Boss.map_id = text3;
+							DataGameUser.BangHui.Boss.map_id = value;
 							break;
 						}
 					}
@@ -326,7 +326,7 @@ namespace melnonia
 					}
 					// Field meaning depends only on order: 0 count, 1 max, 2 money, 3 reward flag,
 					// 4 active flag, 5 ranking, 6 last killer, 7 map.
-					num7++;
+					field++;
 				}
 				if (smode == 1)
 				{
@@ -344,11 +344,11 @@ namespace melnonia
 				}
 				if (smode == 0)
 				{
-					return text;
+					return log;
 				}
 				if (smode == 1)
 				{
-					return text2;
+					return result;
 				}
 			}
 			return "";
@@ -363,27 +363,27 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_banghui_boss_getcd(MemoryStream ret, int smode)
 		{
-			string text = "";
-			string text2 = "";
-			int num = 0;
+			string log = "";
+			string result = "";
+			int cooldown = 0;
 			if (ret.Length >= 1L)
 			{
-				string text3 = "";
+				string value = "";
 				// Only the byte at offset 9 is read, so the cooldown stored is in the range 0–255.
 				ret.Seek(9L, SeekOrigin.Begin);
-				text3 = Util.ReadByte(ret).ToString();
+				value = Util.ReadByte(ret).ToString();
 				if (smode == 1)
 				{
-					int.TryParse(text3, out num);
-					DataGameUser.BangHui.Boss.killboss_cd = num;
+					int.TryParse(value, out cooldown);
+					DataGameUser.BangHui.Boss.killboss_cd = cooldown;
 				}
 				if (smode == 0)
 				{
-					return text;
+					return log;
 				}
 				if (smode == 1)
 				{
-					return text2;
+					return result;
 				}
 			}
 			return "";
@@ -396,234 +396,234 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_banghui_boss_killlog(MemoryStream ret, int smode, int logtype)
 		{
-			string text = "";
-			string text2 = "";
+			string log = "";
+			string result = "";
 			int num = 0;
 			if (ret.Length >= 1L)
 			{
-				int num2 = 0;
-				int num3 = 0;
-				int num4 = 0;
-				int num5 = 0;
-				int num6 = 0;
-				string text3 = "";
+				int keyWidth = 0;
+				int key = 0;
+				int valueType = 0;
+				int columnType = 0;
+				int length = 0;
+				string value = "";
 				ret.Seek(6L, SeekOrigin.Begin);
-				int num7 = 0;
+				int field = 0;
 				while (ret.Position < ret.Length)
 				{
-					num2 = 0;
-					num3 = 0;
-					num4 = 0;
-					num6 = 0;
-					text3 = "";
-					text = string.Concat(new object[]
+					keyWidth = 0;
+					key = 0;
+					valueType = 0;
+					length = 0;
+					value = "";
+					log = string.Concat(new object[]
 					{
-						text,
+						log,
 						"【",
 						ret.Position,
 						"】"
 					});
-					num2 = Util.ReadByte(ret);
-					switch (num2)
+					keyWidth = Util.ReadByte(ret);
+					switch (keyWidth)
 					{
 					case 1:
-						num3 = Util.ReadByte(ret);
+						key = Util.ReadByte(ret);
 						break;
 					case 2:
-						num3 = Util.ReadInt16(ret);
+						key = Util.ReadInt16(ret);
 						break;
 					}
-					num4 = Util.ReadByte(ret);
-					if (num4 == 4)
+					valueType = Util.ReadByte(ret);
+					if (valueType == 4)
 					{
-						num6 = Util.ReadInt16(ret);
+						length = Util.ReadInt16(ret);
 					}
-					if (num4 == 1)
+					if (valueType == 1)
 					{
-						text3 = Util.ReadByte(ret).ToString();
+						value = Util.ReadByte(ret).ToString();
 					}
-					else if (num4 == 2)
+					else if (valueType == 2)
 					{
-						text3 = Util.ReadInt16(ret).ToString();
+						value = Util.ReadInt16(ret).ToString();
 					}
-					else if (num4 == 3)
+					else if (valueType == 3)
 					{
-						text3 = Util.ReadInt32(ret).ToString();
+						value = Util.ReadInt32(ret).ToString();
 					}
-					else if (num4 == 4)
+					else if (valueType == 4)
 					{
-						text3 = Util.ReadString(ret, num6);
+						value = Util.ReadString(ret, length);
 					}
-					else if (num4 == 5)
+					else if (valueType == 5)
 					{
-						int num8 = 0;
-						int num9 = 0;
-						bool flag = false;
-						int num10 = Util.ReadByte(ret);
-						text = string.Concat(new object[]
+						int column = 0;
+						int tag = 0;
+						bool rowDone = false;
+						int rowCount = Util.ReadByte(ret);
+						log = string.Concat(new object[]
 						{
-							text,
+							log,
 							"用户数据解析",
-							num7,
+							field,
 							"（",
-							Convert.ToString(num7, 16),
+							Convert.ToString(field, 16),
 							"） 解析长度",
-							num3,
+							key,
 							" 用户总数",
-							num10,
+							rowCount,
 							"【用户开始"
 						});
-						for (int i = 0; i < num10; i++)
+						for (int i = 0; i < rowCount; i++)
 						{
-							flag = false;
-							num8 = 0;
-							num5 = 0;
-							text = string.Concat(new object[]
+							rowDone = false;
+							column = 0;
+							columnType = 0;
+							log = string.Concat(new object[]
 							{
-								text,
+								log,
 								"---------",
 								ret.Position,
 								"-----",
 								i,
 								""
 							});
-							while (ret.Position < ret.Length && !flag)
+							while (ret.Position < ret.Length && !rowDone)
 							{
-								num9 = 0;
-								num2 = 0;
-								num3 = 0;
-								num5 = 0;
-								num6 = 0;
-								text3 = "";
-								text = string.Concat(new object[]
+								tag = 0;
+								keyWidth = 0;
+								key = 0;
+								columnType = 0;
+								length = 0;
+								value = "";
+								log = string.Concat(new object[]
 								{
-									text,
+									log,
 									"【",
 									ret.Position,
 									"】"
 								});
-								num2 = Util.ReadByte(ret);
-								ret.Seek(ret.Position + (long)num2, SeekOrigin.Begin);
+								keyWidth = Util.ReadByte(ret);
+								ret.Seek(ret.Position + (long)keyWidth, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num9 = Util.ReadByte(ret);
-								num5 = Util.ReadByte(ret);
-								if (num5 == 4)
+								tag = Util.ReadByte(ret);
+								columnType = Util.ReadByte(ret);
+								if (columnType == 4)
 								{
-									num6 = Util.ReadInt16(ret);
+									length = Util.ReadInt16(ret);
 								}
-								if (num5 == 1)
+								if (columnType == 1)
 								{
-									text3 = Util.ReadByte(ret).ToString();
+									value = Util.ReadByte(ret).ToString();
 								}
-								else if (num5 == 2)
+								else if (columnType == 2)
 								{
-									text3 = Util.ReadInt16(ret).ToString();
+									value = Util.ReadInt16(ret).ToString();
 								}
-								else if (num5 == 3)
+								else if (columnType == 3)
 								{
-									text3 = Util.ReadInt32(ret).ToString();
+									value = Util.ReadInt32(ret).ToString();
 								}
-								else if (num5 == 4)
+								else if (columnType == 4)
 								{
-									text3 = Util.ReadString(ret, num6);
+									value = Util.ReadString(ret, length);
 								}
-								else if (num5 == 5)
+								else if (columnType == 5)
 								{
 									Util.ReadByte(ret).ToString();
 								}
-								if (num5 != 5)
+								if (columnType != 5)
 								{
-									string text4 = text;
-									string[] array = new string[14];
-									array[0] = text4;
-									array[1] = "用户item【";
-									array[2] = num8.ToString();
-									array[3] = "】 【";
-									array[4] = Convert.ToString(num8, 16);
-									array[5] = "】【";
-									array[6] = Convert.ToString(num9, 16);
-									array[7] = "】【";
-									array[8] = num5.ToString();
-									array[9] = "】(";
-									array[10] = num6.ToString();
-									array[11] = ")(";
-									array[12] = text3;
-									array[13] = ")";
-									text = string.Concat(array);
+									string priorLog = log;
+									string[] columnParts = new string[14];
+									columnParts[0] = priorLog;
+									columnParts[1] = "用户item【";
+									columnParts[2] = column.ToString();
+									columnParts[3] = "】 【";
+									columnParts[4] = Convert.ToString(column, 16);
+									columnParts[5] = "】【";
+									columnParts[6] = Convert.ToString(tag, 16);
+									columnParts[7] = "】【";
+									columnParts[8] = columnType.ToString();
+									columnParts[9] = "】(";
+									columnParts[10] = length.ToString();
+									columnParts[11] = ")(";
+									columnParts[12] = value;
+									columnParts[13] = ")";
+									log = string.Concat(columnParts);
 								}
 								// Only the list in top-level field 1 is stored. Column 0 is a time
 								// parsed to int, where a failed parse gives 0, and column 1 is a
 								// title.
-								if (smode == 1 && num7 == 1)
+								if (smode == 1 && field == 1)
 								{
 									if (logtype == 1)
 									{
 										if (i < DataGameUser.BangHui.Boss.KillLog_All.time.Length)
 										{
-											int num11 = num8;
-											if (num11 != 0)
+											int columnCase = column;
+											if (columnCase != 0)
 											{
-												if (num11 == 1)
+												if (columnCase == 1)
 												{
-													DataGameUser.BangHui.Boss.KillLog_All.title[i] = text3;
+													DataGameUser.BangHui.Boss.KillLog_All.title[i] = value;
 												}
 											}
 											else
 											{
-												int.TryParse(text3, out num);
+												int.TryParse(value, out num);
 												DataGameUser.BangHui.Boss.KillLog_All.time[i] = num;
 											}
 										}
 									}
 									else if (logtype == 2 && i < DataGameUser.BangHui.Boss.KillLog_Player.time.Length)
 									{
-										int num12 = num8;
-										if (num12 != 0)
+										int columnCase = column;
+										if (columnCase != 0)
 										{
-											if (num12 == 1)
+											if (columnCase == 1)
 											{
-												DataGameUser.BangHui.Boss.KillLog_Player.title[i] = text3;
+												DataGameUser.BangHui.Boss.KillLog_Player.title[i] = value;
 											}
 										}
 										else
 										{
-											int.TryParse(text3, out num);
+											int.TryParse(value, out num);
 											DataGameUser.BangHui.Boss.KillLog_Player.time[i] = num;
 										}
 									}
 								}
-								num8++;
+								column++;
 								// Kill-log records end at tag 1.
-								if (num7 == 1 && num9 == 1)
+								if (field == 1 && tag == 1)
 								{
-									flag = true;
+									rowDone = true;
 								}
 							}
 						}
 					}
-					if (num4 != 5)
+					if (valueType != 5)
 					{
-						string text5 = text;
-						string[] array2 = new string[18];
-						array2[0] = text5;
-						array2[1] = "item【";
-						array2[2] = num7.ToString();
-						array2[3] = "】 【";
-						array2[4] = Convert.ToString(num7, 16);
-						array2[5] = "】【";
-						array2[6] = num3.ToString();
-						array2[7] = "】【";
-						array2[8] = num2.ToString();
-						array2[9] = "|";
-						array2[10] = num3.ToString();
-						array2[11] = "】【";
-						array2[12] = num4.ToString();
-						array2[13] = "】(";
-						array2[14] = num6.ToString();
-						array2[15] = ")(";
-						array2[16] = text3;
-						array2[17] = ")";
-						text = string.Concat(array2);
+						string priorLog = log;
+						string[] fieldParts = new string[18];
+						fieldParts[0] = priorLog;
+						fieldParts[1] = "item【";
+						fieldParts[2] = field.ToString();
+						fieldParts[3] = "】 【";
+						fieldParts[4] = Convert.ToString(field, 16);
+						fieldParts[5] = "】【";
+						fieldParts[6] = key.ToString();
+						fieldParts[7] = "】【";
+						fieldParts[8] = keyWidth.ToString();
+						fieldParts[9] = "|";
+						fieldParts[10] = key.ToString();
+						fieldParts[11] = "】【";
+						fieldParts[12] = valueType.ToString();
+						fieldParts[13] = "】(";
+						fieldParts[14] = length.ToString();
+						fieldParts[15] = ")(";
+						fieldParts[16] = value;
+						fieldParts[17] = ")";
+						log = string.Concat(fieldParts);
 					}
 					if (ret.Position < ret.Length)
 					{
@@ -637,15 +637,15 @@ namespace melnonia
 							ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 						}
 					}
-					num7++;
+					field++;
 				}
 				if (smode == 0)
 				{
-					return text;
+					return log;
 				}
 				if (smode == 1)
 				{
-					return text2;
+					return result;
 				}
 			}
 			return "";

@@ -14,8 +14,8 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_house_jidao_jiangli(MemoryStream ret, int smode)
 		{
-			string result = "";
-			string result2 = "";
+			string log = "";
+			string summary = "";
 			// An empty stream returns before any seek.
 			if (ret.Length < 1L)
 			{
@@ -24,222 +24,222 @@ namespace melnonia
 			// Arithmetic in this block throws OverflowException instead of wrapping.
 			checked
 			{
-				int num = 0;
-				int num2 = 0;
-				int num3 = 0;
-				int num10 = 0;
-				int num4 = 0;
-				string text = "";
+				int keyWidth = 0;
+				int key = 0;
+				int valueType = 0;
+				int columnType = 0;
+				int length = 0;
+				string value = "";
 				// The first 6 bytes of the reply are not decoded. A reply of 6 bytes or fewer
 				// leaves Position at or past Length, so no record is read.
 				ret.Seek(6L, SeekOrigin.Begin);
-				int num5 = 0;
+				int field = 0;
 				while (ret.Position < ret.Length)
 				{
-					num = 0;
-					num2 = 0;
-					num3 = 0;
-					num4 = 0;
-					text = "";
-					result += "读取:" + ret.Position.ToString() + "\r\n";
-					num = Util.ReadByte(ret);
+					keyWidth = 0;
+					key = 0;
+					valueType = 0;
+					length = 0;
+					value = "";
+					log += "读取:" + ret.Position.ToString() + "\r\n";
+					keyWidth = Util.ReadByte(ret);
 					// A key-length byte of 1 or 2 gives a byte or an Int16 key. Any other value
-					// reads no key, and num2 stays 0.
-					switch (num)
+					// reads no key, and key stays 0.
+					switch (keyWidth)
 					{
 					case 1:
-						num2 = Util.ReadByte(ret);
+						key = Util.ReadByte(ret);
 						break;
 					case 2:
-						num2 = Util.ReadInt16(ret);
+						key = Util.ReadInt16(ret);
 						break;
 					}
 					// Type codes: 1 byte, 2 Int16, 3 Int32, 4 string with an Int16 length read
 					// first, 5 list with a byte entry count. Any other code reads no payload and
 					// leaves the value empty.
-					num3 = Util.ReadByte(ret);
-					if (num3 == 4)
+					valueType = Util.ReadByte(ret);
+					if (valueType == 4)
 					{
-						num4 = Util.ReadInt16(ret);
+						length = Util.ReadInt16(ret);
 					}
-					if (num3 == 1)
+					if (valueType == 1)
 					{
-						text = Util.ReadByte(ret).ToString();
+						value = Util.ReadByte(ret).ToString();
 					}
-					else if (num3 == 2)
+					else if (valueType == 2)
 					{
-						text = Util.ReadInt16(ret).ToString();
+						value = Util.ReadInt16(ret).ToString();
 					}
-					else if (num3 == 3)
+					else if (valueType == 3)
 					{
-						text = Util.ReadInt32(ret).ToString();
+						value = Util.ReadInt32(ret).ToString();
 					}
-					else if (num3 == 4)
+					else if (valueType == 4)
 					{
-						text = Util.ReadString(ret, num4);
+						value = Util.ReadString(ret, length);
 					}
-					else if (num3 == 5)
+					else if (valueType == 5)
 					{
-						int num7 = 0;
-						int num8 = 0;
-						bool flag = false;
-						int num9 = Util.ReadByte(ret);
-						result = string.Concat(new string[]
+						int column = 0;
+						int tag = 0;
+						bool rowDone = false;
+						int rowCount = Util.ReadByte(ret);
+						log = string.Concat(new string[]
 						{
-							result,
+							log,
 							"listtynum:",
-							num5.ToString(),
+							field.ToString(),
 							":",
-							Convert.ToString(num5, 16),
+							Convert.ToString(field, 16),
 							" typenum:",
-							num2.ToString(),
+							key.ToString(),
 							" typenummax:",
-							num9.ToString(),
+							rowCount.ToString(),
 							"\r\n"
 						});
 						int i = 0;
-						while (i < num9)
+						while (i < rowCount)
 						{
-							flag = false;
-							num7 = 0;
-							num10 = 0;
-							result = string.Concat(new string[]
+							rowDone = false;
+							column = 0;
+							columnType = 0;
+							log = string.Concat(new string[]
 							{
-								result,
+								log,
 								"info:",
 								ret.Position.ToString(),
 								"\tnum:",
 								i.ToString(),
 								"\r\n"
 							});
-							while (!flag && ret.Position < ret.Length)
+							while (!rowDone && ret.Position < ret.Length)
 							{
-								num = 0;
-								num2 = 0;
-								num10 = 0;
-								num4 = 0;
-								text = "";
-								num8 = 0;
-								result = result + "读:type" + ret.Position.ToString() + "-";
-								num = Util.ReadByte(ret);
+								keyWidth = 0;
+								key = 0;
+								columnType = 0;
+								length = 0;
+								value = "";
+								tag = 0;
+								log = log + "读:type" + ret.Position.ToString() + "-";
+								keyWidth = Util.ReadByte(ret);
 								// These two seeks plus the next read take the last byte of a
 								// header whose length is the byte just read, and use it as the
 								// field index. Start at p: the length sits at p and the index at
 								// p+length. Length 1 gives the very next byte, length 2 skips one
 								// byte, and length 0 reads the length byte again.
-								ret.Seek(ret.Position + (long)num, SeekOrigin.Begin);
+								ret.Seek(ret.Position + (long)keyWidth, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num8 = Util.ReadByte(ret);
-								num10 = Util.ReadByte(ret);
-								if (num10 == 4)
+								tag = Util.ReadByte(ret);
+								columnType = Util.ReadByte(ret);
+								if (columnType == 4)
 								{
-									num4 = Util.ReadInt16(ret);
+									length = Util.ReadInt16(ret);
 								}
-								if (num10 == 1)
+								if (columnType == 1)
 								{
-									text = Util.ReadByte(ret).ToString();
+									value = Util.ReadByte(ret).ToString();
 								}
-								else if (num10 == 2)
+								else if (columnType == 2)
 								{
-									text = Util.ReadInt16(ret).ToString();
+									value = Util.ReadInt16(ret).ToString();
 								}
-								else if (num10 == 3)
+								else if (columnType == 3)
 								{
-									text = Util.ReadInt32(ret).ToString();
+									value = Util.ReadInt32(ret).ToString();
 								}
-								else if (num10 == 4)
+								else if (columnType == 4)
 								{
-									text = Util.ReadString(ret, num4);
+									value = Util.ReadString(ret, length);
 								}
 								// An inner field of type 5 reads no payload and gets no trace
 								// line.
-								if (num10 != 5)
+								if (columnType != 5)
 								{
-									result = string.Concat(new string[]
+									log = string.Concat(new string[]
 									{
-										result,
+										log,
 										"typenum:",
-										num7.ToString(),
+										column.ToString(),
 										" typedatatype:=",
-										num10.ToString(),
+										columnType.ToString(),
 										" num:",
-										num4.ToString(),
+										length.ToString(),
 										" value:=",
-										text,
+										value,
 										"===\r\n"
 									});
 								}
 								if (smode == 1)
 								{
-									if (num5 == 4 && num7 == 0 && num8 == 0)
+									if (field == 4 && column == 0 && tag == 0)
 									{
-										result2 = result2 + text + "";
+										summary = summary + value + "";
 									}
-									else if (num5 == 4 && num7 == 1 && num8 == 0)
+									else if (field == 4 && column == 1 && tag == 0)
 									{
-										result2 += text;
+										summary += value;
 									}
 								}
-								num7++;
+								column++;
 								// Only list record 4 has an end marker (wire index 1). A list at
 								// any other position reads fields until the stream ends.
-								if (num5 == 4 && num8 == 1)
+								if (field == 4 && tag == 1)
 								{
-									flag = true;
+									rowDone = true;
 								}
 							}
 							i++;
 						}
 					}
-					if (num3 != 5)
+					if (valueType != 5)
 					{
-						result = string.Concat(new string[]
+						log = string.Concat(new string[]
 						{
-							result,
+							log,
 							"jibie:",
-							num5.ToString(),
+							field.ToString(),
 							":",
-							Convert.ToString(num5, 16),
+							Convert.ToString(field, 16),
 							" tynum:",
-							num2.ToString(),
+							key.ToString(),
 							"",
-							num.ToString(),
+							keyWidth.ToString(),
 							"",
-							num2.ToString(),
+							key.ToString(),
 							" num:",
-							num3.ToString(),
+							valueType.ToString(),
 							" idnum:",
-							num4.ToString(),
+							length.ToString(),
 							"  value:",
-							text,
+							value,
 							"\r\n"
 						});
 					}
 					// Records are known only by their position in the reply, so this 6-byte skip
 					// after records 0, 2 and 5 must keep this order. Skipping at the wrong index
 					// misaligns every later record.
-					if (num5 == 0)
+					if (field == 0)
 					{
 						ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
 					}
-					else if (num5 == 2)
+					else if (field == 2)
 					{
 						ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
 					}
-					else if (num5 == 5)
+					else if (field == 5)
 					{
 						ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
 					}
-					num5++;
+					field++;
 				}
 				// Only mode 0 returns the trace text.
 				if (smode == 0)
 				{
-					return result;
+					return log;
 				}
 				if (smode == 1)
 				{
-					return result2;
+					return summary;
 				}
 				return "";
 			}
@@ -255,236 +255,236 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_house_jiepu(MemoryStream ret, int smode)
 		{
-			string text = "";
-			string text2 = "";
+			string log = "";
+			string summary = "";
 			if (ret.Length < 1L)
 			{
 				return "";
 			}
 			checked
 			{
-				int num = 0;
-				int num2 = 0;
-				int num3 = 0;
-				int num11 = 0;
-				int num4 = 0;
-				string text3 = "";
+				int keyWidth = 0;
+				int key = 0;
+				int valueType = 0;
+				int columnType = 0;
+				int length = 0;
+				string value = "";
 				ret.Seek(6L, SeekOrigin.Begin);
-				int num5 = 0;
+				int field = 0;
 				while (ret.Position < ret.Length)
 				{
-					num = 0;
-					num2 = 0;
-					num3 = 0;
-					num4 = 0;
-					text3 = "";
-					text += "读:" + ret.Position.ToString() + "\r\n";
-					num = Util.ReadByte(ret);
-					if (num == 1)
+					keyWidth = 0;
+					key = 0;
+					valueType = 0;
+					length = 0;
+					value = "";
+					log += "读:" + ret.Position.ToString() + "\r\n";
+					keyWidth = Util.ReadByte(ret);
+					if (keyWidth == 1)
 					{
-						num2 = Util.ReadByte(ret);
+						key = Util.ReadByte(ret);
 					}
-					else if (num == 2)
+					else if (keyWidth == 2)
 					{
-						num2 = Util.ReadInt16(ret);
+						key = Util.ReadInt16(ret);
 					}
-					num3 = Util.ReadByte(ret);
-					if (num3 == 4)
+					valueType = Util.ReadByte(ret);
+					if (valueType == 4)
 					{
-						num4 = Util.ReadInt16(ret);
+						length = Util.ReadInt16(ret);
 					}
-					if (num3 == 1)
+					if (valueType == 1)
 					{
-						text3 = Util.ReadByte(ret).ToString();
+						value = Util.ReadByte(ret).ToString();
 					}
-					else if (num3 == 2)
+					else if (valueType == 2)
 					{
-						text3 = Util.ReadInt16(ret).ToString();
+						value = Util.ReadInt16(ret).ToString();
 					}
-					else if (num3 == 3)
+					else if (valueType == 3)
 					{
-						text3 = Util.ReadInt32(ret).ToString();
+						value = Util.ReadInt32(ret).ToString();
 					}
-					else if (num3 == 4)
+					else if (valueType == 4)
 					{
-						text3 = Util.ReadString(ret, num4);
+						value = Util.ReadString(ret, length);
 					}
-					else if (num3 == 5)
+					else if (valueType == 5)
 					{
-						int num8 = 0;
-						int num9 = 0;
-						bool flag = false;
-						int num10 = Util.ReadByte(ret);
-						text = string.Concat(new string[]
+						int column = 0;
+						int tag = 0;
+						bool rowDone = false;
+						int rowCount = Util.ReadByte(ret);
+						log = string.Concat(new string[]
 						{
-							text,
+							log,
 							"listtynum:",
-							num5.ToString(),
+							field.ToString(),
 							":",
-							Convert.ToString(num5, 16),
+							Convert.ToString(field, 16),
 							" typenum:",
-							num2.ToString(),
+							key.ToString(),
 							" typenummax:",
-							num10.ToString(),
+							rowCount.ToString(),
 							"\r\n"
 						});
 						int j = 0;
-						while (j < num10)
+						while (j < rowCount)
 						{
-							flag = false;
-							num8 = 0;
-							num11 = 0;
-							text = string.Concat(new string[]
+							rowDone = false;
+							column = 0;
+							columnType = 0;
+							log = string.Concat(new string[]
 							{
-								text,
+								log,
 								"info:",
 								ret.Position.ToString(),
 								"\tnum:",
 								j.ToString(),
 								"\r\n"
 							});
-							while (!flag && ret.Position < ret.Length)
+							while (!rowDone && ret.Position < ret.Length)
 							{
-								num = 0;
-								num2 = 0;
-								num11 = 0;
-								num4 = 0;
-								text3 = "";
-								num9 = 0;
-								text = text + "读:type" + ret.Position.ToString() + "-";
-								num = Util.ReadByte(ret);
+								keyWidth = 0;
+								key = 0;
+								columnType = 0;
+								length = 0;
+								value = "";
+								tag = 0;
+								log = log + "读:type" + ret.Position.ToString() + "-";
+								keyWidth = Util.ReadByte(ret);
 								// The field index is found the same way as in the first decoder:
 								// the length byte, then a jump to the last header byte.
-								ret.Seek(ret.Position + (long)num, SeekOrigin.Begin);
+								ret.Seek(ret.Position + (long)keyWidth, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num9 = Util.ReadByte(ret);
-								num11 = Util.ReadByte(ret);
-								if (num11 == 4)
+								tag = Util.ReadByte(ret);
+								columnType = Util.ReadByte(ret);
+								if (columnType == 4)
 								{
-									num4 = Util.ReadInt16(ret);
+									length = Util.ReadInt16(ret);
 								}
-								if (num11 == 1)
+								if (columnType == 1)
 								{
-									text3 = Util.ReadByte(ret).ToString();
+									value = Util.ReadByte(ret).ToString();
 								}
-								else if (num11 == 2)
+								else if (columnType == 2)
 								{
-									text3 = Util.ReadInt16(ret).ToString();
+									value = Util.ReadInt16(ret).ToString();
 								}
-								else if (num11 == 3)
+								else if (columnType == 3)
 								{
-									text3 = Util.ReadInt32(ret).ToString();
+									value = Util.ReadInt32(ret).ToString();
 								}
-								else if (num11 == 4)
+								else if (columnType == 4)
 								{
-									text3 = Util.ReadString(ret, num4);
+									value = Util.ReadString(ret, length);
 								}
-								if (num11 != 5)
+								if (columnType != 5)
 								{
-									text = string.Concat(new string[]
+									log = string.Concat(new string[]
 									{
-										text,
+										log,
 										"typenum:",
-										num8.ToString(),
+										column.ToString(),
 										" typedatatype:=",
-										num11.ToString(),
+										columnType.ToString(),
 										" num:",
-										num4.ToString(),
+										length.ToString(),
 										" value:=",
-										text3,
+										value,
 										"===\r\n"
 									});
 								}
 								// Field 0 of each entry in list record 3 is concatenated into the
 								// summary returned at the end.
-								if (num5 == 3 && num9 == 0)
+								if (field == 3 && tag == 0)
 								{
-									text2 += text3;
+									summary += value;
 								}
 								if (smode == 1)
 								{
-									int num7 = 0;
+									int parsed = 0;
 									// Only the first five entries are stored; later ones still
 									// appear in the trace.
-									if (num5 == 4 && j < 5)
+									if (field == 4 && j < 5)
 									{
-										// Storage is keyed by num8, the field's position within
+										// Storage is keyed by column, the field's position within
 										// the entry, not by its wire index. A reordered or missing
 										// field shifts every later slot.
-										switch (num8)
+										switch (column)
 										{
 										case 0:
-											// If int.TryParse fails, num7 is set to 0, so an empty
+											// If int.TryParse fails, parsed is set to 0, so an empty
 											// or string value stores 0.
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave1listid[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave1listid[j] = parsed;
 											break;
 										case 3:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave1id[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave1id[j] = parsed;
 											break;
 										case 4:
-											DataGameUser.House.Jiepu.slave1name[j] = text3;
+											DataGameUser.House.Jiepu.slave1name[j] = value;
 											break;
 										case 5:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave1level[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave1level[j] = parsed;
 											break;
 										case 7:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave1type[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave1type[j] = parsed;
 											break;
 										case 8:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave1pinzhi[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave1pinzhi[j] = parsed;
 											break;
 										case 9:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave1zhanli[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave1zhanli[j] = parsed;
 											break;
 										}
 									}
-									else if (num5 == 5 && j < 5)
+									else if (field == 5 && j < 5)
 									{
-										switch (num8)
+										switch (column)
 										{
 										case 0:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave2id[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave2id[j] = parsed;
 											break;
 										case 1:
-											DataGameUser.House.Jiepu.slave2name[j] = text3;
+											DataGameUser.House.Jiepu.slave2name[j] = value;
 											break;
 										case 2:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave2level[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave2level[j] = parsed;
 											break;
 										case 4:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave2type[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave2type[j] = parsed;
 											break;
 										case 5:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave2pinzhi[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave2pinzhi[j] = parsed;
 											break;
 										case 6:
-											int.TryParse(text3, out num7);
-											DataGameUser.House.Jiepu.slave2zhanli[j] = num7;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave2zhanli[j] = parsed;
 											break;
 										}
 									}
 								}
-								num8++;
+								column++;
 								// A servant entry of record 4 ends after wire index 9, and one of
 								// record 5 after index 6. Entries of other list records run to the
 								// end of the stream.
-								if (num5 == 4 && num9 == 9)
+								if (field == 4 && tag == 9)
 								{
-									flag = true;
+									rowDone = true;
 								}
-								else if (num5 == 5 && num9 == 6)
+								else if (field == 5 && tag == 6)
 								{
-									flag = true;
+									rowDone = true;
 								}
 							}
 							j++;
@@ -494,55 +494,55 @@ namespace melnonia
 					// Parse failures store 0.
 					if (smode == 1)
 					{
-						int num12 = 0;
-						switch (num5)
+						int parsed = 0;
+						switch (field)
 						{
 						case 0:
-							int.TryParse(text3, out num12);
-							DataGameUser.House.Jiepu.num = num12;
+							int.TryParse(value, out parsed);
+							DataGameUser.House.Jiepu.num = parsed;
 							break;
 						case 1:
-							int.TryParse(text3, out num12);
-							DataGameUser.House.Jiepu.nummax = num12;
+							int.TryParse(value, out parsed);
+							DataGameUser.House.Jiepu.nummax = parsed;
 							break;
 						case 3:
-							int.TryParse(text3, out num12);
-							DataGameUser.House.Jiepu.lasttime = num12;
+							int.TryParse(value, out parsed);
+							DataGameUser.House.Jiepu.lasttime = parsed;
 							break;
 						}
 					}
-					if (num3 != 5)
+					if (valueType != 5)
 					{
-						text = string.Concat(new string[]
+						log = string.Concat(new string[]
 						{
-							text,
+							log,
 							"listtynum:",
-							num5.ToString(),
+							field.ToString(),
 							":",
-							Convert.ToString(num5, 16),
+							Convert.ToString(field, 16),
 							" typenum:",
-							num2.ToString(),
+							key.ToString(),
 							"",
-							num.ToString(),
+							keyWidth.ToString(),
 							"",
-							num2.ToString(),
+							key.ToString(),
 							" num:",
-							num3.ToString(),
+							valueType.ToString(),
 							" idnum:",
-							num4.ToString(),
+							length.ToString(),
 							"  value:",
-							text3,
+							value,
 							"\r\n"
 						});
 					}
 					// Only record 4 is followed by 6 bytes that are not decoded.
-					if (num5 == 4)
+					if (field == 4)
 					{
 						ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
 					}
-					num5++;
+					field++;
 				}
-				return text + "总数量（解除）:" + text2;
+				return log + "总数量（解除）:" + summary;
 			}
 		}
 
@@ -560,178 +560,178 @@ namespace melnonia
 			// at 0.
 			DataGameUser.House.Jiepu.slave3num = 0;
 			int houseJiepuHudonglasttime = 0;
-			string text = "";
-			string text2 = "";
+			string log = "";
+			string summary = "";
 			if (ret.Length < 1L)
 			{
 				return "";
 			}
 			checked
 			{
-				int num = 0;
-				int num2 = 0;
-				int num3 = 0;
-				int num10 = 0;
-				int num4 = 0;
-				int num5 = 0;
-				string text3 = "";
+				int keyWidth = 0;
+				int key = 0;
+				int valueType = 0;
+				int columnType = 0;
+				int parsed = 0;
+				int length = 0;
+				string value = "";
 				ret.Seek(6L, SeekOrigin.Begin);
-				int num6 = 0;
+				int field = 0;
 				while (ret.Position < ret.Length)
 				{
-					num = 0;
-					num2 = 0;
-					num3 = 0;
-					num5 = 0;
-					text3 = "";
-					text = text + "读:" + ret.Position.ToString() + "\r\n";
-					num = Util.ReadByte(ret);
-					if (num == 1)
+					keyWidth = 0;
+					key = 0;
+					valueType = 0;
+					length = 0;
+					value = "";
+					log = log + "读:" + ret.Position.ToString() + "\r\n";
+					keyWidth = Util.ReadByte(ret);
+					if (keyWidth == 1)
 					{
-						num2 = Util.ReadByte(ret);
+						key = Util.ReadByte(ret);
 					}
-					else if (num == 2)
+					else if (keyWidth == 2)
 					{
-						num2 = Util.ReadInt16(ret);
+						key = Util.ReadInt16(ret);
 					}
-					num3 = Util.ReadByte(ret);
-					if (num3 == 4)
+					valueType = Util.ReadByte(ret);
+					if (valueType == 4)
 					{
-						num5 = Util.ReadInt16(ret);
+						length = Util.ReadInt16(ret);
 					}
-					if (num3 == 1)
+					if (valueType == 1)
 					{
-						text3 = Util.ReadByte(ret).ToString();
+						value = Util.ReadByte(ret).ToString();
 					}
-					else if (num3 == 2)
+					else if (valueType == 2)
 					{
-						text3 = Util.ReadInt16(ret).ToString();
+						value = Util.ReadInt16(ret).ToString();
 					}
-					else if (num3 == 3)
+					else if (valueType == 3)
 					{
-						text3 = Util.ReadInt32(ret).ToString();
+						value = Util.ReadInt32(ret).ToString();
 					}
-					else if (num3 == 4)
+					else if (valueType == 4)
 					{
-						text3 = Util.ReadString(ret, num5);
+						value = Util.ReadString(ret, length);
 					}
-					else if (num3 == 5)
+					else if (valueType == 5)
 					{
-						int num7 = 0;
-						int num8 = 0;
-						bool flag = false;
-						int num9 = Util.ReadByte(ret);
-						text = string.Concat(new string[]
+						int column = 0;
+						int tag = 0;
+						bool rowDone = false;
+						int rowCount = Util.ReadByte(ret);
+						log = string.Concat(new string[]
 						{
-							text,
+							log,
 							"listtynum:",
-							num6.ToString(),
+							field.ToString(),
 							":",
-							Convert.ToString(num6, 16),
+							Convert.ToString(field, 16),
 							" typenum:",
-							num2.ToString(),
+							key.ToString(),
 							" typenummax:",
-							num9.ToString(),
+							rowCount.ToString(),
 							"\r\n"
 						});
 						int i = 0;
-						while (i < num9)
+						while (i < rowCount)
 						{
-							flag = false;
-							num7 = 0;
-							num10 = 0;
-							text = string.Concat(new string[]
+							rowDone = false;
+							column = 0;
+							columnType = 0;
+							log = string.Concat(new string[]
 							{
-								text,
+								log,
 								"info:",
 								ret.Position.ToString(),
 								"\tnum:",
 								i.ToString(),
 								"\r\n"
 							});
-							while (!flag && ret.Position < ret.Length)
+							while (!rowDone && ret.Position < ret.Length)
 							{
-								num = 0;
-								num2 = 0;
-								num10 = 0;
-								num5 = 0;
-								text3 = "";
-								num8 = 0;
+								keyWidth = 0;
+								key = 0;
+								columnType = 0;
+								length = 0;
+								value = "";
+								tag = 0;
 								// The field index is read the same way as in the other decoders:
 								// the length byte, then a jump to its last header byte.
-								text = text + "读:type" + ret.Position.ToString() + "-";
-								num = Util.ReadByte(ret);
-								ret.Seek(ret.Position + (long)num, SeekOrigin.Begin);
+								log = log + "读:type" + ret.Position.ToString() + "-";
+								keyWidth = Util.ReadByte(ret);
+								ret.Seek(ret.Position + (long)keyWidth, SeekOrigin.Begin);
 								ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-								num8 = Util.ReadByte(ret);
-								num10 = Util.ReadByte(ret);
-								if (num10 == 4)
+								tag = Util.ReadByte(ret);
+								columnType = Util.ReadByte(ret);
+								if (columnType == 4)
 								{
-									num5 = Util.ReadInt16(ret);
+									length = Util.ReadInt16(ret);
 								}
-								if (num10 == 1)
+								if (columnType == 1)
 								{
-									text3 = Util.ReadByte(ret).ToString();
+									value = Util.ReadByte(ret).ToString();
 								}
-								else if (num10 == 2)
+								else if (columnType == 2)
 								{
-									text3 = Util.ReadInt16(ret).ToString();
+									value = Util.ReadInt16(ret).ToString();
 								}
-								else if (num10 == 3)
+								else if (columnType == 3)
 								{
-									text3 = Util.ReadInt32(ret).ToString();
+									value = Util.ReadInt32(ret).ToString();
 								}
-								else if (num10 == 4)
+								else if (columnType == 4)
 								{
-									text3 = Util.ReadString(ret, num5);
+									value = Util.ReadString(ret, length);
 								}
 								if (smode == 1)
 								{
-									num4 = 0;
-									if (num6 == 3 && i < 5)
+									parsed = 0;
+									if (field == 3 && i < 5)
 									{
-										if (num7 == 0)
+										if (column == 0)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3listid[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3listid[i] = parsed;
 										}
-										else if (num7 == 4)
+										else if (column == 4)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3id[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3id[i] = parsed;
 											// Only entries with a positive id count toward
 											// slave3num. A missing or unparsable id stores 0 and
 											// is not counted.
-											if (num4 > 0)
+											if (parsed > 0)
 											{
 												DataGameUser.House.Jiepu.slave3num++;
 											}
 										}
-										else if (num7 == 5)
+										else if (column == 5)
 										{
-											DataGameUser.House.Jiepu.slave3name[i] = text3;
+											DataGameUser.House.Jiepu.slave3name[i] = value;
 										}
-										else if (num7 == 6)
+										else if (column == 6)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3level[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3level[i] = parsed;
 										}
-										else if (num7 == 8)
+										else if (column == 8)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3type[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3type[i] = parsed;
 										}
-										else if (num7 == 10)
+										else if (column == 10)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3taopaojilv[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3taopaojilv[i] = parsed;
 										}
-										else if (num7 == 11)
+										else if (column == 11)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3value[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3value[i] = parsed;
 										}
-										else if (num7 == 12)
+										else if (column == 12)
 										{
 											// Fields 12 and 13 fill slave3value only while it is
 											// still 0. Field 11 always assigns first, so the value
@@ -739,68 +739,68 @@ namespace melnonia
 											// field parses to 0 or is empty.
 											if (DataGameUser.House.Jiepu.slave3value[i] == 0)
 											{
-												int.TryParse(text3, out num4);
-												DataGameUser.House.Jiepu.slave3value[i] = num4;
+												int.TryParse(value, out parsed);
+												DataGameUser.House.Jiepu.slave3value[i] = parsed;
 											}
 										}
-										else if (num7 == 13)
+										else if (column == 13)
 										{
 											if (DataGameUser.House.Jiepu.slave3value[i] == 0)
 											{
-												int.TryParse(text3, out num4);
-												DataGameUser.House.Jiepu.slave3value[i] = num4;
+												int.TryParse(value, out parsed);
+												DataGameUser.House.Jiepu.slave3value[i] = parsed;
 											}
 										}
-										else if (num7 == 15)
+										else if (column == 15)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3lasttime[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3lasttime[i] = parsed;
 										}
-										else if (num7 == 16)
+										else if (column == 16)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3pinzhi[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3pinzhi[i] = parsed;
 										}
-										else if (num7 == 17)
+										else if (column == 17)
 										{
-											int.TryParse(text3, out num4);
-											DataGameUser.House.Jiepu.slave3zhanli[i] = num4;
+											int.TryParse(value, out parsed);
+											DataGameUser.House.Jiepu.slave3zhanli[i] = parsed;
 										}
 									}
 								}
-								if (num10 != 5)
+								if (columnType != 5)
 								{
-									text = string.Concat(new string[]
+									log = string.Concat(new string[]
 									{
-										text,
+										log,
 										"typenum:",
-										num7.ToString(),
+										column.ToString(),
 										" typedatatype:=",
-										num10.ToString(),
+										columnType.ToString(),
 										" num:",
-										num5.ToString(),
+										length.ToString(),
 										" value:=",
-										text3,
+										value,
 										"===\r\n"
 									});
 								}
 								// Field 0 of each entry in list record 3 is appended to the
 								// summary returned with the trace.
-								if (num6 == 3 && num8 == 0)
+								if (field == 3 && tag == 0)
 								{
-									text2 += text3;
+									summary += value;
 								}
-								num7++;
+								column++;
 								// An entry of record 3 ends after wire index 17, and one of record
 								// 4 after index 4. Any other list position reads fields until the
 								// stream ends.
-								if (num6 == 3 && num8 == 17)
+								if (field == 3 && tag == 17)
 								{
-									flag = true;
+									rowDone = true;
 								}
-								else if (num6 == 4 && num8 == 4)
+								else if (field == 4 && tag == 4)
 								{
-									flag = true;
+									rowDone = true;
 								}
 							}
 							i++;
@@ -809,52 +809,52 @@ namespace melnonia
 					// Record 6 is stored as the master text and record 7 as hudonglasttime.
 					if (smode == 1)
 					{
-						if (num6 == 6)
+						if (field == 6)
 						{
-							DataGameUser.House.Jiepu.master = text3;
+							DataGameUser.House.Jiepu.master = value;
 						}
-						else if (num6 == 7)
+						else if (field == 7)
 						{
-							int.TryParse(text3, out houseJiepuHudonglasttime);
+							int.TryParse(value, out houseJiepuHudonglasttime);
 							DataGameUser.House.Jiepu.hudonglasttime = houseJiepuHudonglasttime;
 						}
 					}
-					if (num3 != 5)
+					if (valueType != 5)
 					{
-						text = string.Concat(new string[]
+						log = string.Concat(new string[]
 						{
-							text,
+							log,
 							"listtynum:",
-							num6.ToString(),
+							field.ToString(),
 							":",
-							Convert.ToString(num6, 16),
+							Convert.ToString(field, 16),
 							" typenum:",
-							num2.ToString(),
+							key.ToString(),
 							"",
-							num.ToString(),
+							keyWidth.ToString(),
 							"",
-							num2.ToString(),
+							key.ToString(),
 							" num:",
-							num3.ToString(),
+							valueType.ToString(),
 							" idnum:",
-							num5.ToString(),
+							length.ToString(),
 							"  value:",
-							text3,
+							value,
 							"\r\n"
 						});
 					}
 					// Records 3 and 4 are each followed by 6 bytes that are not decoded.
-					if (num6 == 3)
+					if (field == 3)
 					{
 						ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
 					}
-					else if (num6 == 4)
+					else if (field == 4)
 					{
 						ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
 					}
-					num6++;
+					field++;
 				}
-				return text + "可制作:" + text2;
+				return log + "可制作:" + summary;
 			}
 		}
 

@@ -9,10 +9,10 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_house(MemoryStream ret, int smode, int fid)
 		{
-			string text = "";
+			string log = "";
 			string result = "";
-			int num = 0;
-			bool flag = false;
+			int parsed = 0;
+			bool shifted = false;
 			// The pk fields are cleared before the empty-stream check, so an empty reply still
 			// resets them.
 			if (smode == 1)
@@ -24,312 +24,312 @@ namespace melnonia
 			{
 				return "";
 			}
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			int num6 = 0;
-			string text2 = "";
+			int keyWidth = 0;
+			int key = 0;
+			int valueType = 0;
+			int columnType = 0;
+			int length = 0;
+			string value = "";
 			// The first 6 bytes of the reply are a header and are never parsed.
 			ret.Seek(6L, SeekOrigin.Begin);
 			byte[] array = new byte[2];
-			int num7 = 0;
+			int field = 0;
 			while (ret.Position < ret.Length)
 			{
-				num2 = 0;
-				num3 = 0;
-				num4 = 0;
-				num6 = 0;
-				text2 = "";
-				text = text + "=============" + ret.Position.ToString() + "[开始]";
+				keyWidth = 0;
+				key = 0;
+				valueType = 0;
+				length = 0;
+				value = "";
+				log = log + "=============" + ret.Position.ToString() + "[开始]";
 				// The id width comes first: 1 means a one-byte id and 2 means an Int16 id. Any
 				// other value reads no id.
-				num2 = Util.ReadByte(ret);
-				if (num2 == 1)
+				keyWidth = Util.ReadByte(ret);
+				if (keyWidth == 1)
 				{
-					num3 = Util.ReadByte(ret);
+					key = Util.ReadByte(ret);
 				}
-				else if (num2 == 2)
+				else if (keyWidth == 2)
 				{
-					num3 = Util.ReadInt16(ret);
+					key = Util.ReadInt16(ret);
 				}
-				num4 = Util.ReadByte(ret);
+				valueType = Util.ReadByte(ret);
 				// The value type follows: 1 = byte, 2 = Int16, 3 = Int32, 4 = Int16-length string,
 				// 5 = list with a count byte. Numbers are kept as decimal text.
-				if (num4 == 4)
+				if (valueType == 4)
 				{
-					num6 = Util.ReadInt16(ret);
+					length = Util.ReadInt16(ret);
 				}
-				if (num4 == 1)
+				if (valueType == 1)
 				{
-					text2 = Util.ReadByte(ret).ToString();
+					value = Util.ReadByte(ret).ToString();
 				}
-				else if (num4 == 2)
+				else if (valueType == 2)
 				{
-					text2 = Util.ReadInt16(ret).ToString();
+					value = Util.ReadInt16(ret).ToString();
 				}
-				else if (num4 == 3)
+				else if (valueType == 3)
 				{
-					text2 = Util.ReadInt32(ret).ToString();
+					value = Util.ReadInt32(ret).ToString();
 				}
-				else if (num4 == 4)
+				else if (valueType == 4)
 				{
-					text2 = Util.ReadString(ret, num6);
+					value = Util.ReadString(ret, length);
 				}
-				else if (num4 == 5)
+				else if (valueType == 5)
 				{
-					int num8 = 0;
-					int num9 = 0;
-					bool flag2 = false;
-					int num10 = Util.ReadByte(ret);
-					string text3 = text;
+					int column = 0;
+					int tag = 0;
+					bool rowDone = false;
+					int rowCount = Util.ReadByte(ret);
+					string prefix = log;
 					string[] values = new string[]
 					{
-						text3,
+						prefix,
 						"[End]位置：",
 						ret.Position.ToString(),
 						"#编号：",
-						num7.ToString(),
+						field.ToString(),
 						"({16})",
-						System.Convert.ToString(num7, 16),
+						System.Convert.ToString(field, 16),
 						"#ID：",
-						num3.ToString(),
+						key.ToString(),
 						"#循环：",
-						num10.ToString(),
+						rowCount.ToString(),
 						"次\r\n"
 					};
-					text = string.Concat(values);
-					for (int i = 0; i < num10; i++)
+					log = string.Concat(values);
+					for (int i = 0; i < rowCount; i++)
 					{
-						flag2 = false;
-						num8 = 0;
-						num5 = 0;
-						text3 = text;
+						rowDone = false;
+						column = 0;
+						columnType = 0;
+						prefix = log;
 						values = new string[]
 						{
-							text3,
+							prefix,
 							"[内部Start]位置：",
 							ret.Position.ToString(),
 							"[子循环]内部编号：",
 							i.ToString(),
 							"\r\n"
 						};
-						text = string.Concat(values);
-						while (ret.Position < ret.Length && !flag2)
+						log = string.Concat(values);
+						while (ret.Position < ret.Length && !rowDone)
 						{
-							num2 = 0;
-							num3 = 0;
-							num5 = 0;
-							num6 = 0;
-							text2 = "";
-							num9 = 0;
-							text = text + "=============内层数据开始位置：" + ret.Position.ToString() + "\r\n";
-							num2 = Util.ReadByte(ret);
+							keyWidth = 0;
+							key = 0;
+							columnType = 0;
+							length = 0;
+							value = "";
+							tag = 0;
+							log = log + "=============内层数据开始位置：" + ret.Position.ToString() + "\r\n";
+							keyWidth = Util.ReadByte(ret);
 							// Each inner entry starts with a byte N: the N-1 bytes after it are
 							// skipped and the byte at offset N is read as the entry key. For
 							// example, N = 3 skips two bytes and takes the third as the key. With
 							// N = 0 the seek lands back on the length byte, so the key is 0.
-							ret.Seek(ret.Position + (long)num2, SeekOrigin.Begin);
+							ret.Seek(ret.Position + (long)keyWidth, SeekOrigin.Begin);
 							ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-							num9 = Util.ReadByte(ret);
-							num5 = Util.ReadByte(ret);
-							if (num5 == 4)
+							tag = Util.ReadByte(ret);
+							columnType = Util.ReadByte(ret);
+							if (columnType == 4)
 							{
-								num6 = Util.ReadInt16(ret);
+								length = Util.ReadInt16(ret);
 							}
-							if (num5 == 1)
+							if (columnType == 1)
 							{
-								text2 = Util.ReadByte(ret).ToString();
+								value = Util.ReadByte(ret).ToString();
 							}
-							else if (num5 == 2)
+							else if (columnType == 2)
 							{
-								text2 = Util.ReadInt16(ret).ToString();
+								value = Util.ReadInt16(ret).ToString();
 							}
-							else if (num5 == 3)
+							else if (columnType == 3)
 							{
-								text2 = Util.ReadInt32(ret).ToString();
+								value = Util.ReadInt32(ret).ToString();
 							}
-							else if (num5 == 4)
+							else if (columnType == 4)
 							{
-								text2 = Util.ReadString(ret, num6);
+								value = Util.ReadString(ret, length);
 							}
-							// num8 restarts for each list element, so this takes the key-0 value
+							// column restarts for each list element, so this takes the key-0 value
 							// of each element's first entry. A later element overwrites an earlier
 							// one.
-							if (num7 == 10 && num8 == 0 && num9 == 0)
+							if (field == 10 && column == 0 && tag == 0)
 							{
 								if (smode == 0)
 								{
-									result = text2;
+									result = value;
 								}
 								else if (smode == 1)
 								{
-									DataGameUser.House.DaoZei.pknpcname = text2;
+									DataGameUser.House.DaoZei.pknpcname = value;
 								}
 								else if (smode == 2)
 								{
-									DataGameUser.Friend.friendlist[fid, 8] = text2;
+									DataGameUser.Friend.friendlist[fid, 8] = value;
 								}
 							}
-							if (num5 != 5)
+							if (columnType != 5)
 							{
-								text3 = text;
+								prefix = log;
 								values = new string[]
 								{
-									text3,
+									prefix,
 									"[边距]结尾长度值：",
-									num8.ToString(),
+									column.ToString(),
 									"#结尾长度值[隔]Hex(",
-									System.Convert.ToString(num8, 16),
+									System.Convert.ToString(column, 16),
 									")是：",
-									System.Convert.ToString(num9, 16),
+									System.Convert.ToString(tag, 16),
 									"#标记：",
-									num5.ToString(),
+									columnType.ToString(),
 									"#长度：",
-									num6.ToString(),
+									length.ToString(),
 									"#值：",
-									text2,
+									value,
 									"\r\n"
 								};
-								text = string.Concat(values);
+								log = string.Concat(values);
 							}
-							num8++;
+							column++;
 							// Only records 10 and 13 have a stop key (14 and 11). In a list under
 							// any other record, each pass of the inner loop runs until the stream
 							// ends.
-							if (num7 == 10 && num9 == 14)
+							if (field == 10 && tag == 14)
 							{
-								flag2 = true;
+								rowDone = true;
 							}
-							else if (num7 == 13 && num9 == 11)
+							else if (field == 13 && tag == 11)
 							{
-								flag2 = true;
+								rowDone = true;
 							}
 						}
 					}
-					if (num7 == 13)
+					if (field == 13)
 					{
-						flag = true;
+						shifted = true;
 					}
 				}
 				if (smode == 1)
 				{
-					int num11 = num7;
+					int slot = field;
 					// Once record 13 has been a list, every later record maps one slot lower. For
 					// example, record 15 then stores the garden name (case 14). Record 13 itself
 					// maps to 12, which no case handles.
-					if (flag)
+					if (shifted)
 					{
-						num11--;
+						slot--;
 					}
-					// For a list record, text2 holds the value of its last inner entry. A failed
+					// For a list record, value holds the value of its last inner entry. A failed
 					// TryParse stores 0.
-					switch (num11)
+					switch (slot)
 					{
 					case 1:
-						DataGameUser.Base.username = text2;
+						DataGameUser.Base.username = value;
 						break;
 					case 3:
-						DataGameUser.House.Base.nvpu_name = text2;
+						DataGameUser.House.Base.nvpu_name = value;
 						break;
 					case 8:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Base.stype = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Base.stype = parsed;
 						break;
 					case 13:
-						int.TryParse(text2, out num);
-						DataGameUser.Huayuan.Base.type = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.Huayuan.Base.type = parsed;
 						break;
 					case 14:
-						DataGameUser.Huayuan.Base.name = Util.ClearHTML(text2);
+						DataGameUser.Huayuan.Base.name = Util.ClearHTML(value);
 						break;
 					case 15:
-						int.TryParse(text2, out num);
-						DataGameUser.House.XianHua.num = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.XianHua.num = parsed;
 						break;
 					case 16:
-						int.TryParse(text2, out num);
-						DataGameUser.House.XianHua.nummax = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.XianHua.nummax = parsed;
 						break;
 					case 17:
-						int.TryParse(text2, out num);
-						DataGameUser.House.DaoZei.num = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.DaoZei.num = parsed;
 						break;
 					case 18:
-						int.TryParse(text2, out num);
-						DataGameUser.House.DaoZei.nummax = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.DaoZei.nummax = parsed;
 						break;
 					case 19:
-						int.TryParse(text2, out num);
-						DataGameUser.House.XianHua.mynum = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.XianHua.mynum = parsed;
 						break;
 					case 20:
-						int.TryParse(text2, out num);
-						DataGameUser.House.DaoZei.housenum = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.DaoZei.housenum = parsed;
 						break;
 					case 23:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Caidie.lastnum = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Caidie.lastnum = parsed;
 						break;
 					case 24:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Caidie.nummax = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Caidie.nummax = parsed;
 						break;
 					case 25:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Caidie.lasttime = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Caidie.lasttime = parsed;
 						break;
 					case 26:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Caidie.lasttimeRed = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Caidie.lasttimeRed = parsed;
 						break;
 					}
 				}
 				else if (smode == 2)
 				{
-					int num12 = num7;
-					if (flag)
+					int slot = field;
+					if (shifted)
 					{
-						num12--;
+						slot--;
 					}
-					switch (num12)
+					switch (slot)
 					{
 					case 8:
-						DataGameUser.Friend.friendlist[fid, 2] = text2;
+						DataGameUser.Friend.friendlist[fid, 2] = value;
 						break;
 					case 19:
-						DataGameUser.Friend.friendlist[fid, 7] = text2;
+						DataGameUser.Friend.friendlist[fid, 7] = value;
 						break;
 					case 20:
-						DataGameUser.Friend.friendlist[fid, 6] = text2;
+						DataGameUser.Friend.friendlist[fid, 6] = value;
 						break;
 					}
 				}
-				if (num4 != 5)
+				if (valueType != 5)
 				{
-					string text3 = text;
+					string prefix = log;
 					string[] values = new string[]
 					{
-						text3,
+						prefix,
 						"[结束]编号：",
-						num7.ToString(),
+						field.ToString(),
 						"({17})",
-						System.Convert.ToString(num7, 16),
+						System.Convert.ToString(field, 16),
 						"#位置长度：",
-						num3.ToString(),
+						key.ToString(),
 						"(",
-						num2.ToString(),
+						keyWidth.ToString(),
 						"*256+",
-						num3.ToString(),
+						key.ToString(),
 						")#标记：",
-						num4.ToString(),
+						valueType.ToString(),
 						"#长度：",
-						num6.ToString(),
+						length.ToString(),
 						"值：",
-						text2,
+						value,
 						"\r\n"
 					};
-					text = string.Concat(values);
+					log = string.Concat(values);
 				}
 				if (ret.Position < ret.Length)
 				{
@@ -345,11 +345,11 @@ namespace melnonia
 						ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
 					}
 				}
-				num7++;
+				field++;
 			}
 			// In mode 0 the extracted name follows the trace after a "+" line. In modes 1 and 2
 			// the data goes to saved state, and result stays empty.
-			return text + "+\r\n" + result;
+			return log + "+\r\n" + result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -361,117 +361,117 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_house_anmo(MemoryStream ret, int smode)
 		{
-			string text = "";
+			string log = "";
 			string result = "";
-			int num = 0;
+			int parsed = 0;
 			if (ret.Length < 1L)
 			{
 				return "";
 			}
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			string text2 = "";
+			int keyWidth = 0;
+			int key = 0;
+			int valueType = 0;
+			int length = 0;
+			string value = "";
 			ret.Seek(6L, SeekOrigin.Begin);
 			byte[] array = new byte[2];
-			int num6 = 0;
+			int field = 0;
 			while (ret.Position < ret.Length)
 			{
-				num2 = 0;
-				num3 = 0;
-				num4 = 0;
-				num5 = 0;
-				text2 = "";
-				text = text + "=============" + ret.Position.ToString() + "[开始]";
-				num2 = Util.ReadByte(ret);
-				switch (num2)
+				keyWidth = 0;
+				key = 0;
+				valueType = 0;
+				length = 0;
+				value = "";
+				log = log + "=============" + ret.Position.ToString() + "[开始]";
+				keyWidth = Util.ReadByte(ret);
+				switch (keyWidth)
 				{
 				case 1:
-					num3 = Util.ReadByte(ret);
+					key = Util.ReadByte(ret);
 					break;
 				case 2:
-					num3 = Util.ReadInt16(ret);
+					key = Util.ReadInt16(ret);
 					break;
 				}
-				num4 = Util.ReadByte(ret);
-				if (num4 == 4)
+				valueType = Util.ReadByte(ret);
+				if (valueType == 4)
 				{
-					num5 = Util.ReadInt16(ret);
+					length = Util.ReadInt16(ret);
 				}
-				if (num4 == 1)
+				if (valueType == 1)
 				{
-					text2 = Util.ReadByte(ret).ToString();
+					value = Util.ReadByte(ret).ToString();
 				}
-				else if (num4 == 2)
+				else if (valueType == 2)
 				{
-					text2 = Util.ReadInt16(ret).ToString();
+					value = Util.ReadInt16(ret).ToString();
 				}
-				else if (num4 == 3)
+				else if (valueType == 3)
 				{
-					text2 = Util.ReadInt32(ret).ToString();
+					value = Util.ReadInt32(ret).ToString();
 				}
-				else if (num4 == 4)
+				else if (valueType == 4)
 				{
-					text2 = Util.ReadString(ret, num5);
+					value = Util.ReadString(ret, length);
 				}
 				// This parser has no list handling, so type 5 reads no payload and gets no trace
 				// line.
-				if (num4 != 5)
+				if (valueType != 5)
 				{
-					string text3 = text;
+					string prefix = log;
 					string[] values = new string[]
 					{
-						text3,
+						prefix,
 						"[边距]结尾长度值：",
-						num6.ToString(),
+						field.ToString(),
 						"#结尾长度值[隔]Hex(",
-						System.Convert.ToString(num6, 16),
+						System.Convert.ToString(field, 16),
 						")是：",
-						num3.ToString(),
+						key.ToString(),
 						"#标记：",
-						num2.ToString(),
+						keyWidth.ToString(),
 						"#值：",
-						num3.ToString(),
+						key.ToString(),
 						"#长度：",
-						num4.ToString(),
+						valueType.ToString(),
 						"#值：",
-						num5.ToString(),
+						length.ToString(),
 						"#值：",
-						text2,
+						value,
 						"\r\n"
 					};
-					text = string.Concat(values);
+					log = string.Concat(values);
 				}
 				if (smode == 1)
 				{
 					// Record positions map to fields: 0 max, 1 count, 2 last time, 4 last red
 					// time. Record 3 is read but not stored.
-					switch (num6)
+					switch (field)
 					{
 					case 0:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Anmo.nummax = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Anmo.nummax = parsed;
 						break;
 					case 1:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Anmo.num = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Anmo.num = parsed;
 						break;
 					case 2:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Anmo.lasttime = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Anmo.lasttime = parsed;
 						break;
 					case 4:
-						int.TryParse(text2, out num);
-						DataGameUser.House.Anmo.lasttimeRed = num;
+						int.TryParse(value, out parsed);
+						DataGameUser.House.Anmo.lasttimeRed = parsed;
 						break;
 					}
 				}
-				num6++;
+				field++;
 			}
 			if (smode == 0)
 			{
-				return text;
+				return log;
 			}
 			if (smode == 1)
 			{
@@ -489,199 +489,199 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_house_anmo_start(MemoryStream ret, int smode)
 		{
-			string text = "";
+			string log = "";
 			string result = "";
 			if (ret.Length < 1L)
 			{
 				return "";
 			}
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			string text2 = "";
+			int keyWidth = 0;
+			int key = 0;
+			int valueType = 0;
+			int columnType = 0;
+			int length = 0;
+			string value = "";
 			ret.Seek(6L, SeekOrigin.Begin);
 			byte[] array = new byte[2];
-			int num6 = 0;
+			int field = 0;
 			while (ret.Position < ret.Length)
 			{
-				num = 0;
-				num2 = 0;
-				num3 = 0;
-				num5 = 0;
-				text2 = "";
-				text = text + "=============" + ret.Position.ToString() + "[开始]";
-				num = Util.ReadByte(ret);
-				switch (num)
+				keyWidth = 0;
+				key = 0;
+				valueType = 0;
+				length = 0;
+				value = "";
+				log = log + "=============" + ret.Position.ToString() + "[开始]";
+				keyWidth = Util.ReadByte(ret);
+				switch (keyWidth)
 				{
 				case 1:
-					num2 = Util.ReadByte(ret);
+					key = Util.ReadByte(ret);
 					break;
 				case 2:
-					num2 = Util.ReadInt16(ret);
+					key = Util.ReadInt16(ret);
 					break;
 				}
-				num3 = Util.ReadByte(ret);
-				if (num3 == 4)
+				valueType = Util.ReadByte(ret);
+				if (valueType == 4)
 				{
-					num5 = Util.ReadInt16(ret);
+					length = Util.ReadInt16(ret);
 				}
-				if (num3 == 1)
+				if (valueType == 1)
 				{
-					text2 = Util.ReadByte(ret).ToString();
+					value = Util.ReadByte(ret).ToString();
 				}
-				else if (num3 == 2)
+				else if (valueType == 2)
 				{
-					text2 = Util.ReadInt16(ret).ToString();
+					value = Util.ReadInt16(ret).ToString();
 				}
-				else if (num3 == 3)
+				else if (valueType == 3)
 				{
-					text2 = Util.ReadInt32(ret).ToString();
+					value = Util.ReadInt32(ret).ToString();
 				}
-				else if (num3 == 4)
+				else if (valueType == 4)
 				{
-					text2 = Util.ReadString(ret, num5);
+					value = Util.ReadString(ret, length);
 				}
-				else if (num3 == 5)
+				else if (valueType == 5)
 				{
-					int num7 = 0;
-					int num8 = 0;
-					bool flag = false;
-					int num9 = Util.ReadByte(ret);
-					string text3 = text;
+					int column = 0;
+					int tag = 0;
+					bool rowDone = false;
+					int rowCount = Util.ReadByte(ret);
+					string prefix = log;
 					string[] values = new string[]
 					{
-						text3,
+						prefix,
 						"[End]位置：",
-						num6.ToString(),
+						field.ToString(),
 						"#编号：",
-						System.Convert.ToString(num6, 16),
+						System.Convert.ToString(field, 16),
 						"({0})",
-						num2.ToString(),
+						key.ToString(),
 						"#循环：",
-						num9.ToString(),
+						rowCount.ToString(),
 						"次\r\n"
 					};
-					text = string.Concat(values);
-					for (int i = 0; i < num9; i++)
+					log = string.Concat(values);
+					for (int i = 0; i < rowCount; i++)
 					{
-						flag = false;
-						num7 = 0;
-						num4 = 0;
-						text3 = text;
+						rowDone = false;
+						column = 0;
+						columnType = 0;
+						prefix = log;
 						values = new string[]
 						{
-							text3,
+							prefix,
 							"[内部Start]位置：",
 							ret.Position.ToString(),
 							"[子循环]内部编号：",
 							i.ToString(),
 							"\r\n"
 						};
-						text = string.Concat(values);
-						while (ret.Position < ret.Length && !flag)
+						log = string.Concat(values);
+						while (ret.Position < ret.Length && !rowDone)
 						{
-							num = 0;
-							num2 = 0;
-							num4 = 0;
-							num5 = 0;
-							text2 = "";
-							num8 = 0;
-							text = text + "=============内层数据开始位置：" + ret.Position.ToString() + "\r\n";
-							num = Util.ReadByte(ret);
-							ret.Seek(ret.Position + (long)num, SeekOrigin.Begin);
+							keyWidth = 0;
+							key = 0;
+							columnType = 0;
+							length = 0;
+							value = "";
+							tag = 0;
+							log = log + "=============内层数据开始位置：" + ret.Position.ToString() + "\r\n";
+							keyWidth = Util.ReadByte(ret);
+							ret.Seek(ret.Position + (long)keyWidth, SeekOrigin.Begin);
 							ret.Seek(ret.Position - 1L, SeekOrigin.Begin);
-							num8 = Util.ReadByte(ret);
-							num4 = Util.ReadByte(ret);
-							if (num4 == 4)
+							tag = Util.ReadByte(ret);
+							columnType = Util.ReadByte(ret);
+							if (columnType == 4)
 							{
-								num5 = Util.ReadInt16(ret);
+								length = Util.ReadInt16(ret);
 							}
-							if (num4 == 1)
+							if (columnType == 1)
 							{
-								text2 = Util.ReadByte(ret).ToString();
+								value = Util.ReadByte(ret).ToString();
 							}
-							else if (num4 == 2)
+							else if (columnType == 2)
 							{
-								text2 = Util.ReadInt16(ret).ToString();
+								value = Util.ReadInt16(ret).ToString();
 							}
-							else if (num4 == 3)
+							else if (columnType == 3)
 							{
-								text2 = Util.ReadInt32(ret).ToString();
+								value = Util.ReadInt32(ret).ToString();
 							}
-							else if (num4 == 4)
+							else if (columnType == 4)
 							{
-								text2 = Util.ReadString(ret, num5);
+								value = Util.ReadString(ret, length);
 							}
-							if (num4 != 5)
+							if (columnType != 5)
 							{
-								text3 = text;
+								prefix = log;
 								values = new string[]
 								{
-									text3,
+									prefix,
 									"[长度]值：",
-									num7.ToString(),
+									column.ToString(),
 									"#值：",
-									num4.ToString(),
+									columnType.ToString(),
 									"#值：",
-									num5.ToString(),
+									length.ToString(),
 									"#值：",
-									text2,
+									value,
 									"\r\n"
 								};
-								text = string.Concat(values);
+								log = string.Concat(values);
 							}
 							// In record 7, the key-0 values are joined with no separator. Key 3
 							// ends the current list element.
-							if (smode == 1 && num6 == 7 && num8 == 0)
+							if (smode == 1 && field == 7 && tag == 0)
 							{
-								result += text2;
+								result += value;
 							}
-							num7++;
-							if (num6 == 7 && num8 == 3)
+							column++;
+							if (field == 7 && tag == 3)
 							{
-								flag = true;
+								rowDone = true;
 							}
 						}
 					}
 				}
-				if (num3 != 5)
+				if (valueType != 5)
 				{
-					string text3 = text;
+					string prefix = log;
 					string[] values = new string[]
 					{
-						text3,
+						prefix,
 						"[结束]编号：",
-						num6.ToString(),
+						field.ToString(),
 						"({0})",
-						System.Convert.ToString(num6, 16),
+						System.Convert.ToString(field, 16),
 						"#位置长度：",
-						num2.ToString(),
+						key.ToString(),
 						"(",
-						num.ToString(),
+						keyWidth.ToString(),
 						"*256+",
-						num2.ToString(),
+						key.ToString(),
 						")#标记：",
-						num3.ToString(),
+						valueType.ToString(),
 						"#长度：",
-						num5.ToString(),
+						length.ToString(),
 						"值：",
-						text2,
+						value,
 						"\r\n"
 					};
-					text = string.Concat(values);
+					log = string.Concat(values);
 				}
 				// Six bytes follow record 4 and are skipped before record 5.
-				if (num6 == 4)
+				if (field == 4)
 				{
 					ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
 				}
-				num6++;
+				field++;
 			}
 			if (smode == 0)
 			{
-				return text;
+				return log;
 			}
 			if (smode == 1)
 			{
@@ -699,50 +699,50 @@ namespace melnonia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string code_fx_house_caidie(MemoryStream ret, int smode)
 		{
-			string str = "";
+			string names = "";
 			if (ret.Length < 1L)
 			{
 				return "";
 			}
-			int num = 0;
-			int num2 = 0;
-			string text = "";
+			int offset = 0;
+			int length = 0;
+			string name = "";
 			ret.Seek(6L, SeekOrigin.Begin);
 			byte[] array = new byte[2];
-			// The pattern starts as {1, 0}. value is the same array, so later writes change the
+			// The pattern starts as {1, 0}. pattern is the same array, so later writes change the
 			// search pattern.
 			array[0] = 1;
-			byte[] value = array;
-			num = Util.findIndex(ret.ToArray(), value, 29, (int)ret.Length);
+			byte[] pattern = array;
+			offset = Util.findIndex(ret.ToArray(), pattern, 29, (int)ret.Length);
 			// A result of 0 or less is treated as "not found".
-			if (num <= 0)
+			if (offset <= 0)
 			{
 				return "";
 			}
-			ret.Seek((long)num, SeekOrigin.Begin);
+			ret.Seek((long)offset, SeekOrigin.Begin);
 			ret.Seek(ret.Position + 2L, SeekOrigin.Begin);
-			value[0] = 1;
-			value[1] = 1;
+			pattern[0] = 1;
+			pattern[1] = 1;
 			// This search starts from the same offset as the first one. A match at or before the
 			// current position is rejected, which returns "".
-			num = Util.findIndex(ret.ToArray(), value, 29, (int)ret.Length);
-			if (num > ret.Position)
+			offset = Util.findIndex(ret.ToArray(), pattern, 29, (int)ret.Length);
+			if (offset > ret.Position)
 			{
-				ret.Seek((long)num, SeekOrigin.Begin);
+				ret.Seek((long)offset, SeekOrigin.Begin);
 				ret.Seek(ret.Position + 1L, SeekOrigin.Begin);
 				// The entry count is a single byte, so there are at most 255 names.
-				int num3 = Util.ReadByte(ret);
-				for (int i = 0; i < num3; i++)
+				int nameCount = Util.ReadByte(ret);
+				for (int i = 0; i < nameCount; i++)
 				{
 					// Each entry is laid out as 6 bytes, an Int16 length, the string, then 7
 					// bytes. Names are joined without a separator.
 					ret.Seek(ret.Position + 6L, SeekOrigin.Begin);
-					num2 = Util.ReadInt16(ret);
-					text = Util.ReadString(ret, num2);
+					length = Util.ReadInt16(ret);
+					name = Util.ReadString(ret, length);
 					ret.Seek(ret.Position + 7L, SeekOrigin.Begin);
-					str += text;
+					names += name;
 				}
-				return str;
+				return names;
 			}
 			return "";
 		}
