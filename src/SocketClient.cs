@@ -179,22 +179,30 @@ namespace melnonia
                 if (receivelen == 0)
                 {
                     if (stoped) break;
-                    // Stop is set before reconnecting. If Start fails, stoped stays true and the
-                    // loop ends.
+                    // Stop is set before reconnecting. A successful Start reads the new connection
+                    // on its own thread, so this loop ends either way; a lookup error is reported.
                     this.Stop();
                     ReceiveMsg("远程主机断开连接！");
                     if (DataGameUser.AutoTask.Set.Socket.reconn &&
                         !DataCommon.Common.AutoTaskStop)
                     {
-                        if (this.Start())
+                        try
                         {
-                            this.login();
+                            if (this.Start())
+                            {
+                                this.login();
+                            }
+                            else
+                            {
+                                this.Stop();
+                            }
                         }
-                        else
+                        catch (Exception ex)
                         {
-                            this.Stop();
+                            ReceiveMsg(ex.Message);
                         }
                     }
+                    break;
                 }
                 byte[] reply = new byte[receivelen];
                 Buffer.BlockCopy(myBytes, 0, reply, 0, receivelen);
@@ -266,7 +274,7 @@ namespace melnonia
                 ms.Write(date, 0, date.Length);
                 ms.Position = 93;
                 date = Encoding.UTF8.GetBytes(toid);
-                ms.WriteByte(b);
+                ms.Write(date, 0, date.Length);
                 ms.Position = 123;
                 // Channel 32 carries the guild id, and every other channel carries the city id.
                 if (channelid == 32)
@@ -367,7 +375,7 @@ namespace melnonia
             data = Encoding.UTF8.GetBytes("melnonia");
             ms.Write(data, 0, data.Length);
             // The length counts only the bytes from offset 12 onward.
-            long pkLen = ms.Length - 12;
+            int pkLen = (int)(ms.Length - 12);
             data = BitConverter.GetBytes(pkLen);
             Array.Reverse(data);
             ms.Write(data, 0, data.Length);

@@ -371,7 +371,6 @@ namespace melnonia
                                 value[4] = 0;
                                 value[5] = 0;
                                 r0pos = 0;
-                                sValue = "";
                                 ret_str += GameData.GameText.GetString(310756) + ret.Position.ToString() + GameData.GameText.GetString(310762);
 
                                 value[0] = Util.ReadByte(ret);
@@ -422,6 +421,9 @@ namespace melnonia
                                     break;
                                 }
 
+                                // Cleared after the field-1 break, so that break keeps the last
+                                // sub-field's text for the dungeon name.
+                                sValue = "";
                                 value[4] = Util.ReadByte(ret);
                                 if (value[4] == 4)
                                 {
