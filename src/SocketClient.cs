@@ -247,7 +247,6 @@ namespace melnonia
             {
                 MemoryStream ms = new MemoryStream();
                 int iPackSize = 0;//包长
-                byte b = 0;//byte类型
                 int i;//int类型
                 // Unlike login, chat packets carry the local time rather than DataGame.servertime.
                 int deteTime = (int)Util.getTimeStamp();
